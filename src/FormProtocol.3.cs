@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace NodeWatch
+{
+    public partial class FormProtocol : Form
+    {
+    }
+}
