@@ -49,6 +49,14 @@ namespace Microsoft.Office.Interop.Excel
 		}
 
 		/// <summary>
+		/// A range of the active sheet; the caller calls the property's accessor as a method.
+		/// </summary>
+		[DispId(197)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Range get_Range([In][MarshalAs(UnmanagedType.Struct)] object Cell1, [Optional][In][MarshalAs(UnmanagedType.Struct)] object Cell2);
+
+		/// <summary>
 		/// Without Quit the automation server process can keep running after the report is
 		/// exported.
 		/// </summary>
@@ -110,18 +118,13 @@ namespace Microsoft.Office.Interop.Excel
 		}
 
 		/// <summary>
-		/// The Range indexer accepts an address string or a cell reference in Cell1, with Cell2
-		/// optionally marking the opposite corner.
+		/// The Range property, called through its accessor get_Range, accepts an address string or a
+		/// cell reference in Cell1, with Cell2 optionally marking the opposite corner.
 		/// </summary>
 		[DispId(197)]
-		[IndexerName("Range")]
-		Range this[[In][MarshalAs(UnmanagedType.Struct)] object Cell1, [Optional][In][MarshalAs(UnmanagedType.Struct)] object Cell2]
-		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(197)]
-			[return: MarshalAs(UnmanagedType.Interface)]
-			get;
-		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Range get_Range([In][MarshalAs(UnmanagedType.Struct)] object Cell1, [Optional][In][MarshalAs(UnmanagedType.Struct)] object Cell2);
 	}
 
 	/// <summary>
@@ -171,5 +174,113 @@ namespace Microsoft.Office.Interop.Excel
 		xlMedium = -4138,
 		xlThick = 4,
 		xlThin = 2
+	}
+
+	/// <summary>
+	/// Excel's COM server cannot run here: new Application() creates the managed stand-in
+	/// ApplicationClass (stubs/Excel/ExcelApplication.cs), which keeps the cells it is given and
+	/// writes them in SaveAs. The members added below are called only on that stand-in, so they
+	/// carry no DispIds.
+	/// </summary>
+	[ComImport]
+	[Guid("000208D5-0000-0000-C000-000000000046")]
+	[CoClass(typeof(ApplicationClass))]
+	public interface Application : _Application
+	{
+	}
+
+	[ComImport]
+	[Guid("000208DA-0000-0000-C000-000000000046")]
+	[TypeIdentifier]
+	public interface Workbook : _Workbook
+	{
+	}
+
+	[ComImport]
+	[Guid("00020846-0000-0000-C000-000000000046")]
+	[TypeIdentifier]
+	public interface Range
+	{
+		/// <summary>
+		/// The cell at RowIndex, ColumnIndex counted from the range's top left cell (1, 1); setting
+		/// it sets the cell's value.
+		/// </summary>
+		[IndexerName("_Default")]
+		object this[[In][Optional] object RowIndex, [In][Optional] object ColumnIndex] { get; set; }
+
+		Borders Borders { get; }
+		Interior Interior { get; }
+		Font Font { get; }
+		Range EntireColumn { get; }
+		object Select();
+		object AutoFit();
+	}
+
+	[ComImport]
+	[Guid("00020855-0000-0000-C000-000000000046")]
+	[TypeIdentifier]
+	public interface Borders
+	{
+		[IndexerName("_Default")]
+		Border this[XlBordersIndex Index] { get; }
+	}
+
+	[ComImport]
+	[Guid("00020854-0000-0000-C000-000000000046")]
+	[TypeIdentifier]
+	public interface Border
+	{
+		object LineStyle { get; set; }
+		object Color { get; set; }
+		object Weight { get; set; }
+	}
+
+	[ComImport]
+	[Guid("00020870-0000-0000-C000-000000000046")]
+	[TypeIdentifier]
+	public interface Interior
+	{
+		object Pattern { get; set; }
+		object TintAndShade { get; set; }
+		object PatternTintAndShade { get; set; }
+		object ThemeColor { get; set; }
+	}
+
+	[ComImport]
+	[Guid("0002084D-0000-0000-C000-000000000046")]
+	[TypeIdentifier]
+	public interface Font
+	{
+		object Bold { get; set; }
+	}
+
+	[TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.XlSaveAsAccessMode")]
+	public enum XlSaveAsAccessMode
+	{
+		xlNoChange = 1
+	}
+
+	[TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.XlBordersIndex")]
+	public enum XlBordersIndex
+	{
+		xlEdgeBottom = 9
+	}
+
+	[TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.XlLineStyle")]
+	public enum XlLineStyle
+	{
+		xlContinuous = 1
+	}
+
+	[TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.Constants")]
+	public enum Constants
+	{
+		xlNone = -4142
+	}
+
+	[TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.XlThemeColor")]
+	public enum XlThemeColor
+	{
+		xlThemeColorAccent1 = 5
 	}
 }
