@@ -49,6 +49,9 @@ namespace NodeWatch
         Abort = 99,
         Maintenance = 100,
         Offline = 200,
+        // Upper bound of the ping states that still count as reachable (knoten.cs: WMI checks run
+        // when the ping state is <= Good_Timeout). Listed last so that 2 still prints as Warning.
+        Good_Timeout = Warning,
     }
     #endregion
 
