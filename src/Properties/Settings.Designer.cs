@@ -273,6 +273,18 @@ namespace NodeWatch.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool AutostartCheck {
+            get {
+                return ((bool)(this["AutostartCheck"]));
+            }
+            set {
+                this["AutostartCheck"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AutoStartWatchForm {
             get {
                 return ((bool)(this["AutoStartWatchForm"]));

@@ -1,0 +1,33 @@
+using System;
+using System.Data.SqlClient;
+using Xunit;
+
+namespace NodeWatch.Tests
+{
+    /// <summary>
+    /// One fresh database for the test run, created by the program's own FormNWDatabase.createDB on
+    /// the SQL Server stand-in; the settings' connection string is pointed at it, as
+    /// DBOperation.loadConnectionString does for a stored connection.
+    /// </summary>
+    internal static class TestDatabase
+    {
+        private static string connectionString;
+
+        public static string Use()
+        {
+            if (connectionString == null)
+            {
+                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(Properties.Settings.Default.NodeWatchConnectionString);
+                builder.InitialCatalog = "NWTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Properties.Settings.Default["NodeWatchConnectionString"] = builder.ConnectionString;
+                using (FormNWDatabase form = new FormNWDatabase())
+                {
+                    Assert.Equal(SQLCheck.OK, form.createDB());
+                }
+                connectionString = builder.ConnectionString;
+            }
+            Properties.Settings.Default["NodeWatchConnectionString"] = connectionString;
+            return connectionString;
+        }
+    }
+}
