@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Settings;
 using System.DirectoryServices;
 using System.Security.Principal;
 using System.Windows.Forms;
@@ -1319,7 +1318,7 @@ namespace NodeWatch
                                                                 string pw = "";
                                                                 try
                                                                 {
-                                                                    pw = Settings.clEncryption.DecryptString(scSettings.SMTPPasswort.ToString(), "ENCRYPTION-KEY-PLACEHOLDER");
+                                                                    pw = clEncryption.DecryptString(scSettings.SMTPPasswort.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
                                                                 }
                                                                 catch { }
                                                                 if (intPasswordExpiresDays == 0)//heute
@@ -2373,8 +2372,8 @@ namespace NodeWatch
             {
                 bool boolchange = false;
                 ActiveDs.IADsSecurityDescriptor secDesUser = (ActiveDs.IADsSecurityDescriptor)deUser.Properties["ntSecurityDescriptor"].Value;
-                IADsAccessControlList organizeDacl = secDesUser.DiscretionaryAcl;
-                IADsAccessControlList reOrgAcl = secDesUser.DiscretionaryAcl;
+                IADsAccessControlList organizeDacl = (IADsAccessControlList)secDesUser.DiscretionaryAcl;
+                IADsAccessControlList reOrgAcl = (IADsAccessControlList)secDesUser.DiscretionaryAcl;
 
                 foreach (ActiveDs.IADsAccessControlEntry ace in organizeDacl)
                 {

@@ -12,7 +12,6 @@ using System.IO;
 
 
 using Renci.SshNet;
-using ModifiedSimple.SimpleMail;
 using System.ComponentModel.Design.Serialization;
 
 namespace NodeWatch

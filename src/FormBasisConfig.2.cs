@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Security;
 using System.Security.Permissions;
-using static NodeWatch.LocalEnums;
-using static NodeWatch.ReporterBase;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
 namespace NodeWatch

@@ -1,6 +1,3 @@
-using BufferedTextReaderNamespace;
-using PingTimeLibrary;
-using NodeWatch_Allgemein;
 using SnmpSharpNet;
 using System;
 using System.Collections.Generic;

@@ -42,7 +42,7 @@ namespace NodeWatch
         {
             if (AuthID == 0) AuthID = scSettings.Authentication;
             Authority.refreshAuthTable();
-            Authority.getAuthDataSecString(AuthID, out ConnUser, out ConnPW, out ConnAuth, out ConnType);
+            Authority.getAuthDataSecString(AuthID, ref ConnUser, ref ConnPW, ref ConnAuth, ref ConnType);
         }
 
         //Methode zum generieren der einzelnen Verbindungsparameters in Abhängigkeit

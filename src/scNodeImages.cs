@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using NodeWatch.Schedule;
-using static NodeWatch.frmDialog;
 
 namespace NodeWatch
 {

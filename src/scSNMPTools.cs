@@ -2,9 +2,6 @@ using System.Linq;
 using System.Data;
 using System.Net.NetworkInformation;
 using MailKit;
-using static NodeWatch.clDBTools;
-using static NodeWatch.scFunctions;
-using static NodeWatch.clConfigFiles;
 using System.Data.SqlTypes;
 
 namespace NodeWatch
