@@ -434,7 +434,7 @@ namespace NodeWatch
             txtColHLine1.DefaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             txtColHLine1.DefaultCellStyle.BackColor = Color.Black;
             txtColHLine1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            txtColHLine1.Width = 1;
+            txtColHLine1.Width = 5;
             txtColHLine1.DefaultCellStyle.SelectionBackColor = Color.Black;
             txtColHLine1.MinimumWidth = 2;
             txtColHLine1.Resizable = DataGridViewTriState.False;

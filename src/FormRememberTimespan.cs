@@ -103,7 +103,7 @@ namespace NodeWatch
         {
             // The range always starts today, whatever day was clicked. A click on a single date
             // therefore selects today through that date.
-            this.monthCalendar1.SetSelectionRange(DateTime.Today, monthCalendar1.SelectionEnd);
+            if (monthCalendar1.SelectionStart != DateTime.Today) this.monthCalendar1.SetSelectionRange(DateTime.Today, monthCalendar1.SelectionEnd);
 
             // Each pass grows the array by one. An empty array has upper bound -1, so the first
             // resize gives length 1. Today to today+2 bolds 3 dates.

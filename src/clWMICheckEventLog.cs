@@ -250,7 +250,7 @@ namespace NodeWatch
                             // always uses EventType 5, regardless of LogLevel.
                             string evttypesql = " and (EventType = '1' ) ";
                             if ( LogLevel[i] == (int) scEventLogState.EventLogState.Error ) { evttypesql = " and (EventType = '1') "; }
-                            else if ( LogLevel[i] == (int) scEventLogState.EventLogState.Warning ) { evttypesql = " and (EventType = '1' or EventType= '2') "; }
+                            else if ( LogLevel[i] == (int) scEventLogState.EventLogState.Warning_and_Error ) { evttypesql = " and (EventType = '1' or EventType= '2') "; }
                             // Error, Warning (EventType 1 und 2) bei normalen Protokollen und 5 (Überwachung fehlgeschlagen) bei der Security
                             if ( ProtocolName.ToUpper ( ) == "SECURITY" ) { evttypesql = " and EventType = '5' "; }
                             string recindsql = "";

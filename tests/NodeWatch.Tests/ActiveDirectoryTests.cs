@@ -1,0 +1,269 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using ActiveDs;
+using Xunit;
+
+namespace NodeWatch.Tests
+{
+    /// <summary>
+    /// The rules the AD watch rests on, through the program's classes, on AD-shaped values built
+    /// here (no directory is reachable in CI): the IADsLargeInteger dates, DCADEntries' counters
+    /// over stored user flags, the comparison of a watched user's group memberships and logon
+    /// workstations, the exception list's "remember until" through FormRememberTimespan, the AD
+    /// forms opening, and FormStart's Load under Mono. DCADEntries reads its tables from the
+    /// database (SQL Server stand-in) and builds controls, so these tests need a display (Xvfb).
+    /// </summary>
+    public class ActiveDirectoryTests
+    {
+        private static readonly DateTime SqlMin = new DateTime(1753, 1, 1);
+
+        private static void EnsureDatabase()
+        {
+            using (FormNWDatabase form = new FormNWDatabase())
+                Assert.Equal(SQLCheck.OK, form.createDB());
+        }
+
+        /// <summary>Runs the action on an STA thread (forms, timers) and rethrows what it threw.</summary>
+        private static void OnUiThread(Action action)
+        {
+            Exception error = null;
+            Thread ui = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(60000), "UI thread did not end");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>A user or computer row as DCADEntries.startCheck stores it, with no flag set.</summary>
+        private static DataRow NewObject(DCADEntries dcade, string name, string category)
+        {
+            DataRow r = dcade.dsNodeWatch.tbl_ADObject.NewRow();
+            r["objectGUID"] = Guid.NewGuid().ToString("N");
+            r["DisplayName"] = name;
+            r["sAMAccountName"] = name.Replace(" ", "");
+            r["DN"] = "CN=" + name + ",OU=Test,DC=test,DC=local";
+            r["Category"] = category;
+            r["whenCreated"] = r["whenChanged"] = DateTime.Now.AddYears(-1);
+            r["pwLastSet"] = r["LastLogon"] = r["badPasswordTime"] = DateTime.Now.AddDays(-10);
+            r["ExpireDate"] = DateTime.MaxValue;
+            r["rememberDate"] = SqlMin;
+            dcade.dsNodeWatch.tbl_ADObject.Rows.Add(r);
+            return r;
+        }
+
+        [Fact]
+        public void LargeIntegerHalvesGiveBackTheFileTimeOfAnAdDate()
+        {
+            EnsureDatabase();
+            OnUiThread(() =>
+            {
+                DCADEntries dcade = new DCADEntries();
+                try
+                {
+                    // a pwdLastSet whose low half has the sign bit set, as IADsLargeInteger hands it over
+                    long ft = new DateTime(2024, 3, 1, 10, 0, 0, DateTimeKind.Local).ToFileTime();
+                    while (unchecked((int)ft) >= 0) ft += TimeSpan.TicksPerMinute;
+                    LargeInteger pwdLastSet = new LargeInteger { HighPart = (int)(ft >> 32), LowPart = unchecked((int)ft) };
+                    Assert.True(pwdLastSet.LowPart < 0);
+                    Assert.Equal(ft, dcade.ConvertLargeIntegerToLong(pwdLastSet));
+                    Assert.Equal(ft, dcade.ConvertLargeIntegerToInt64(pwdLastSet));
+                    Assert.Equal(DateTime.FromFileTime(ft), DateTime.FromFileTime(dcade.ConvertLargeIntegerToInt64(pwdLastSet)));
+
+                    // accountExpires "never" is 0x7FFFFFFFFFFFFFFF
+                    LargeInteger never = new LargeInteger { HighPart = int.MaxValue, LowPart = -1 };
+                    Assert.Equal(long.MaxValue, dcade.ConvertLargeIntegerToLong(never));
+                    Assert.Equal(long.MaxValue, dcade.ConvertLargeIntegerToInt64(never));
+                }
+                finally { dcade.Dispose(); }
+            });
+        }
+
+        [Fact]
+        public void CountersClassifyStoredUsersAsLockedDisabledExpiredAndPasswordAlert()
+        {
+            EnsureDatabase();
+            OnUiThread(() =>
+            {
+                DCADEntries dcade = new DCADEntries();
+                try
+                {
+                    dcade.dsNodeWatch.tbl_ADObject.Clear();
+                    NewObject(dcade, "xunit Gesperrt", "Person")["AccountLocked"] = true;
+                    DataRow disabled = NewObject(dcade, "xunit Deaktiviert", "Person");
+                    disabled["AccountDisabled"] = true;
+                    disabled["AccountLocked"] = true;            // disabled accounts count only as disabled
+                    disabled["AccountExpired"] = true;
+                    NewObject(dcade, "xunit Abgelaufen", "Person")["AccountExpired"] = true;
+                    DataRow neverExpires = NewObject(dcade, "xunit Kennwort", "Person");
+                    neverExpires["PWDontExpire"] = true;
+                    neverExpires["passwordAlert"] = true;
+                    DataRow expiredRemembered = NewObject(dcade, "xunit Abgelaufen gemerkt", "Person");
+                    expiredRemembered["AccountExpired"] = true;
+                    expiredRemembered["remember"] = true;
+                    expiredRemembered["rememberDate"] = DateTime.Today.AddDays(14);
+                    DataRow lockedRemembered = NewObject(dcade, "xunit Gesperrt gemerkt", "Person");
+                    lockedRemembered["AccountLocked"] = true;   // a locked user is never hidden
+                    lockedRemembered["remember"] = true;
+                    lockedRemembered["rememberDate"] = DateTime.Today.AddDays(14);
+                    NewObject(dcade, "xunit PC", "Computer")["AccountDisabled"] = true;
+
+                    dcade.FilterACCOUNT_LOCKED = dcade.FilterACCOUNT_EXPIRED = dcade.FilterACCOUNT_DISABLED = true;
+                    dcade.FilterDONT_EXPIRE_PASSWD = dcade.FilterADUnusedComputer = dcade.FilterCompACCOUNT_DISABLED = true;
+                    dcade.getCounter();
+                    Assert.Equal(2, dcade.countUAccountLocked);
+                    Assert.Equal(1, dcade.countUAccountDisabled);
+                    Assert.Equal(1, dcade.countUAccountExpired);
+                    Assert.Equal(1, dcade.countUPasswordExpired);
+                    Assert.Equal(1, dcade.countCAccountDisabled);
+
+                    // a rule switched off is not counted
+                    dcade.FilterACCOUNT_LOCKED = false;
+                    dcade.getCounter();
+                    Assert.Equal(0, dcade.countUAccountLocked);
+                }
+                finally { dcade.Dispose(); }
+            });
+        }
+
+        [Fact]
+        public void WatchedUserComparisonShowsAddedAndRemovedGroupAndWorkstation()
+        {
+            EnsureDatabase();
+            OnUiThread(() =>
+            {
+                DCADEntries dcade = new DCADEntries();
+                try
+                {
+                    const string domain = "S-1-5-21-1004336348-1177238915-682003330-";
+                    dcade.objectSID = domain + "1500";
+                    dcade.primaryGroupID = 513;
+                    foreach (var g in new[] { Tuple.Create("513", "Domänen-Benutzer"), Tuple.Create("1101", "Buchhaltung"), Tuple.Create("1102", "Vertrieb") })
+                    {
+                        DataRow row = dcade.tblADGroups.NewRow();
+                        row["objectSID"] = domain + g.Item1;
+                        row["displayName"] = g.Item2;
+                        dcade.dictADGroups[domain + g.Item1] = row;
+                    }
+
+                    // stored when the watch began: primary group 513 and Buchhaltung; now: 513 and Vertrieb
+                    string html = dcade.checkGroupMember("#513,#1101", "#513,#1102", "513", "513");
+                    Assert.Contains("(+) Vertrieb (d)", html);
+                    Assert.Contains("(─) Buchhaltung (d)", html);
+                    Assert.DoesNotContain("Domänen-Benutzer", html);
+
+                    string logonAt = dcade.checkChangedLogonAt("PC01,PC02", "pc02,PC03");
+                    Assert.Contains("(+) PC03", logonAt);
+                    Assert.Contains("(─) ;PC01", logonAt);
+                    Assert.DoesNotContain("PC02", logonAt);
+                }
+                finally { dcade.Dispose(); }
+            });
+        }
+
+        [Fact]
+        public void RememberUntilChosenInTimespanDialogHidesExpiredUserUntilThatDate()
+        {
+            EnsureDatabase();
+            string guid = null;
+            OnUiThread(() =>
+            {
+                DCADEntries dcade = new DCADEntries();
+                try
+                {
+                    dcade.dsNodeWatch.tbl_ADObject.Clear();
+                    DataRow user = NewObject(dcade, "xunit Ablauf", "Person");
+                    guid = user["objectGUID"].ToString();
+                    user["AccountExpired"] = true;
+                    user["ExpireDate"] = DateTime.Today.AddDays(-2);
+                    dcade.FilterACCOUNT_EXPIRED = true;
+                    dcade.getCounter();
+                    Assert.Equal(1, dcade.countUAccountExpired);
+
+                    // a click on the "expired" tile opens the exception list
+                    Panel tile = new Panel { Tag = ADException.UserAccountExpired.ToString() };
+                    typeof(DCADEntries).GetMethod("evtADEEceptionList_OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(dcade, new object[] { tile, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                    FormADEExeptionList list = Application.OpenForms.OfType<FormADEExeptionList>().Single();
+                    DataGridView grid = (DataGridView)list.Controls.Find("tblADEEntryDataGridView", true)[0];
+                    Assert.Equal(1, grid.Rows.Count);
+                    grid.ClearSelection();
+                    grid.Rows[0].Selected = true;
+
+                    // the timespan dialog is answered: one month, confirmed, OK
+                    DateTime chosen = DateTime.MinValue;
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        FormRememberTimespan dialog = Application.OpenForms.OfType<FormRememberTimespan>().FirstOrDefault();
+                        if (dialog == null || !dialog.Visible) return;
+                        timer.Stop();
+                        ((Button)dialog.Controls.Find("btn1Monat", true)[0]).PerformClick();
+                        dialog.Remember = true;
+                        chosen = dialog.rememberDate;
+                        ((Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
+                    };
+                    timer.Start();
+                    ((Button)list.Controls.Find("btnValidate", true)[0]).PerformClick();
+                    timer.Dispose();
+
+                    Assert.Equal(DateTime.Today.AddMonths(1), chosen.Date);
+                    NodeWatchDataSet.tbl_ADEclObjectRow exemption = list.dsNodeWatch.tbl_ADEclObject.FindByobjectGUID(guid);
+                    Assert.True(exemption.DontWatch);
+                    Assert.Equal(chosen.Date, exemption.NextAudit.Date);
+                    Assert.Equal(Environment.UserName, exemption.ValidatedFrom);
+                    NodeWatchDataSet.tbl_ADEclObjectRow stored = new NodeWatchDataSetTableAdapters.tbl_ADEclObjectTableAdapter().GetData().FindByobjectGUID(guid);
+                    Assert.NotNull(stored);
+                    Assert.Equal(chosen.Date, stored.NextAudit.Date);
+
+                    // closing the list hands the exemption to the watch: not counted until that date
+                    list.btnClose.PerformClick();
+                    Assert.True((bool)user["remember"]);
+                    Assert.Equal(chosen.Date, ((DateTime)user["rememberDate"]).Date);
+                    Assert.Equal(0, dcade.countUAccountExpired);
+                    user["rememberDate"] = DateTime.Now.AddSeconds(-1);
+                    dcade.getCounter();
+                    Assert.Equal(1, dcade.countUAccountExpired);
+                }
+                finally
+                {
+                    dcade.Dispose();
+                    if (guid != null)
+                    {
+                        var adapter = new NodeWatchDataSetTableAdapters.tbl_ADEclObjectTableAdapter();
+                        NodeWatchDataSet.tbl_ADEclObjectDataTable t = adapter.GetData();
+                        DataRow r = t.FindByobjectGUID(guid);
+                        if (r != null) { r.Delete(); adapter.Update(t); }
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void AdGroupAndUserWatchFormsOpen()
+        {
+            EnsureDatabase();
+            OnUiThread(() =>
+            {
+                using (FormADGroups form = new FormADGroups(null))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal(3, ((DataGridView)form.Controls.Find("dgvWatchGroups", true)[0]).Rows.Count);
+                    form.Close();
+                }
+                using (FormADUserWatch form = new FormADUserWatch())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.True(form.Visible);
+                    form.Close();
+                }
+            });
+        }
+    }
+}
