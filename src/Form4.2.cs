@@ -381,7 +381,7 @@ namespace NodeWatch
             {
                 if (dsender.Rows[e.RowIndex].Cells["nodesActive"].ColumnIndex == e.ColumnIndex)
                 {
-                    if ((bool)e.Value == true)
+                    if (e.Value is bool && (bool)e.Value)
                     {
                         e.CellStyle.BackColor = Color.LimeGreen;
                     }

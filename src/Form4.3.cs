@@ -105,15 +105,14 @@ namespace NodeWatch
             currentRow["IsNew"] = true;
             // EndEdit commits the new row into tbl_Nodes. Without this, Rows.Find below cannot
             // locate it by its NodeID.
-            tbl_NodesBindingSource.EndEdit();
+            currentRow.EndEdit();
             int myposition = this.tbl_NodesBindingSource.IndexOf(currentRow);
             // The new node is made current before the address is added, so the address is created
             // while the new node is selected.
             this.tbl_NodesBindingSource.Position = myposition;
 
             // Neue IP-Adresse
-            tbl_IPAddressBindingSource.AddNew();
-            tbl_IPAddressBindingSource.EndEdit();
+            ((System.Data.DataRowView)tbl_IPAddressBindingSource.AddNew()).EndEdit();
 
             // Nodedaten eingeben
             System.Data.DataRow drNew = this.dsNodeWatch.tbl_Nodes.Rows.Find(currentRow["NodeID"]);
@@ -712,23 +711,6 @@ namespace NodeWatch
             catch (Exception ex) {
                 MessageBox.Show(this, ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-        }
-
-        /// <summary>
-        /// Releases the designer components only when called from Dispose(). The base call always
-        /// runs.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            // Clean up any components being used.
-            if (disposing)
-            {
-                if (this.components != null)
-                {
-                    this.components.Dispose();
-                }
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -265,7 +265,9 @@ namespace NodeWatch
             this.panelBottom = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             label1 = new System.Windows.Forms.Label();
-            ((System.ComponentModel.ISupportInitialize)(this.tbl_NodesBindingSource)).BeginInit();
+            // tbl_NodesBindingSource, tbl_IPAddressBindingSource and tbl_EventLogProtocolBindingSource
+            // are the sources of relation-bound BindingSources and get no BeginInit: Mono's BindingSource
+            // binds to its parent source itself, not the relation, when that parent is still initializing.
             ((System.ComponentModel.ISupportInitialize)(this.dsNodeWatch)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_NodesDataGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dIM_LocationBindingSource)).BeginInit();
@@ -281,11 +283,9 @@ namespace NodeWatch
             ((System.ComponentModel.ISupportInitialize)(this.tbl_ServicesDataGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_ServicesBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_EventLogBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.tbl_EventLogProtocolBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_PortsDataGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dIMPortgroupBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_PortsBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.tbl_IPAddressBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_IPAddressDataGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_ProcessesDataGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_ProcessesBindingSource)).BeginInit();
@@ -471,7 +471,6 @@ namespace NodeWatch
             // 
             this.dIM_LocationBindingSource.DataMember = "DIM_Location";
             this.dIM_LocationBindingSource.DataSource = this.dsNodeWatch;
-            this.dIM_LocationBindingSource.Sort = "LSort ASC";
             // 
             // nodesGroupFK
             // 
@@ -490,7 +489,6 @@ namespace NodeWatch
             // 
             this.dIM_GroupBindingSource.DataMember = "DIM_Group";
             this.dIM_GroupBindingSource.DataSource = this.dsNodeWatch;
-            this.dIM_GroupBindingSource.Sort = "GSort ASC";
             // 
             // nodesPageFK
             // 
@@ -968,7 +966,6 @@ namespace NodeWatch
             this.tbl_DisksBindingSource.AllowNew = false;
             this.tbl_DisksBindingSource.DataMember = "FK_tbl_IPAddress_tbl_Disks";
             this.tbl_DisksBindingSource.DataSource = this.tbl_NodesBindingSource;
-            this.tbl_DisksBindingSource.Sort = "DriveLetter ASC";
             // 
             // tbl_ServicesDataGridView
             // 
@@ -2345,7 +2342,8 @@ namespace NodeWatch
             // 
             // chkWMICheckBox
             // 
-            this.chkWMICheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.tbl_NodesBindingSource, "chkWMI", true));
+            // Checked, not CheckState: Mono does not convert the bool column to a CheckState.
+            this.chkWMICheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.tbl_NodesBindingSource, "chkWMI", true));
             this.chkWMICheckBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkWMICheckBox.Location = new System.Drawing.Point(498, 19);
             this.chkWMICheckBox.Name = "chkWMICheckBox";
@@ -2519,7 +2517,6 @@ namespace NodeWatch
             this.Name = "Form4";
             this.Text = "Daten erfassen";
             this.Load += new System.EventHandler(this.Form4_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.tbl_NodesBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsNodeWatch)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_NodesDataGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dIM_LocationBindingSource)).EndInit();
@@ -2535,11 +2532,9 @@ namespace NodeWatch
             ((System.ComponentModel.ISupportInitialize)(this.tbl_ServicesDataGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_ServicesBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_EventLogBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.tbl_EventLogProtocolBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_PortsDataGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dIMPortgroupBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_PortsBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.tbl_IPAddressBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_IPAddressDataGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_ProcessesDataGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_ProcessesBindingSource)).EndInit();
@@ -2550,6 +2545,12 @@ namespace NodeWatch
             ((System.ComponentModel.ISupportInitialize)(this.fKtblNodestblIPAddressBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.fKtblNodestblIPAddressBindingSource1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.fKtblEventLogProtocoltblEventLogBindingSource)).EndInit();
+            // Mono's BindingSource takes a sort order only after EndInit, and for a relation (the disks)
+            // only while its list can be sorted.
+            this.dIM_LocationBindingSource.Sort = "LSort ASC";
+            this.dIM_GroupBindingSource.Sort = "GSort ASC";
+            if (this.tbl_DisksBindingSource.SupportsSorting)
+                this.tbl_DisksBindingSource.Sort = "DriveLetter ASC";
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.panelBody.ResumeLayout(false);
@@ -2563,5 +2564,217 @@ namespace NodeWatch
         }
 
         #endregion
+
+        private System.Windows.Forms.BindingSource tbl_NodesBindingSource;
+        private NodeWatch.NodeWatchDataSet dsNodeWatch;
+        private System.Windows.Forms.DataGridView tbl_NodesDataGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nodesNodeID;
+        private System.Windows.Forms.DataGridViewImageColumn Edit;
+        private System.Windows.Forms.DataGridViewImageColumn nodeInfo;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn nodesActive;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nodesNodename;
+        private System.Windows.Forms.DataGridViewComboBoxColumn nodesLocationFK;
+        private System.Windows.Forms.BindingSource dIM_LocationBindingSource;
+        private System.Windows.Forms.DataGridViewComboBoxColumn nodesGroupFK;
+        private System.Windows.Forms.BindingSource dIM_GroupBindingSource;
+        private System.Windows.Forms.DataGridViewComboBoxColumn nodesPageFK;
+        private System.Windows.Forms.BindingSource dIM_PageBindingSource;
+        private System.Windows.Forms.DataGridViewTextBoxColumn NetName;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn chkImportant;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn chkWMI;
+        private System.Windows.Forms.DataGridViewComboBoxColumn nodesAuthFK;
+        private System.Windows.Forms.BindingSource tbl_AuthBindingSource;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ServiceTag;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Notification;
+        private System.Windows.Forms.BindingSource tbl_NotificationBindingSource;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Description;
+        private System.Windows.Forms.DataGridViewButtonColumn nodesEmergency;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Nodetype;
+        private System.Windows.Forms.BindingSource bsNodeType;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn CheckICMP;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn CheckPort;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn CheckDisk;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn CheckService;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn CheckEventLog;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn CheckSQLTasks;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nodesNSort;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Error;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dgvTTIDFK;
+        private System.Windows.Forms.BindingSource tbl_TimeTableBindingSource;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem locationÄndernToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem containerÄndernToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem authenticationÄndernToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem MergeNodestoolStripItem;
+        private System.Windows.Forms.ToolStripMenuItem NotificationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem NodetypeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem offlineZeitplanÄndernToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem herstellerÄndernToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gerätetypÄndernToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sNMPEinstellungenÄndernToolStripMenuItem;
+        private System.Windows.Forms.Button btnChangeSize;
+        private System.Windows.Forms.DataGridView tbl_DisksDataGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn diskDiskID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn diskNodeID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn diskIPId;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn diskActive;
+        private System.Windows.Forms.DataGridViewTextBoxColumn diskDriveLetter;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn diskExclude;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dskValue1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dskentity1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dskValue2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dskentity2;
+        private System.Windows.Forms.BindingSource tbl_DisksBindingSource;
+        private System.Windows.Forms.DataGridView tbl_ServicesDataGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svcServiceID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svcNodeID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svcIPId;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn svcActive;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svcServiceName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svcDescription;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn svcStart;
+        private System.Windows.Forms.BindingSource tbl_ServicesBindingSource;
+        private System.Windows.Forms.BindingSource tbl_EventLogBindingSource;
+        private System.Windows.Forms.BindingSource tbl_EventLogProtocolBindingSource;
+        private System.Windows.Forms.DataGridView tbl_PortsDataGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn portsID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn portsNodeID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn portsIPId;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn portsActive;
+        private System.Windows.Forms.DataGridViewComboBoxColumn portsGroup;
+        private System.Windows.Forms.BindingSource dIMPortgroupBindingSource;
+        private System.Windows.Forms.DataGridViewComboBoxColumn portsProtocol;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn portsExclude;
+        private System.Windows.Forms.DataGridViewTextBoxColumn portsStartPort;
+        private System.Windows.Forms.DataGridViewTextBoxColumn portsEndPort;
+        private System.Windows.Forms.BindingSource tbl_PortsBindingSource;
+        private System.Windows.Forms.BindingSource tbl_IPAddressBindingSource;
+        private System.Windows.Forms.DataGridView tbl_IPAddressDataGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ipaddressIPId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ipaddressNodeID;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn ipaddressActive;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ipaddressIPAddress;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn ipaddressICMP;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MAC;
+        private System.Windows.Forms.Button btnServiceChoose;
+        private System.Windows.Forms.Button btnStartCheck;
+        private System.Windows.Forms.Button btnDiskChoose;
+        private System.Windows.Forms.Button btnAutoConfig;
+        private System.Windows.Forms.Label lblNode;
+        private System.Windows.Forms.Label lblIPAddress;
+        private System.Windows.Forms.Label lblPorts;
+        private System.Windows.Forms.Label lblDisks;
+        private System.Windows.Forms.Label lblServices;
+        private System.Windows.Forms.Label lblEventLog;
+        private System.Windows.Forms.ComboBox comboBox2;
+        private System.Windows.Forms.ComboBox comboBox3;
+        private System.Windows.Forms.ComboBox comboBox4;
+        private System.Windows.Forms.ComboBox comboBox5;
+        private System.Windows.Forms.ComboBox comboBox7;
+        private System.Windows.Forms.ComboBox comboBox8;
+        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.DataGridView tbl_ProcessesDataGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn prcPRId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn prcNodeID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn prcIPId;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn prcActive;
+        private System.Windows.Forms.DataGridViewTextBoxColumn prcProcessName;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn prcProcCActive;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn prcKillPRC;
+        private System.Windows.Forms.DataGridViewTextBoxColumn prcProcessDescription;
+        private System.Windows.Forms.BindingSource tbl_ProcessesBindingSource;
+        private System.Windows.Forms.Button btnProcessChoose;
+        private System.Windows.Forms.Label lblProcesses;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.ComboBox comboBox6;
+        private System.Windows.Forms.Button btnBeenden;
+        private System.Windows.Forms.TextBox txtDomain;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.DataGridView tbl_EventLogProtocolDataGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn evtELPId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn evtNodeID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn evtIPId;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn evtActive;
+        private System.Windows.Forms.DataGridViewTextBoxColumn evtProtocolName;
+        private System.Windows.Forms.DataGridViewComboBoxColumn evtWAId;
+        private System.Windows.Forms.BindingSource dIMEventLogWatchBindingSource;
+        private System.Windows.Forms.DataGridViewTextBoxColumn evtRecLastRead;
+        private System.Windows.Forms.DataGridViewButtonColumn evtEvents;
+        private System.Windows.Forms.Button btnEventProtChoose;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_NodesTableAdapter tbl_NodesTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.TableAdapterManager tableAdapterManager;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_DisksTableAdapter tbl_DisksTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_EventLogProtocolTableAdapter tbl_EventLogProtocolTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_EventLogTableAdapter tbl_EventLogTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_IPAddressTableAdapter tbl_IPAddressTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_PortsTableAdapter tbl_PortsTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_ProcessesTableAdapter tbl_ProcessesTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_ServicesTableAdapter tbl_ServicesTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.DIM_GroupTableAdapter dIM_GroupTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.DIM_LocationTableAdapter dIM_LocationTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.DIM_PortgroupTableAdapter dIM_PortgroupTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.DIM_EventLogWatchTableAdapter dIM_EventLogWatchTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_AuthTableAdapter tbl_AuthTableAdapter;
+        private System.Windows.Forms.Button btnNodeData;
+        private System.Windows.Forms.TextBox txtFilter;
+        private NodeWatch.NodeWatchDataSet nodeWatchDataSet;
+        private System.Windows.Forms.BindingSource fKtblNodestblIPAddressBindingSource;
+        private System.Windows.Forms.BindingSource fKtblNodestblIPAddressBindingSource1;
+        private System.Windows.Forms.BindingSource fKtblEventLogProtocoltblEventLogBindingSource;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn iPIdDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nodeIDDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn activeDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ExcludeEventID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn EcxludeEventGroup;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nodeIDDataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nodenameDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn locationFKDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn groupFKDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn activeDataGridViewCheckBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn descriptionDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn pageFKDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn checkICMPDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn checkPortDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn checkDiskDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn checkServiceDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn checkEventLogDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn checkSQLTasksDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn notificationDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn netNameDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn serviceTagDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn emergencyDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nSortDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn authFKDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn chkWMIDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn chkImportantDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn errorDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nodetypeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.Button btnMACImport;
+        private System.Windows.Forms.Button btnAddNode;
+        private System.Windows.Forms.Button btnDeleteNode;
+        private System.Windows.Forms.Button btnDeleteIPAddress;
+        private System.Windows.Forms.Button btnAddIPAddress;
+        private System.Windows.Forms.Button btnDeletePort;
+        private System.Windows.Forms.Button btnAddPort;
+        private System.Windows.Forms.CheckBox chkWMICheckBox;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label lblWMI;
+        private System.Windows.Forms.Panel wmiSwitch;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_NotificationTableAdapter tbl_NotificationTableAdapter;
+        private System.Windows.Forms.Label lblIPCount;
+        private NodeWatch.NodeWatchDataSetTableAdapters.tbl_TimeTableTableAdapter tbl_TimeTableTableAdapter;
+        private NodeWatch.NodeWatchDataSetTableAdapters.DIM_PageTableAdapter dIM_PageTableAdapter;
+        private System.Windows.Forms.Panel panelBody;
+        private System.Windows.Forms.Button btnProtocol;
+        private System.Windows.Forms.Panel panelBottom;
+        private System.Windows.Forms.Panel panel1;
     }
 }

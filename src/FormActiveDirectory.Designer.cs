@@ -100,6 +100,8 @@ namespace NodeWatch
             bsADresult.DataSource = DCADE.dsNodeWatch.tbl_ADObject;
             bsADresult.DataMember = null;
             DCADE.Draw(this, "Ergebnisleiste", (lblTitle.Location.X - 54),10, true, true,this.panelResult);
+            // .NET makes an image column for the byte[] field by itself; Mono's grid does not.
+            if (!tbl_ADExclDNDataGridView.Columns.Contains("logonHours")) tbl_ADExclDNDataGridView.Columns.Add(new DataGridViewImageColumn { Name = "logonHours", DataPropertyName = "logonHours" });
             tbl_ADExclDNDataGridView.DataSource = bsADresult;
             tbl_ADExclDNDataGridView.Columns["logonHours"].Visible = false; 
         }

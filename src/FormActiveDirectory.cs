@@ -40,7 +40,8 @@ namespace NodeWatch
                 int StartCol = 1;
 
 
-                for (int Row = 0; Row <= dgv.Rows.Count - 2; Row++)
+                // Row -1 is the header pass; the grid has no new-row line, so every row is exported.
+                for (int Row = -1; Row <= dgv.Rows.Count - 1; Row++)
                 {
                     // Count - 3 stops before the last two columns in collection order, which are
                     // the picture and info-button columns appended at load; DisplayIndex changes
@@ -52,8 +53,8 @@ namespace NodeWatch
                         if (dgv.Columns[Col].Visible && dgv.Columns[Col].HeaderText.Trim() != "" && dgv.Columns[Col].CellType.Name != "DataGridViewImageCell")
 
                         {
-                            // The first outer pass writes only the header row; data starts on
-                            // sheet row 2.
+                            // The first outer pass (Row -1) writes only the header row; data
+                            // starts on sheet row 2.
                             if (StartRow == 1)
                             {
                                 workSheet.Cells[StartRow, StartCol] = dgv.Columns[Col].HeaderText;

@@ -57,14 +57,14 @@ namespace NodeWatch {
 
       lblIsNew.setValue(bool.Parse((drv["IsNew"] ?? true).ToString()));
       description.Text = drv["Description"].ToString();
-      locationFK.SelectedValue = drv["LocationFK"].ToString();
-      groupFK.SelectedValue = drv["GroupFK"].ToString();
-      pageFK.SelectedValue = drv["PageFK"].ToString();
+      locationFK.SelectedValue = drv["LocationFK"];
+      groupFK.SelectedValue = drv["GroupFK"];
+      pageFK.SelectedValue = drv["PageFK"];
       netName.Text = drv["NetName"].ToString();
       protocolID.Text = drv["ProtocolID"].ToString();
       txtLocation.Text = drv["Location"].ToString().Left(100);
       serviceTag.Text = drv["ServiceTag"].ToString();
-      notification.SelectedValue = drv["Notification"].ToString();
+      notification.SelectedValue = drv["Notification"];
       bool bID = false;
       bool.TryParse(drv["chkWMI"].ToString(), out bID);
       lblWMI.setValue(bID);
@@ -75,7 +75,7 @@ namespace NodeWatch {
       bID = false;
       bool.TryParse(drv["Maintenance"].ToString(), out bID);
       lblMaintenance.setValue(bID);
-      authFK.SelectedValue = drv["AuthFK"].ToString();
+      authFK.SelectedValue = drv["AuthFK"];
       emergency.Text = (drv["Emergency"] == null ? "" : drv["Emergency"].ToString());
       error.Text = (drv["Error"] == null ? "" : drv["Error"].ToString());
 

@@ -1,7 +1,6 @@
 namespace NodeWatch
 {
     using NodeWatch.NodeWatchDataSetTableAdapters;
-    using SCUtility;
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -109,6 +108,9 @@ namespace NodeWatch
                 view[ColumnName] = Value;
             }
             dataSource.EndEdit();
+            // Mono's DataGridView keeps an empty extra row when the first row is added to an empty
+            // list; rebinding shows the list as it is.
+            dataSource.ResetBindings(false);
             dgv.Focus();
         }
         

@@ -425,7 +425,7 @@ namespace NodeWatch
         {
             // As with locations, a negative PrtGPId marks a port group that has not been stored
             // yet. It is written immediately so that port rows can refer to its database key.
-            if (int.Parse(dgvPortGroup.Rows[dgvPortGroup.SelectedCells[0].RowIndex].Cells[dgvPortGroup.Columns["PrtGPId"].Index].Value.ToString()) < 0)
+            if (int.Parse(dgvPortGroup.Rows[dgvPortGroup.SelectedCells[0].RowIndex].Cells[dgvPortGroup.Columns["pgPrtGPId"].Index].Value.ToString()) < 0)
             {
                 this.Validate();
                 dIM_PortgroupBindingSource.EndEdit();
@@ -435,7 +435,7 @@ namespace NodeWatch
 
         private void evtPortGroupUserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            int iPrtGPId = int.Parse(e.Row.Cells[dgvPortGroup.Columns["PrtGPId"].Index].Value.ToString());
+            int iPrtGPId = int.Parse(e.Row.Cells[dgvPortGroup.Columns["pgPrtGPId"].Index].Value.ToString());
         }
 
         private void evtLocationSelectionChanged(object sender, EventArgs e)

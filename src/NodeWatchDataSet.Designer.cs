@@ -4924,7 +4924,7 @@ namespace NodeWatch {
             private global::System.Data.DataColumn columnmemberOf;
             private global::System.Data.DataColumn columnuserWorkstations;
             private global::System.Data.DataColumn columnlogonHours;
-            private global::System.Data.DataColumn columnlogonHoursBinstring;
+            private global::System.Data.DataColumn columnlogonHoursBinString;
             private global::System.Data.DataColumn columnAccountDisabled;
             private global::System.Data.DataColumn columnExpireDate;
             private global::System.Data.DataColumn columnmaxPWAge;
@@ -4952,7 +4952,7 @@ namespace NodeWatch {
             public global::System.Data.DataColumn memberOfColumn { get { return this.columnmemberOf; } }
             public global::System.Data.DataColumn userWorkstationsColumn { get { return this.columnuserWorkstations; } }
             public global::System.Data.DataColumn logonHoursColumn { get { return this.columnlogonHours; } }
-            public global::System.Data.DataColumn logonHoursBinstringColumn { get { return this.columnlogonHoursBinstring; } }
+            public global::System.Data.DataColumn logonHoursBinStringColumn { get { return this.columnlogonHoursBinString; } }
             public global::System.Data.DataColumn AccountDisabledColumn { get { return this.columnAccountDisabled; } }
             public global::System.Data.DataColumn ExpireDateColumn { get { return this.columnExpireDate; } }
             public global::System.Data.DataColumn maxPWAgeColumn { get { return this.columnmaxPWAge; } }
@@ -4995,7 +4995,7 @@ namespace NodeWatch {
                 this.columnmemberOf = base.Columns["memberOf"];
                 this.columnuserWorkstations = base.Columns["userWorkstations"];
                 this.columnlogonHours = base.Columns["logonHours"];
-                this.columnlogonHoursBinstring = base.Columns["logonHoursBinstring"];
+                this.columnlogonHoursBinString = base.Columns["logonHoursBinString"];
                 this.columnAccountDisabled = base.Columns["AccountDisabled"];
                 this.columnExpireDate = base.Columns["ExpireDate"];
                 this.columnmaxPWAge = base.Columns["maxPWAge"];
@@ -5029,8 +5029,8 @@ namespace NodeWatch {
                 base.Columns.Add(this.columnuserWorkstations);
                 this.columnlogonHours = new global::System.Data.DataColumn("logonHours", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnlogonHours);
-                this.columnlogonHoursBinstring = new global::System.Data.DataColumn("logonHoursBinstring", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnlogonHoursBinstring);
+                this.columnlogonHoursBinString = new global::System.Data.DataColumn("logonHoursBinString", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnlogonHoursBinString);
                 this.columnAccountDisabled = new global::System.Data.DataColumn("AccountDisabled", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAccountDisabled);
                 this.columnExpireDate = new global::System.Data.DataColumn("ExpireDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
@@ -5059,7 +5059,7 @@ namespace NodeWatch {
                 this.columnprimaryGroupID.DefaultValue = ((int)(513));
                 this.columnmemberOf.DefaultValue = ((string)(""));
                 this.columnuserWorkstations.DefaultValue = ((string)(""));
-                this.columnlogonHoursBinstring.DefaultValue = ((string)(""));
+                this.columnlogonHoursBinString.DefaultValue = ((string)(""));
                 this.columnAccountDisabled.AllowDBNull = false;
                 this.columnAccountDisabled.DefaultValue = ((bool)(false));
                 this.columnmaxPWAge.AllowDBNull = false;
@@ -5101,7 +5101,7 @@ namespace NodeWatch {
             public string memberOf { get { try { return ((string)(this[this.tabletbl_ADObjectToWatch.memberOfColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'memberOf\' in table \'tbl_ADObjectToWatch\' is DBNull.", e); } } set { this[this.tabletbl_ADObjectToWatch.memberOfColumn] = value; } }
             public string userWorkstations { get { try { return ((string)(this[this.tabletbl_ADObjectToWatch.userWorkstationsColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'userWorkstations\' in table \'tbl_ADObjectToWatch\' is DBNull.", e); } } set { this[this.tabletbl_ADObjectToWatch.userWorkstationsColumn] = value; } }
             public byte[] logonHours { get { try { return ((byte[])(this[this.tabletbl_ADObjectToWatch.logonHoursColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'logonHours\' in table \'tbl_ADObjectToWatch\' is DBNull.", e); } } set { this[this.tabletbl_ADObjectToWatch.logonHoursColumn] = value; } }
-            public string logonHoursBinstring { get { try { return ((string)(this[this.tabletbl_ADObjectToWatch.logonHoursBinstringColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'logonHoursBinstring\' in table \'tbl_ADObjectToWatch\' is DBNull.", e); } } set { this[this.tabletbl_ADObjectToWatch.logonHoursBinstringColumn] = value; } }
+            public string logonHoursBinString { get { try { return ((string)(this[this.tabletbl_ADObjectToWatch.logonHoursBinStringColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'logonHoursBinString\' in table \'tbl_ADObjectToWatch\' is DBNull.", e); } } set { this[this.tabletbl_ADObjectToWatch.logonHoursBinStringColumn] = value; } }
             public bool AccountDisabled { get { return ((bool)(this[this.tabletbl_ADObjectToWatch.AccountDisabledColumn])); } set { this[this.tabletbl_ADObjectToWatch.AccountDisabledColumn] = value; } }
             public global::System.DateTime ExpireDate { get { try { return ((global::System.DateTime)(this[this.tabletbl_ADObjectToWatch.ExpireDateColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'ExpireDate\' in table \'tbl_ADObjectToWatch\' is DBNull.", e); } } set { this[this.tabletbl_ADObjectToWatch.ExpireDateColumn] = value; } }
             public int maxPWAge { get { return ((int)(this[this.tabletbl_ADObjectToWatch.maxPWAgeColumn])); } set { this[this.tabletbl_ADObjectToWatch.maxPWAgeColumn] = value; } }
@@ -6492,7 +6492,7 @@ namespace NodeWatch {
             private global::System.Data.DataColumn columnChangeState;
             private global::System.Data.DataColumn columnprimaryGroupID;
             private global::System.Data.DataColumn columnlogonHours;
-            private global::System.Data.DataColumn columnlogonHoursBinstring;
+            private global::System.Data.DataColumn columnlogonHoursBinString;
             private global::System.Data.DataColumn columnuserWorkstations;
             private global::System.Data.DataColumn columntoCheck;
             private global::System.Data.DataColumn columnrememberDate;
@@ -6545,7 +6545,7 @@ namespace NodeWatch {
             public global::System.Data.DataColumn ChangeStateColumn { get { return this.columnChangeState; } }
             public global::System.Data.DataColumn primaryGroupIDColumn { get { return this.columnprimaryGroupID; } }
             public global::System.Data.DataColumn logonHoursColumn { get { return this.columnlogonHours; } }
-            public global::System.Data.DataColumn logonHoursBinstringColumn { get { return this.columnlogonHoursBinstring; } }
+            public global::System.Data.DataColumn logonHoursBinStringColumn { get { return this.columnlogonHoursBinString; } }
             public global::System.Data.DataColumn userWorkstationsColumn { get { return this.columnuserWorkstations; } }
             public global::System.Data.DataColumn toCheckColumn { get { return this.columntoCheck; } }
             public global::System.Data.DataColumn rememberDateColumn { get { return this.columnrememberDate; } }
@@ -6613,7 +6613,7 @@ namespace NodeWatch {
                 this.columnChangeState = base.Columns["ChangeState"];
                 this.columnprimaryGroupID = base.Columns["primaryGroupID"];
                 this.columnlogonHours = base.Columns["logonHours"];
-                this.columnlogonHoursBinstring = base.Columns["logonHoursBinstring"];
+                this.columnlogonHoursBinString = base.Columns["logonHoursBinString"];
                 this.columnuserWorkstations = base.Columns["userWorkstations"];
                 this.columntoCheck = base.Columns["toCheck"];
                 this.columnrememberDate = base.Columns["rememberDate"];
@@ -6692,8 +6692,8 @@ namespace NodeWatch {
                 base.Columns.Add(this.columnprimaryGroupID);
                 this.columnlogonHours = new global::System.Data.DataColumn("logonHours", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnlogonHours);
-                this.columnlogonHoursBinstring = new global::System.Data.DataColumn("logonHoursBinstring", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnlogonHoursBinstring);
+                this.columnlogonHoursBinString = new global::System.Data.DataColumn("logonHoursBinString", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnlogonHoursBinString);
                 this.columnuserWorkstations = new global::System.Data.DataColumn("userWorkstations", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnuserWorkstations);
                 this.columntoCheck = new global::System.Data.DataColumn("toCheck", typeof(bool), null, global::System.Data.MappingType.Element);
@@ -6760,7 +6760,7 @@ namespace NodeWatch {
                 this.columnChangeState.DefaultValue = ((string)(""));
                 this.columnprimaryGroupID.AllowDBNull = false;
                 this.columnprimaryGroupID.DefaultValue = ((int)(513));
-                this.columnlogonHoursBinstring.DefaultValue = ((string)(""));
+                this.columnlogonHoursBinString.DefaultValue = ((string)(""));
                 this.columnuserWorkstations.DefaultValue = ((string)(""));
                 this.columntoCheck.AllowDBNull = false;
                 this.columntoCheck.DefaultValue = ((bool)(false));
@@ -6828,7 +6828,7 @@ namespace NodeWatch {
             public string ChangeState { get { try { return ((string)(this[this.tabletbl_ADObject.ChangeStateColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'ChangeState\' in table \'tbl_ADObject\' is DBNull.", e); } } set { this[this.tabletbl_ADObject.ChangeStateColumn] = value; } }
             public int primaryGroupID { get { return ((int)(this[this.tabletbl_ADObject.primaryGroupIDColumn])); } set { this[this.tabletbl_ADObject.primaryGroupIDColumn] = value; } }
             public byte[] logonHours { get { try { return ((byte[])(this[this.tabletbl_ADObject.logonHoursColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'logonHours\' in table \'tbl_ADObject\' is DBNull.", e); } } set { this[this.tabletbl_ADObject.logonHoursColumn] = value; } }
-            public string logonHoursBinstring { get { try { return ((string)(this[this.tabletbl_ADObject.logonHoursBinstringColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'logonHoursBinstring\' in table \'tbl_ADObject\' is DBNull.", e); } } set { this[this.tabletbl_ADObject.logonHoursBinstringColumn] = value; } }
+            public string logonHoursBinString { get { try { return ((string)(this[this.tabletbl_ADObject.logonHoursBinStringColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'logonHoursBinString\' in table \'tbl_ADObject\' is DBNull.", e); } } set { this[this.tabletbl_ADObject.logonHoursBinStringColumn] = value; } }
             public string userWorkstations { get { try { return ((string)(this[this.tabletbl_ADObject.userWorkstationsColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'userWorkstations\' in table \'tbl_ADObject\' is DBNull.", e); } } set { this[this.tabletbl_ADObject.userWorkstationsColumn] = value; } }
             public bool toCheck { get { return ((bool)(this[this.tabletbl_ADObject.toCheckColumn])); } set { this[this.tabletbl_ADObject.toCheckColumn] = value; } }
             public global::System.DateTime rememberDate { get { try { return ((global::System.DateTime)(this[this.tabletbl_ADObject.rememberDateColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'rememberDate\' in table \'tbl_ADObject\' is DBNull.", e); } } set { this[this.tabletbl_ADObject.rememberDateColumn] = value; } }

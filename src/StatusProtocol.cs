@@ -120,6 +120,19 @@ namespace NodeWatch
             this.tbl_EventLogsTableAdapter1 = new NodeWatch.ProtocolDataSetTableAdapters.tbl_EventLogsTableAdapter();
         }
 
+        /// <summary>
+        /// Makes the row just added (the last one) Current and lets the child source follow it, as
+        /// .NET's BindingSource does by itself. Mono's does not: AddNew leaves Current where it was,
+        /// a chained source does not always follow its parent, and the relation DataMember set in
+        /// the constructor is dropped while the parent list is still empty ("Cannot set OBJKEY").
+        /// </summary>
+        private static void moveToNew(BindingSource parent, BindingSource child, string relation)
+        {
+            parent.MoveLast();
+            child.DataMember = relation;
+            parent.CurrencyManager.Refresh();
+        }
+
         public void clearEventLogProtocolMemory()
         {
             // AcceptChanges after Clear leaves no pending deletions, so a later Update on this
@@ -290,6 +303,7 @@ namespace NodeWatch
                 drv1["Status"] = 0;
                 drv1.EndEdit();
             }
+            moveToNew(tbl_Prtcl1BindingSource, tbl_Prtcl2ScopeBindingSource, "FK_tbl_Prtcl1_tbl_Prtcl2Scope");
             // The 16-character cut must match the cut in create_LOG so that lookups by protocol
             // name find the stored rows.
             LogProtocolName = Computername.Substring(0, Computername.Length > 16 ? 16 : Computername.Length);
@@ -413,6 +427,7 @@ namespace NodeWatch
             // A new scope row is started for every check. compareState may remove it again when
             // nothing has changed.
             drv2 = tbl_Prtcl2ScopeBindingSource.AddNew() as DataRowView;
+            moveToNew(tbl_Prtcl2ScopeBindingSource, tbl_Prtcl3ObjectBindingSource, "FK_tbl_Prtcl2Scope_tbl_Prtcl3Object");
             drv2.BeginEdit();
             drv2["TestScope"] = Scope;
             drv2["DateTime"] = dtNow;
@@ -485,6 +500,7 @@ namespace NodeWatch
             // The object row is created under the current scope row. Text goes in cut to 100
             // characters.
             drv3 = tbl_Prtcl3ObjectBindingSource.AddNew() as DataRowView;
+            moveToNew(tbl_Prtcl3ObjectBindingSource, tbl_Prtcl4SubjectBindingSource, "FK_tbl_Prtcl3Object_tbl_Prtcl4Subject");
             drv3.BeginEdit();
             drv3["OBJKEY"] = ObjectKey.Left(100);
             drv3["Object"] = ObjectText.Left(100);

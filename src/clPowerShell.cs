@@ -110,6 +110,7 @@ namespace NodeWatch
                 {
 
                     Busy = true;
+                    this.HeaderRow = HeaderRow;   // RunScript and checkResult read the query from the property
                     Aborted = false;
                     Notification.CheckTime = DateTime.Now;
                     Notification.mailmessage = String.Empty;

@@ -4,6 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# pwsh for the PowerShell jobs, where .ci/run installs it (else PATH or ~/.dotnet/tools/pwsh).
+if [ -x /opt/pwshtool/pwsh ]; then export PWSH=/opt/pwshtool/pwsh; fi
 
 dotnet build tests/NodeWatch.Tests/NodeWatch.Tests.csproj -nologo -v q -clp:ErrorsOnly
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly
@@ -12,9 +14,23 @@ dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly
 DATA=$(mktemp -d)
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true; rm -rf "$DATA"' EXIT
+# The program's user settings (Mono keeps them under XDG_DATA_HOME) start from their defaults in every run.
+export XDG_DATA_HOME="$DATA/xdg"
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port 1433 --data "$DATA/sql" > "$DATA/sql.log" 2>&1 &
 pids+=($!)
 for i in $(seq 1 100); do grep -q "SQL Server stand-in on" "$DATA/sql.log" && break; sleep 0.2; done
+
+# Debian's snmpd on udp 127.0.0.1:16100 for the SNMP tests (tests/snmpd/snmpd.conf); start.sh prints its PID.
+pids+=($(sh tests/snmpd/start.sh))
+
+# Debian's sshd on 127.0.0.1:16022 for the SFTP test (tests/sshd/sshd_config): test user nwsftp, its folder and a host key made for this run.
+mkdir -p /run/sshd "$DATA/sftp" && chmod 711 "$DATA"
+id nwsftp >/dev/null 2>&1 || useradd -M -d /nonexistent -s /usr/sbin/nologin nwsftp
+echo 'nwsftp:nwsftp-Test1' | chpasswd && chown nwsftp "$DATA/sftp"
+ssh-keygen -q -t ed25519 -N '' -f "$DATA/ssh_host_key"
+/usr/sbin/sshd -D -e -f "$PWD/tests/sshd/sshd_config" -h "$DATA/ssh_host_key" -o "ForceCommand internal-sftp -d $DATA/sftp" 2> "$DATA/sshd.log" &
+pids+=($!)
+for i in $(seq 1 50); do grep -q "Server listening" "$DATA/sshd.log" && break; sleep 0.2; done
 
 XUNIT=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -n 1)
 OUT=tests/NodeWatch.Tests/bin/Debug/net48

@@ -206,7 +206,9 @@ static class Sql
                 {
                     var parts = k.Is("cast") ? Split(t, nx + 1, cl, "as") : Split(t, nx + 1, cl, ",");
                     var tr = Trim(t, k.Is("cast") ? parts.Last() : parts[0]); var ex = k.Is("cast") ? (parts[0].a, parts[parts.Count - 2].b) : parts[1];
-                    int ti = tr.a; string ty = CastType(TypeName(t, ref ti, tr.b));
+                    int ti = tr.a; string tn = TypeName(t, ref ti, tr.b), ty = CastType(tn);
+                    // date drops the time part: 'yyyy-MM-dd HH:mm:ss.fff' -> 'yyyy-MM-dd'
+                    if (tn == "date") { sb.Append("date("); Emit(sb, t, ex.Item1, ex.Item2, c); sb.Append(')'); lastStr = true; i = cl; continue; }
                     sb.Append("CAST("); Emit(sb, t, ex.Item1, ex.Item2, c); sb.Append(" AS ").Append(ty).Append(')');
                     lastStr = ty == "TEXT"; i = cl; continue;
                 }

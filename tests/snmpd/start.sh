@@ -8,7 +8,8 @@ RUN=$(mktemp -d /tmp/nw-snmpd.XXXXXX)
 export SNMP_PERSISTENT_DIR="$RUN/persist"
 mkdir -p "$SNMP_PERSISTENT_DIR"
 SNMPD=$(command -v snmpd || echo /usr/sbin/snmpd)
-"$SNMPD" -f -C -c "$DIR/snmpd.conf" -Lf "$RUN/snmpd.log" -m "" >/dev/null 2>&1 &
+# -I -smux: no SMUX listener (it would bind tcp port 199 on all addresses)
+"$SNMPD" -f -C -c "$DIR/snmpd.conf" -I -smux -Lf "$RUN/snmpd.log" -m "" >/dev/null 2>&1 &
 PID=$!
 # wait until snmpd has logged its start line, i.e. listens (at most about 10 s)
 i=0

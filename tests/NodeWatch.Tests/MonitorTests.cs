@@ -1,0 +1,251 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NodeWatch.Tests
+{
+    /// <summary>
+    /// The live monitor Form1, opened as FormStart opens it (new Form1(false)), against the SQL Server
+    /// stand-in of the settings' connection string, with nodes on 127.0.0.0/8 only. Nodes of other
+    /// tests are switched off for the run and switched on again afterwards. Needs a display
+    /// (xvfb-run); without a licence key the program runs in demo mode, whose message box is closed.
+    /// </summary>
+    public class MonitorTests : IDisposable
+    {
+        private static readonly string ConnectionString = Properties.Settings.Default.NodeWatchConnectionString;
+        private readonly List<int> deactivated;
+        private readonly List<int> created = new List<int>();
+        private readonly TcpListener openPort;
+        private readonly int closedPort;
+        private readonly bool autostartCheck = scSettings.AutostartCheck, autoScan = scSettings.AutoScan, trapAgent = scSettings.SNMPTrapAgent,
+            notification = scSettings.NotificationActive, adComputer = scSettings.WatchADComputer, adUser = scSettings.WatchADUser,
+            adGroup = scSettings.WatchADGroupMember, sqlServer = scSettings.WatchSQLServer;
+
+        public MonitorTests()
+        {
+            EnsureDatabase();
+            deactivated = Ints("SELECT NodeID FROM tbl_Nodes WHERE Active = 1");
+            Exec("UPDATE tbl_Nodes SET Active = 0 WHERE Active = 1");
+
+            openPort = new TcpListener(IPAddress.Loopback, 0);
+            openPort.Start();
+            TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            closedPort = ((IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+
+            // The first cycle starts in Form1_Load; nothing of the run leaves 127.0.0.1.
+            scSettings.AutostartCheck = true;
+            scSettings.AutoScan = false;
+            scSettings.SNMPTrapAgent = false;
+            scSettings.NotificationActive = false;
+            scSettings.WatchADComputer = scSettings.WatchADUser = scSettings.WatchADGroupMember = scSettings.WatchSQLServer = false;
+        }
+
+        public void Dispose()
+        {
+            foreach (int id in created)
+            {
+                Exec("DELETE FROM tbl_Ports WHERE NodeID = @p0", id);
+                Exec("DELETE FROM tbl_IPAddress WHERE NodeID = @p0", id);
+                Exec("DELETE FROM tbl_Nodes WHERE NodeID = @p0", id);
+            }
+            foreach (int id in deactivated) Exec("UPDATE tbl_Nodes SET Active = 1 WHERE NodeID = @p0", id);
+            openPort.Stop();
+            scSettings.AutostartCheck = autostartCheck;
+            scSettings.AutoScan = autoScan;
+            scSettings.SNMPTrapAgent = trapAgent;
+            scSettings.NotificationActive = notification;
+            scSettings.WatchADComputer = adComputer;
+            scSettings.WatchADUser = adUser;
+            scSettings.WatchADGroupMember = adGroup;
+            scSettings.WatchSQLServer = sqlServer;
+        }
+
+        [Fact]
+        public void Form1_OneCycle_TilesShowTheStatesOfPingAndPortCheck()
+        {
+            int nodeOK = AddNode("MonOffen", 10, "127.0.0.1", ((IPEndPoint)openPort.LocalEndpoint).Port);
+            int nodeError = AddNode("MonZu", 20, "127.0.0.1", closedPort);
+
+            Dictionary<int, NodeState> states = RunOneCycle(nodeOK, nodeError);
+
+            Assert.Equal(NodeState.OK, states[nodeOK]);
+            Assert.Equal(NodeState.Error, states[nodeError]);
+        }
+
+        [Fact]
+        public void Form1_DemoMode_ChecksAtMostTwentyNodes()
+        {
+            Assert.True(NodeWatchLicence.Demomode);
+            Assert.Equal(20, NodeWatchLicence.NodeCount + NodeWatchLicence.NodeKulanzCount);
+            int[] ids = Enumerable.Range(1, 22).Select(i => AddNode("MonDemo" + i, i, "127.0.0." + i, 0)).ToArray();
+
+            Dictionary<int, NodeState> states = RunOneCycle(ids.Take(20).ToArray());
+
+            // The first 20 in NSort order get a tile and are checked; the last two get neither.
+            Assert.Equal(ids.Take(20).OrderBy(i => i), states.Keys.OrderBy(i => i));
+            Assert.All(states.Values, s => Assert.Equal(NodeState.OK, s));
+        }
+
+        [Fact]
+        public void clCheckNodes_StartCheck_GivesTheSameStatesAsForm1()
+        {
+            int nodeOK = AddNode("MonOffen", 10, "127.0.0.1", ((IPEndPoint)openPort.LocalEndpoint).Port);
+            int nodeError = AddNode("MonZu", 20, "127.0.0.1", closedPort);
+            Dictionary<int, NodeState> monitor = RunOneCycle(nodeOK, nodeError);
+
+            clCheckNodes headless = new clCheckNodes();
+            DateTime start = DateTime.Now;
+            headless.startCheck();
+            knoten[] nodes = ((DataRow[])typeof(clCheckNodes).GetField("NodesSort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(headless))
+                .Select(r => r["NodeObject"] as knoten).Where(n => n != null).ToArray();
+            Assert.Equal(2, nodes.Length);
+            Wait(() => nodes.All(n => n.checkEndTime >= start && !n.busy && !n.bgActive), "clCheckNodes");
+
+            foreach (knoten node in nodes)
+                Assert.Equal(monitor[node.NodeID], node.NodeStatus);
+        }
+
+        /// <summary>
+        /// Opens Form1, lets the first check cycle of Form1_Load run and returns the state of each
+        /// tile's node once all expected nodes have reported. Each tile must then show its node's
+        /// state colour. A screenshot of the screen is left next to the test assembly.
+        /// </summary>
+        private static Dictionary<int, NodeState> RunOneCycle(params int[] expected)
+        {
+            using (Form1 form = new Form1(false))
+            {
+                nodeIcon basis = (nodeIcon)typeof(Form1).GetField("basisPanelx", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                knoten[] nodes = basis.getNodes();
+                HashSet<int> reported = new HashSet<int>();
+                foreach (knoten node in nodes)
+                    node.NodeChecked += (n, e) => reported.Add(n.NodeID);
+
+                using (Timer closeDialogs = new Timer { Interval = 200 })
+                {
+                    // The demo-mode notice of Form1_Load is modal; it is answered like a user would.
+                    closeDialogs.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                            if (open != form && open.Modal) open.DialogResult = DialogResult.OK;
+                    };
+                    closeDialogs.Start();
+                    form.Show();
+                    Wait(() => expected.All(reported.Contains), "Form1");
+                }
+                Application.DoEvents();
+
+                Dictionary<int, NodeState> states = nodes.ToDictionary(n => n.NodeID, n => n.NodeStatus);
+                foreach (knoten node in nodes)
+                {
+                    Control[] tile = form.Controls.Find("Node" + node.NodeID, true);
+                    Assert.Single(tile);
+                    Assert.True(node.NodeStatusColor.ToArgb() == tile[0].BackColor.ToArgb(),
+                        "tile " + node.NodeID + " (" + node.NodeStatus + "): " + tile[0].BackColor + " instead of " + node.NodeStatusColor);
+                }
+                Screenshot(form);
+                form.Close();
+                Application.DoEvents();
+                return states;
+            }
+        }
+
+        private static void Screenshot(Form form)
+        {
+            try
+            {
+                Rectangle r = Rectangle.Intersect(form.Bounds, Screen.PrimaryScreen.Bounds);
+                using (Bitmap bmp = new Bitmap(r.Width, r.Height))
+                {
+                    using (Graphics g = Graphics.FromImage(bmp)) g.CopyFromScreen(r.Location, Point.Empty, r.Size);
+                    bmp.Save(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Form1-tiles.png"), ImageFormat.Png);
+                }
+            }
+            catch (Exception)
+            {
+                // the picture is only a by-product of the run
+            }
+        }
+
+        private static void Wait(Func<bool> done, string what)
+        {
+            DateTime until = DateTime.Now.AddSeconds(90);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < until, what + ": the check cycle did not end in time");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>An active node with one address (ping on) and, if port > 0, one TCP port to check.</summary>
+        private int AddNode(string name, int sort, string address, int port)
+        {
+            Exec("INSERT INTO tbl_Nodes (Nodename, LocationFK, GroupFK, PageFK, Active, NSort, Notification, ProtocolID) VALUES (@p0, 0, 0, 0, 1, @p1, 0, @p2)",
+                name, sort, name.ToUpper());
+            int id = Ints("SELECT NodeID FROM tbl_Nodes WHERE Nodename = @p0 AND Active = 1", name).Max();
+            created.Add(id);
+            Exec("INSERT INTO tbl_IPAddress (NodeID, IPAddress, Active, CheckICMP) VALUES (@p0, @p1, 1, 1)", id, address);
+            if (port > 0)
+            {
+                int ipId = Ints("SELECT IPId FROM tbl_IPAddress WHERE NodeID = @p0", id).Single();
+                Exec("INSERT INTO tbl_Ports (NodeID, IPId, Active, [Group], Protocol, Exclude, StartPort, EndPort) VALUES (@p0, @p1, 1, 0, 'TCP', 0, @p2, @p2)",
+                    id, ipId, port.ToString());
+            }
+            return id;
+        }
+
+        private static void EnsureDatabase()
+        {
+            if (DBOperation.check_Database_exist(ConnectionString) != SQLCheck.SQLDatabaseMissing) return;
+            using (FormNWDatabase form = new FormNWDatabase())
+            {
+                form.Controls.Find("txtDatabase", true)[0].Text = new SqlConnectionStringBuilder(ConnectionString).InitialCatalog;
+                form.DatabaseCheckState = SQLCheck.SQLDatabaseMissing;
+                form.Autostart_CreateDatabase = true;
+                Assert.Equal(SQLCheck.OK, form.createDB());
+            }
+        }
+
+        private static SqlCommand Command(SqlConnection connection, string sql, object[] values)
+        {
+            SqlCommand command = new SqlCommand(sql, connection);
+            for (int i = 0; i < values.Length; i++)
+                command.Parameters.AddWithValue("@p" + i, values[i]);
+            return command;
+        }
+
+        private static void Exec(string sql, params object[] values)
+        {
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                connection.Open();
+                using (SqlCommand command = Command(connection, sql, values)) command.ExecuteNonQuery();
+            }
+        }
+
+        private static List<int> Ints(string sql, params object[] values)
+        {
+            List<int> result = new List<int>();
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                connection.Open();
+                using (SqlCommand command = Command(connection, sql, values))
+                using (SqlDataReader reader = command.ExecuteReader())
+                    while (reader.Read()) result.Add(reader.GetInt32(0));
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NodeWatch.Tests
+{
+    /// <summary>
+    /// The PowerShell jobs with a local pwsh (found through PWSH, which tests/run.sh sets, PATH or
+    /// ~/.dotnet/tools) through the System.Management.Automation stand-in: a stored query edited,
+    /// saved and run against a node in FormPowerQuery, a script error, and a node's PowerScript
+    /// check as knoten runs it (clPowerShell.StartCheck with the node's protocol). Needs the SQL
+    /// Server stand-in and a display (Xvfb).
+    /// </summary>
+    public class PowerShellTests
+    {
+        // pwsh computes the values 7, 28 and 63; they are not in the script's text.
+        private const string Script = "ECHO \"NODEWATCH-START:\"\r\n1..3 | ForEach-Object { [pscustomobject]@{ Name = \"Wert$_\"; Zahl = $_ * $_ * 7 } } | Format-Table\r\nECHO \"NODEWATCH-END:\"";
+
+        private static void OnUiThread(Action action)
+        {
+            Exception error = null;
+            Thread ui = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(180000), "UI thread did not end");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static void Click(Form form, string button)
+        {
+            Find<Button>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static List<object> Query(string sql, params object[] values)
+        {
+            List<object> result = new List<object>();
+            using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.NodeWatchConnectionString))
+            using (SqlCommand cmd = new SqlCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                conn.Open();
+                using (SqlDataReader reader = cmd.ExecuteReader())
+                    while (reader.Read()) result.Add(reader.GetValue(0));
+            }
+            return result;
+        }
+
+        /// <summary>A node with the active address 127.0.0.1.</summary>
+        private static int NewNode(string name)
+        {
+            int nodeID = Convert.ToInt32(Query("INSERT INTO [dbo].[tbl_Nodes] ([Nodename], [Description], [Active], [ProtocolID]) VALUES (@p0, 'xunit', 1, @p0); SELECT SCOPE_IDENTITY()", name).Single());
+            Query("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress], [Active]) VALUES (@p0, '127.0.0.1', 1); SELECT SCOPE_IDENTITY()", nodeID);
+            return nodeID;
+        }
+
+        /// <summary>A new query entered in FormPowerQuery, analysed with pwsh and saved with its result column and default state OK.</summary>
+        private static int NewQuery(string title)
+        {
+            using (FormPowerQuery form = new FormPowerQuery())
+            {
+                form.Show();
+                Application.DoEvents();
+                Click(form, "btnNew");
+                Find<TextBox>(form, "txtTitle").Text = title;
+                Find<TextBox>(form, "txtScript").Text = Script;
+                Click(form, "btnAnalyse");
+                ComboBox resultColumn = Find<ComboBox>(form, "cbResultColumn");
+                Assert.Equal(new object[] { "", "Name", "Zahl" }, resultColumn.Items.Cast<object>());
+                resultColumn.SelectedItem = "Zahl";
+                Find<ComboBox>(form, "cbDefaultState").SelectedValue = ProtocolStatus.OK;
+                Click(form, "btnSave");
+            }
+            int qsid = (int)Query("SELECT [QSID] FROM [dbo].[tbl_PowerQuery] WHERE [QueryTitle] = @p0", title).Single();
+            Assert.Equal(new object[] { "Name", "Zahl", "colGroupCount" }, Query("SELECT [ColName] FROM [dbo].[tbl_PowerQueryColumns] WHERE [QSID] = @p0 ORDER BY [ID]", qsid));
+            return qsid;
+        }
+
+        [Fact]
+        public void A_stored_query_run_against_a_node_takes_the_values_pwsh_computed_into_tbl_PowerQueryValues()
+        {
+            TestDatabase.Use();
+            string id = Guid.NewGuid().ToString("N").Substring(0, 8);
+            NewNode("PQ" + id);
+            OnUiThread(() =>
+            {
+                int qsid = NewQuery("Werte " + id);
+                using (FormPowerQuery form = new FormPowerQuery())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    DataGridView queries = Find<DataGridView>(form, "dgvQueries");
+                    queries.CurrentCell = queries.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["QSID"] == qsid).Cells[0];
+                    Application.DoEvents();
+                    Assert.Equal(Script, Find<TextBox>(form, "txtScript").Text);
+                    ComboBox node = Find<ComboBox>(form, "cbNode");
+                    node.SelectedIndex = Enumerable.Range(0, node.Items.Count).Single(i => node.GetItemText(node.Items[i]) == "PQ" + id + " (127.0.0.1)");
+
+                    Click(form, "btnRun");
+                    Assert.Equal("OK", Find<Label>(form, "lblState").Text);
+                    DataTable result = (DataTable)Find<DataGridView>(form, "dgvResult").DataSource;
+                    Assert.Equal(new[] { 7, 28, 63 }, result.Rows.Cast<DataRow>().Select(r => (int)r["Zahl"]));
+                    Assert.Equal(new[] { "Wert1", "Wert2", "Wert3" }, result.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+
+                    Click(form, "btnTakeValues");
+                    Click(form, "btnSave");
+                }
+                Assert.Equal(new object[] { "7", "28", "63" }, Query("SELECT [FROM] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0 ORDER BY [ID]", qsid));
+                Assert.Equal(new object[] { scCompare.Equal }, Query("SELECT DISTINCT [COMPARE] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0", qsid));
+                Assert.Equal(new object[] { ProtocolStatus.OK }, Query("SELECT DISTINCT [STATE] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0", qsid));
+            });
+        }
+
+        [Fact]
+        public void A_script_error_comes_back_as_Abort_with_the_error_text()
+        {
+            TestDatabase.Use();
+            OnUiThread(() =>
+            {
+                using (FormPowerQuery form = new FormPowerQuery())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Click(form, "btnNew");
+                    Find<TextBox>(form, "txtScript").Text = "ECHO \"NODEWATCH-START:\"\r\nthrow \"Laufwerk X fehlt\"\r\nECHO \"NODEWATCH-END:\"";
+                    Click(form, "btnAnalyse");
+                    Assert.Equal("Abort", Find<Label>(form, "lblState").Text);
+                    Assert.Contains("Error in script : Laufwerk X fehlt", Find<TextBox>(form, "txtOutput").Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void A_nodes_PowerScript_check_turns_the_script_result_into_the_node_state()
+        {
+            TestDatabase.Use();
+            string id = Guid.NewGuid().ToString("N").Substring(0, 8);
+            int nodeID = NewNode("PS" + id);
+            int qsid = 0;
+            OnUiThread(() => qsid = NewQuery("Schwelle " + id));
+            Query("INSERT INTO [dbo].[tbl_PowerQueryValues] ([QSID], [COMPARE], [FROM], [TO], [DESC], [STATE]) VALUES (@p0, @p1, '50', '', 'zu groß', @p2); SELECT SCOPE_IDENTITY()",
+                qsid, scCompare.GreaterThan, ProtocolStatus.Error);
+            Query("INSERT INTO [dbo].[tbl_NodeToPowerQuery] ([QSID], [NodeID], [QueryType], [Active], [Interval], [User]) VALUES (@p0, @p1, 1, 1, 60, 0); SELECT 1", qsid, nodeID);
+
+            // As knoten loads the node's scripts and runs them into the node's protocol (knoten does not
+            // set HeaderRow, which RunScript reads; the constructor's row shows the first script loaded).
+            using (clPowerShell check = new clPowerShell(""))
+            {
+                new NodeWatchDataSetTableAdapters.tbl_PowerQueryTableAdapter().FillByNodeID(check.tblScripts, nodeID);
+                DataRow query = check.tblScripts.Rows.Cast<DataRow>().Single();
+                new NodeWatchDataSetTableAdapters.tbl_PowerQueryColumnsTableAdapter().FillByQSID(check.tblColumns, qsid);
+                new NodeWatchDataSetTableAdapters.tbl_PowerQueryValuesTableAdapter().FillByQSID(check.tblValues, qsid);
+                StatusProtocol protocol = new StatusProtocol();
+                protocol.add_Workstation("PS" + id);
+                protocol.add_Scope(Protocol.PowerQuery, ProtocolStatus.OK, DateTime.Now, 0, 0);
+                check.setIPAddress = "127.0.0.1";
+                bool stopCheck = false;
+                Assert.Equal(NodeState.Error, check.StartCheck(query, ref stopCheck, protocol).GetState);
+
+                // 63 > 50 is the rule's error, 7 and 28 keep the query's default state.
+                DataRow[] subjects = protocol.dsProtocol.tbl_Prtcl4Subject.Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { "Wert1", "Wert2", "Wert3" }, subjects.Select(s => (string)s["Value1"]));
+                Assert.Equal(new[] { "7", "28", "63" }, subjects.Select(s => (string)s["Value6"]));
+                Assert.Equal(new[] { ProtocolStatus.OK, ProtocolStatus.OK, ProtocolStatus.Error }, subjects.Select(s => (int)s["Status"]));
+            }
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Management;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NodeWatch.Tests
+{
+    /// <summary>
+    /// FormProtocol on the program's own database (settings' connection string) in the SQL Server
+    /// stand-in: the ping and port checks write their results through StatusProtocol, the window
+    /// shows them for the node, narrows them by check type, and without a node lists every node's
+    /// protocol. Needs a display (xvfb-run). A message box would mean an error in the window: a
+    /// timer closes it and the test fails with its text.
+    /// </summary>
+    public class ProtocolFormTests
+    {
+        /// <summary>
+        /// A ping check of 127.0.0.1 and a port check of a closed loopback port under the protocol
+        /// name, stored the way knoten runs them (add_Scope, then the check, which saves).
+        /// </summary>
+        private static StatusProtocol RunChecks(string protocolName)
+        {
+            StatusProtocol protocol = new StatusProtocol();
+            protocol.add_Workstation(protocolName);
+
+            clCheckPing ping = new clCheckPing();
+            ping.addNodeAddress("127.0.0.1", "lo");
+            bool stop = false;
+            protocol.add_Scope(Protocol.ICMP, ProtocolStatus.OK, DateTime.Now, 0, 0);
+            Assert.Equal(NodeState.OK, ping.StartCheck(ref stop, protocol, 1).GetState);
+
+            TcpListener gone = new TcpListener(IPAddress.Loopback, 0);
+            gone.Start();
+            int closedPort = ((IPEndPoint)gone.LocalEndpoint).Port;
+            gone.Stop();
+            clCheckPort port = new clCheckPort();
+            port.addPort(new clPortlist("127.0.0.1", "TCP", true, false, closedPort, closedPort, ""));
+            protocol.add_Scope(Protocol.Port, ProtocolStatus.OK, DateTime.Now, 0, 0);
+            Assert.Equal(NodeState.Error, port.StartCheck(protocol).GetState);
+            return protocol;
+        }
+
+        private static DataRow NewNode(NodeWatchDataSet dataSet, int nodeID, string protocolName)
+        {
+            DataRow node = dataSet.tbl_Nodes.NewRow();
+            node["NodeID"] = nodeID;
+            node["Nodename"] = protocolName;
+            node["ProtocolID"] = protocolName;
+            return node;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Check type (as displayed), status and protocol name of each row of dgvScope.</summary>
+        private static List<Tuple<string, int, string>> ScopeRows(Form form)
+        {
+            return Find<DataGridView>(form, "dgvScope").Rows.Cast<DataGridViewRow>()
+                .Select(r => Tuple.Create((r.Cells["scScopeText"].FormattedValue ?? "").ToString(), (int)r.Cells["dgvScopeStatus"].Value,
+                                          ((DataRowView)r.DataBoundItem).Row.GetParentRow("FK_tbl_Prtcl1_tbl_Prtcl2Scope")["NodePrtID"].ToString()))
+                .ToList();
+        }
+
+        /// <summary>Shows the form and runs check with it; message boxes are closed and reported.</summary>
+        private static void WithForm(FormProtocol form, Action<FormProtocol> check)
+        {
+            List<string> messages = new List<string>();
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible && f.Modal).ToList())
+                {
+                    messages.Add(open.Text + ": " + string.Join(" ", open.Controls.Cast<Control>().Select(c => c.Text)));
+                    open.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                check(form);
+                form.Close();
+                Application.DoEvents();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                form.Dispose();
+            }
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void CheckResults_ShowForTheNode_FilterByCheckType_AndForAllNodesWithoutNode()
+        {
+            using (FormNWDatabase database = new FormNWDatabase())
+                Assert.Equal(SQLCheck.OK, database.createDB());
+            string suffix = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string nameA = "PRTA" + suffix, nameB = "PRTB" + suffix;
+            StatusProtocol protocolA = RunChecks(nameA);
+            RunChecks(nameB);
+            NodeWatchDataSet dataSet = new NodeWatchDataSet();
+
+            // the node's window (knoten / Form4): its own two runs, ping OK and port Error
+            WithForm(new FormProtocol(protocolA, dataSet, NewNode(dataSet, 1, nameA), nameA, new ConnectionOptions(), "127.0.0.1"), form =>
+            {
+                Assert.Equal("Protokoll - " + nameA, form.Text);
+                Assert.Equal(new[] { "Protokoll", "Systeminformation", "Wartungsvertrag" },
+                             Find<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+                var rows = ScopeRows(form);
+                Assert.Equal(2, rows.Count);
+                Assert.All(rows, r => Assert.Equal(nameA, r.Item3));
+                Assert.Contains(Tuple.Create("Ping", ProtocolStatus.OK, nameA), rows);
+                Assert.Contains(Tuple.Create("Port", ProtocolStatus.Error, nameA), rows);
+
+                // the current run's object and the check's message of its subject
+                DataGridView scope = Find<DataGridView>(form, "dgvScope");
+                DataGridViewRow portRow = scope.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["scTestScope"].Value == Protocol.Port);
+                scope.CurrentCell = portRow.Cells["scScopeText"];
+                Application.DoEvents();
+                DataGridView objects = Find<DataGridView>(form, "dgvObject1");
+                Assert.Equal(1, objects.Rows.Count);
+                Assert.Equal(ProtocolStatus.Error, (int)objects.Rows[0].Cells["dgvObjectStatus"].Value);
+                Assert.StartsWith("127.0.0.1 TCP ", objects.Rows[0].Cells["objOBJKEY"].Value.ToString());
+                Assert.Contains("geschlossen", Find<RichTextBox>(form, "ProtocolTextBox").Text);
+
+                // only the ping check selected in the check-type list
+                DataGridView filter = Find<DataGridView>(form, "dgvFilter");
+                filter.ClearSelection();
+                filter.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["fiScopeID"].Value == Protocol.ICMP).Selected = true;
+                Application.DoEvents();
+                Assert.Equal(new[] { Tuple.Create("Ping", ProtocolStatus.OK, nameA) }, ScopeRows(form));
+            });
+
+            // FormStart's way: every node's protocol
+            WithForm(new FormProtocol(null, null, null, "", null, ""), form =>
+            {
+                Assert.Equal(new[] { "Protokoll", "Wartungsvertrag" },
+                             Find<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+                var rows = ScopeRows(form);
+                foreach (string name in new[] { nameA, nameB })
+                {
+                    Assert.Contains(Tuple.Create("Ping", ProtocolStatus.OK, name), rows);
+                    Assert.Contains(Tuple.Create("Port", ProtocolStatus.Error, name), rows);
+                }
+            });
+        }
+    }
+}

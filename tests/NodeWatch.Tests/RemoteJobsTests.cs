@@ -1,0 +1,312 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NodeWatch.Tests
+{
+    /// <summary>
+    /// The remote jobs through the program's classes: an SFTP check of a node, edited in FormSFTP and
+    /// run by clSFTP against Debian's sshd that tests/run.sh starts on 127.0.0.1:16022 (user and
+    /// password as there, tests/sshd/sshd_config); the SQL Server job history that SQLTasks reads
+    /// from the stand-in's msdb for an instance entered in FormSQLServer; the AD list's export in
+    /// FormActiveDirectory through the Excel stand-in. Needs a display (Xvfb).
+    /// </summary>
+    public class RemoteJobsTests
+    {
+        private const int SftpPort = 16022;
+        private const string SftpUser = "nwsftp", SftpPassword = "nwsftp-Test1";
+
+        /// <summary>Runs the action on an STA thread (forms) and rethrows what it threw.</summary>
+        private static void OnUiThread(Action action)
+        {
+            Exception error = null;
+            Thread ui = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(120000), "UI thread did not end");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>A new SFTP check of the node, entered in FormSFTP as FormNode's "Neu" does.</summary>
+        private static DataRow NewSftpCheck(NodeWatchDataSet ds, string title, string remotePath, string localPath, bool upload)
+        {
+            DataRow row = ds.tbl_SFTP.NewRow();
+            using (FormSFTP form = new FormSFTP(row, "127.0.0.1", "xunit-sftp"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(".", Find<TextBox>(form, "txtHostname").Text);   // the default: the node's address
+                Find<TextBox>(form, "txtTitle").Text = title;
+                Find<NumericUpDown>(form, "numPort").Value = SftpPort;
+                Find<TextBox>(form, "txtUsername").Text = SftpUser;
+                Find<TextBox>(form, "txtPassword").Text = SftpPassword;
+                Find<CheckBox>(form, upload ? "cbUpload" : "cbDownload").Checked = true;
+                Find<TextBox>(form, "txtRemotePath").Text = remotePath;
+                Find<TextBox>(form, "txtLocalPath").Text = localPath;
+                Find<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            row["NodeID"] = 1;
+            ds.tbl_SFTP.Rows.Add(row);
+            return row;
+        }
+
+        private static clState RunCheck(DataRow row)
+        {
+            // as knoten runs a node's SFTP checks
+            using (clSFTP sftp = new clSFTP { NodeAddress = "127.0.0.1", NodeName = "xunit-sftp" })
+            {
+                bool stopCheck = false;
+                return sftp.StartCheck(row, ref stopCheck);
+            }
+        }
+
+        [Fact]
+        public void SftpCheckOfANodeFindsAFileAndMissesOne()
+        {
+            string id = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string dir = Path.Combine(Path.GetTempPath(), "nw-sftp-" + id);
+            Directory.CreateDirectory(dir);
+            string local = Path.Combine(dir, "report.txt"), copy = Path.Combine(dir, "copy.txt");
+            File.WriteAllText(local, "NodeWatch SFTP " + id);
+            try
+            {
+                OnUiThread(() =>
+                {
+                    NodeWatchDataSet ds = new NodeWatchDataSet();
+
+                    // the check puts a file into the test user's folder
+                    DataRow upload = NewSftpCheck(ds, "Bericht hochladen", "report-" + id + ".txt", local, true);
+                    Assert.Equal(".", upload["Hostname"]);
+                    Assert.Equal(SftpPort, upload["Port"]);
+                    Assert.Equal(SftpUser, upload["Username"]);
+                    Assert.NotEqual(SftpPassword, upload["Password"].ToString());   // stored encrypted
+                    Assert.True((bool)upload["Upload"]);
+                    Assert.False((bool)upload["Download"]);
+                    Assert.Equal(NodeState.OK, RunCheck(upload).GetState);
+
+                    // a check that fetches that file finds it
+                    DataRow found = NewSftpCheck(ds, "Bericht holen", "report-" + id + ".txt", copy, false);
+                    clState state = RunCheck(found);
+                    Assert.Equal(NodeState.OK, state.GetState);
+                    Assert.False(state.ErrorState);
+                    Assert.Equal(File.ReadAllText(local), File.ReadAllText(copy));
+
+                    // a check for a file that is not there: the transfer is aborted
+                    DataRow missing = NewSftpCheck(ds, "Fehlender Bericht", "missing-" + id + ".txt", Path.Combine(dir, "missing.txt"), false);
+                    state = RunCheck(missing);
+                    Assert.Equal(NodeState.Abort, state.GetState);
+                    Assert.True(state.ErrorState);
+
+                    // FormSFTP's test runs the same check through clSFTP
+                    using (FormSFTP form = new FormSFTP(found, "127.0.0.1", "xunit-sftp"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Assert.Equal(SftpPassword, Find<TextBox>(form, "txtPassword").Text);
+                        Find<Button>(form, "btnTest").PerformClick();
+                        Assert.Equal("Prüfung erfolgreich", Find<Label>(form, "lblTestResult").Text);
+                        Find<TextBox>(form, "txtRemotePath").Text = "missing-" + id + ".txt";
+                        Find<Button>(form, "btnTest").PerformClick();
+                        Assert.StartsWith("Abort", Find<Label>(form, "lblTestResult").Text);
+                    }
+                    Assert.Equal("report-" + id + ".txt", found["RemotePath"]);   // the test leaves the check as it was
+                });
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        private static void Exec(string connectionString, string sql, params object[] values)
+        {
+            using (SqlConnection con = new SqlConnection(connectionString))
+            using (SqlCommand cmd = new SqlCommand(sql, con))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void SqlTasksReadsAFailedAndASucceededJobIntoItsProtocol()
+        {
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(TestDatabase.Use());
+            string server = builder.DataSource;
+            builder.InitialCatalog = "msdb";
+            string msdb = builder.ConnectionString;
+
+            // two jobs of the monitored server with their last run yesterday: one failed, one succeeded
+            string id = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string failedJob = "xunit Sicherung " + id, succeededJob = "xunit Bereinigung " + id;
+            Guid failed = Guid.NewGuid(), succeeded = Guid.NewGuid();
+            int runDate = int.Parse(DateTime.Today.AddDays(-1).ToString("yyyyMMdd")), nextDate = int.Parse(DateTime.Today.AddDays(1).ToString("yyyyMMdd"));
+            foreach (object[] job in new[] { new object[] { failed, failedJob, 0, "Datenbank sichern" }, new object[] { succeeded, succeededJob, 1, "Protokolle löschen" } })
+            {
+                Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobs] (job_id, name, enabled, description) VALUES (@p0, @p1, 1, @p2)", job[0], job[1], "xunit");
+                Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobhistory] (job_id, step_id, step_name, message, run_status, run_date, run_time, run_duration) VALUES (@p0, 1, @p1, @p2, @p3, @p4, 93000, 12)",
+                     job[0], job[3], (int)job[2] == 0 ? "Schritt fehlgeschlagen." : "Schritt erfolgreich.", job[2], runDate);
+                Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobhistory] (job_id, step_id, step_name, message, run_status, run_date, run_time, run_duration) VALUES (@p0, 0, '(Auftragsergebnis)', @p1, @p2, @p3, 93000, 12)",
+                     job[0], (int)job[2] == 0 ? "Der Auftrag ist fehlgeschlagen." : "Der Auftrag war erfolgreich.", job[2], runDate);
+                Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobschedules] (schedule_id, job_id, next_run_date, next_run_time) VALUES (1, @p0, @p1, 93000)", job[0], nextDate);
+            }
+            // SQL Server logon (type 2) stored through Authority
+            int authId = Authority.saveAuth(0, "xunit SQL-Agent " + id, "nwagent", "agent-" + id, "", 2, "", "");
+            try
+            {
+                OnUiThread(() =>
+                {
+                    using (FormSQLServer form = new FormSQLServer())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        DataGridView grid = Find<DataGridView>(form, "dgvSQLServer");
+                        BindingSource instances = (BindingSource)grid.DataSource;
+                        DataTable table = ((DataView)instances.List).Table;
+                        DataRow instance = table.NewRow();
+                        instance["Servername"] = server;
+                        instance["AuthFK"] = authId;
+                        instance["Description"] = "xunit";
+                        table.Rows.Add(instance);
+                        Find<Button>(form, "btnSave").PerformClick();
+                        DataRow stored = new NodeWatchDataSetTableAdapters.tbl_SQLServerTasksTableAdapter().GetData().Rows.Find(server);
+                        Assert.NotNull(stored);
+                        Assert.True((bool)stored["Active"]);
+                        Assert.Equal(authId, stored["AuthFK"]);
+
+                        // "Verbindung prüfen": SQLTasks.check logs on with the stored SQL logon
+                        instances.Position = instances.Find("Servername", server);
+                        Find<Button>(form, "btnTest").PerformClick();
+                        Assert.Equal(server + ": Auftragsverlauf gelesen.", Find<Label>(form, "lblState").Text);
+
+                        // "Auftragsverlauf": SQLTasks reads all active instances and Form2 shows its protocol
+                        Find<Button>(form, "btnHistory").PerformClick();
+                        DataRow[] entries = SQLTasks.getProtocol.ProtocolInfo.Select("valElement = '" + server + "'");
+                        Assert.Equal(2, entries.Length);
+                        DataRow failedEntry = entries.Single(r => (string)r["valShortDescription"] == failedJob);
+                        DataRow succeededEntry = entries.Single(r => (string)r["valShortDescription"] == succeededJob);
+                        Assert.Equal("SQL-Task", failedEntry["valCheck"]);
+                        Assert.Equal(NodeState.Error, (NodeState)failedEntry["valState"]);
+                        Assert.Equal("Error", failedEntry["valCategory"]);
+                        Assert.Equal(0L, failedEntry["valStatus"]);
+                        Assert.Equal("<Fehler>\t1.\tDatenbank sichern\n", failedEntry["valErrorDetails"]);
+                        Assert.Equal(NodeState.OK, (NodeState)succeededEntry["valState"]);
+                        Assert.Equal("Erfolg", succeededEntry["valCategory"]);
+                        Assert.Equal(1L, succeededEntry["valStatus"]);
+                        Assert.Equal("   Erfolg  \t1.\tProtokolle löschen\n", succeededEntry["valErrorDetails"]);
+                        Assert.False(SQLTasks.chkSQLTask);
+
+                        Form2 protocol = Application.OpenForms.OfType<Form2>().Single();
+                        Application.DoEvents();
+                        ListViewItem overview = protocol.listViewOverview.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == server);
+                        Assert.Equal(3, overview.ImageIndex);   // the instance has a failed job
+                        protocol.Close();
+                        form.Close();
+                    }
+                });
+            }
+            finally
+            {
+                Exec(TestDatabase.Use(), "DELETE FROM tbl_SQLServerTasks WHERE Servername = @p0", server);
+                Authority.deleteAuth(authId);
+                foreach (string table in new[] { "sysjobschedules", "sysjobhistory", "sysjobs" })
+                    Exec(msdb, "DELETE FROM [msdb].[dbo].[" + table + "] WHERE job_id IN (@p0, @p1)", failed, succeeded);
+            }
+        }
+        private static string CsvField(string text)
+        {
+            return text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? text : "\"" + text.Replace("\"", "\"\"") + "\"";
+        }
+
+        [Fact]
+        public void AdListExportWritesAFileWithTheGridsRows()
+        {
+            TestDatabase.Use();
+            string id = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string file = Path.Combine(Path.GetTempPath(), "nw-ad-export-" + id + ".xlsx");
+            try
+            {
+                OnUiThread(() =>
+                {
+                    using (FormActiveDirectory form = new FormActiveDirectory())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        DataGridView grid = Find<DataGridView>(form, "tbl_ADExclDNDataGridView");
+                        DataTable objects = (DataTable)((BindingSource)grid.DataSource).DataSource;
+                        objects.Clear();   // the form's own copy of the AD list; nothing is saved
+                        foreach (string name in new[] { "Anna Alt", "Bernd, Berg", "Carla \"C\" Clausen" })
+                        {
+                            DataRow r = objects.NewRow();
+                            r["objectGUID"] = Guid.NewGuid().ToString("N");
+                            r["DisplayName"] = name;
+                            r["sAMAccountName"] = name.Substring(0, 4) + id;
+                            r["DN"] = "CN=" + name + ",OU=Test,DC=test,DC=local";
+                            r["Category"] = "Person";
+                            r["AccountLocked"] = name.StartsWith("B");
+                            r["whenCreated"] = r["whenChanged"] = r["pwLastSet"] = r["LastLogon"] = r["badPasswordTime"] = new DateTime(2024, 5, 6, 7, 8, 9);
+                            r["ExpireDate"] = r["rememberDate"] = r["checkDate"] = r["objectLastFound"] = new DateTime(2030, 1, 2);
+                            objects.Rows.Add(r);
+                        }
+                        Application.DoEvents();
+                        Assert.Equal(3, grid.Rows.Count);
+
+                        // what ExportToExcel takes: the visible, titled, non-image columns before the
+                        // two appended at load; the header line, then every grid row
+                        var columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Index <= grid.Columns.Count - 3 && c.Visible
+                            && c.HeaderText.Trim() != "" && c.CellType.Name != "DataGridViewImageCell").ToList();
+                        StringBuilder expected = new StringBuilder();
+                        expected.Append(string.Join(",", columns.Select(c => CsvField(c.HeaderText)))).Append("\r\n");
+                        for (int row = 0; row < grid.Rows.Count; row++)
+                            expected.Append(string.Join(",", columns.Select(c => CsvField(c.CellType.Name == "DataGridViewCheckBoxCell"
+                                ? ((bool)grid.Rows[row].Cells[c.Index].Value ? "X" : "") : grid.Rows[row].Cells[c.Index].Value.ToString())))).Append("\r\n");
+
+                        // the save dialog (Mono's) is answered with the file name; a message box would be an error
+                        string message = null;
+                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                            {
+                                if (open.GetType().Name.Contains("MessageBox")) { timer.Stop(); message = open.Text; open.Close(); }
+                                if (!open.GetType().Name.Contains("DialogForm") || !open.Visible) continue;
+                                timer.Stop();
+                                ComboBox name = open.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                                name.Text = file;
+                                ((Button)open.AcceptButton ?? open.Controls.OfType<Button>().First(b => b.Text == "Save")).PerformClick();
+                            }
+                        };
+                        timer.Start();
+                        Find<Button>(form, "btnExcelExport").PerformClick();
+                        timer.Dispose();
+                        Assert.Null(message);
+
+                        Assert.True(File.Exists(file));
+                        string written = File.ReadAllText(file);
+                        Assert.Equal(expected.ToString(), written);
+                        Assert.Contains("\"CN=Bernd, Berg,OU=Test,DC=test,DC=local\"", written);
+                        form.Close();
+                    }
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
