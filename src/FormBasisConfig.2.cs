@@ -297,8 +297,8 @@ namespace NodeWatch
             // If the stored ID is not in the list, SelectedValue stays null. The code then tries 0
             // so the combo still shows a selection.
             cbAuth.SelectedValue = cbAuth.SelectedValue ?? 0;
-            // The AD authentication ID is passed as a string, and null again falls back to 0.
-            cbAuthAD.SelectedValue = scSettings.AuthenticationAD.ToString();
+            // The AD authentication ID is passed as its int key, and null again falls back to 0.
+            cbAuthAD.SelectedValue = scSettings.AuthenticationAD;
             cbAuthAD.SelectedValue = cbAuthAD.SelectedValue ?? 0;
             cbADSelectAccuracy.Checked = scSettings.ADSelectAccuracy;
             txtErrorProtocol.Text = scSettings.ErrorProtocol.ToString();

@@ -155,6 +155,9 @@ namespace NodeWatch
                 showState(DatabaseCheckState, "Fehler im Datenbankskript.\n" + message);
                 return DatabaseCheckState;
             }
+            // The pools may still hold the failed logins to the missing database (SqlClient then refuses
+            // new logins to it for a while); the database exists now.
+            SqlConnection.ClearAllPools();
             DatabaseCheckState = DBOperation.check_Database_exist(connectionString);
             showState(DatabaseCheckState, DatabaseCheckState == SQLCheck.OK ? "Die Datenbank " + database + " wurde erstellt." : "Die Datenbank wurde nicht gefunden.");
             return DatabaseCheckState;

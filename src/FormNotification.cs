@@ -202,7 +202,7 @@ namespace NodeWatch
             clExtensions.setValue(lblcbTLS12, scSettings.EWSTLS12);
             clExtensions.setValue(lblcbTLS13, scSettings.EWSTLS13);
             clExtensions.setValue(lblcbIgnoreCertificateError, scSettings.EWSIgnoreCertError);
-            clExtensions.setValue(lblCBNotification, scSettings.EWSSubscription);
+            clExtensions.setValue(lblcbEWSPULL, scSettings.EWSSubscription);
 
             // Called directly because CheckedChanged fires only when rbPOP3 changes, and rbPOP3
             // starts checked.
@@ -345,7 +345,7 @@ namespace NodeWatch
             scSettings.EWSTLS12 = clExtensions.getValue(lblcbTLS12);
             scSettings.EWSTLS13 = clExtensions.getValue(lblcbTLS13);
             scSettings.EWSIgnoreCertError = clExtensions.getValue(lblcbIgnoreCertificateError);
-            scSettings.EWSSubscription = clExtensions.getValue(lblCBNotification);
+            scSettings.EWSSubscription = clExtensions.getValue(lblcbEWSPULL);
 
             scSettings.NotificationActive = clExtensions.getValue(lblCBNotification);
         }
@@ -576,7 +576,7 @@ namespace NodeWatch
         private void btnSet_Click(object sender, EventArgs e)
         {
             setValues();
-            scSettings.SMTPandPOP3TestOK = scSettings.SMTPTestOK & scSettings.SMTPTestOK;  // wenn beide Tests stimmen.
+            scSettings.SMTPandPOP3TestOK = scSettings.SMTPTestOK & scSettings.POP3TestOK;  // wenn beide Tests stimmen.
             scSettings.Save();
         }
 

@@ -152,7 +152,9 @@ namespace NodeWatch
                 {
                     // The MAC column is always rebuilt from the OID during formatting, with '-' as
                     // the separator. Stored MACs use spaces.
-                    grid.Rows[e.RowIndex].Cells["dgvMAC"].Value = grid.Rows[e.RowIndex].Cells["dgvOID"].Value.ToString().ObjectToMAC('-');
+                    // Set only when it differs: under Mono every assignment repaints the cell and formats it again.
+                    string mac = grid.Rows[e.RowIndex].Cells["dgvOID"].Value.ToString().ObjectToMAC('-');
+                    if (!mac.Equals(grid.Rows[e.RowIndex].Cells["dgvMAC"].Value)) grid.Rows[e.RowIndex].Cells["dgvMAC"].Value = mac;
                 }
             }
         }

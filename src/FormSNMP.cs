@@ -289,7 +289,7 @@ namespace NodeWatch
             // Grouping rows by manufacturer, device type, model, display group and sort key keeps
             // the checks of one template together in the grid. The sort is set before the fill so
             // the rows arrive already ordered.
-            this.tbl_SNMP_TemplateBindingSource.Sort = "MFIDFK asc, DTIDFK asc, MODELL asc, Dispgroup asc, DSORT asc";
+            this.tbl_SNMP_TemplateBindingSource.Sort = "MFIDFK asc, DTIDFK asc, MODELL asc, DISPGROUP asc, DSORT asc";
             this.tbl_SNMP_TemplateTableAdapter.Fill(this.sNMPDataSet.tbl_SNMP_Template);
             this.tbl_SNMP_TempValTableAdapter.Fill(this.sNMPDataSet.tbl_SNMP_TempVal);
             // Constraints are switched off only after both template tables are filled. From here

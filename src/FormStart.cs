@@ -1521,7 +1521,7 @@ namespace NodeWatch
 
         private void btnNWlogo_Click(object sender, EventArgs e)
         {
-            panel1.Invalidate(panel1.Region, true);
+            panel1.Invalidate(true);
             panel1.Update();
         }
 
@@ -1531,7 +1531,7 @@ namespace NodeWatch
         /// </summary>
         private void panel1_Resize(object sender, EventArgs e)
         {
-            panel1.Invalidate(panel1.Region, true);
+            panel1.Invalidate(true);   // the panel has no Region; Mono throws on a null one, .NET takes it as the whole panel
             panel1.Update();
         }
 

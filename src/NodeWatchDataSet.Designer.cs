@@ -1099,6 +1099,7 @@ namespace NodeWatch {
             private global::System.Data.DataColumn columnTTIDFK;
             private global::System.Data.DataColumn columnPingErrorState;
             private global::System.Data.DataColumn columnReadCommunity;
+            private global::System.Data.DataColumn columnWriteCommunity;
             private global::System.Data.DataColumn columnSNMPPort;
             private global::System.Data.DataColumn columnSNMPVersion;
             private global::System.Data.DataColumn columnSNMPAuth;
@@ -1147,6 +1148,7 @@ namespace NodeWatch {
             public global::System.Data.DataColumn TTIDFKColumn { get { return this.columnTTIDFK; } }
             public global::System.Data.DataColumn PingErrorStateColumn { get { return this.columnPingErrorState; } }
             public global::System.Data.DataColumn ReadCommunityColumn { get { return this.columnReadCommunity; } }
+            public global::System.Data.DataColumn WriteCommunityColumn { get { return this.columnWriteCommunity; } }
             public global::System.Data.DataColumn SNMPPortColumn { get { return this.columnSNMPPort; } }
             public global::System.Data.DataColumn SNMPVersionColumn { get { return this.columnSNMPVersion; } }
             public global::System.Data.DataColumn SNMPAuthColumn { get { return this.columnSNMPAuth; } }
@@ -1210,6 +1212,7 @@ namespace NodeWatch {
                 this.columnTTIDFK = base.Columns["TTIDFK"];
                 this.columnPingErrorState = base.Columns["PingErrorState"];
                 this.columnReadCommunity = base.Columns["ReadCommunity"];
+                this.columnWriteCommunity = base.Columns["WriteCommunity"];
                 this.columnSNMPPort = base.Columns["SNMPPort"];
                 this.columnSNMPVersion = base.Columns["SNMPVersion"];
                 this.columnSNMPAuth = base.Columns["SNMPAuth"];
@@ -1281,6 +1284,8 @@ namespace NodeWatch {
                 base.Columns.Add(this.columnPingErrorState);
                 this.columnReadCommunity = new global::System.Data.DataColumn("ReadCommunity", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnReadCommunity);
+                this.columnWriteCommunity = new global::System.Data.DataColumn("WriteCommunity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWriteCommunity);
                 this.columnSNMPPort = new global::System.Data.DataColumn("SNMPPort", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSNMPPort);
                 this.columnSNMPVersion = new global::System.Data.DataColumn("SNMPVersion", typeof(int), null, global::System.Data.MappingType.Element);
@@ -1357,6 +1362,7 @@ namespace NodeWatch {
                 this.columnPingErrorState.AllowDBNull = false;
                 this.columnPingErrorState.DefaultValue = ((int)(0));
                 this.columnReadCommunity.DefaultValue = ((string)("public"));
+                this.columnWriteCommunity.DefaultValue = ((string)("public"));
                 this.columnSNMPPort.AllowDBNull = false;
                 this.columnSNMPPort.DefaultValue = ((int)(161));
                 this.columnSNMPVersion.AllowDBNull = false;
@@ -1423,6 +1429,7 @@ namespace NodeWatch {
             public int TTIDFK { get { return ((int)(this[this.tabletbl_Nodes.TTIDFKColumn])); } set { this[this.tabletbl_Nodes.TTIDFKColumn] = value; } }
             public int PingErrorState { get { return ((int)(this[this.tabletbl_Nodes.PingErrorStateColumn])); } set { this[this.tabletbl_Nodes.PingErrorStateColumn] = value; } }
             public string ReadCommunity { get { try { return ((string)(this[this.tabletbl_Nodes.ReadCommunityColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'ReadCommunity\' in table \'tbl_Nodes\' is DBNull.", e); } } set { this[this.tabletbl_Nodes.ReadCommunityColumn] = value; } }
+            public string WriteCommunity { get { try { return ((string)(this[this.tabletbl_Nodes.WriteCommunityColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'WriteCommunity\' in table \'tbl_Nodes\' is DBNull.", e); } } set { this[this.tabletbl_Nodes.WriteCommunityColumn] = value; } }
             public int SNMPPort { get { return ((int)(this[this.tabletbl_Nodes.SNMPPortColumn])); } set { this[this.tabletbl_Nodes.SNMPPortColumn] = value; } }
             public int SNMPVersion { get { return ((int)(this[this.tabletbl_Nodes.SNMPVersionColumn])); } set { this[this.tabletbl_Nodes.SNMPVersionColumn] = value; } }
             public int SNMPAuth { get { return ((int)(this[this.tabletbl_Nodes.SNMPAuthColumn])); } set { this[this.tabletbl_Nodes.SNMPAuthColumn] = value; } }

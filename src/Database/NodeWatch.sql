@@ -144,6 +144,10 @@ CREATE TABLE [dbo].[tbl_Settings] (
 )
 GO
 
+-- The licence server of this installation: the program asks it for a licence key.
+INSERT INTO [dbo].[tbl_Settings] ([Key], [Value], [DataType]) VALUES ('LicenceServer', '127.0.0.1', 'System.String')
+GO
+
 CREATE TABLE [dbo].[tbl_Notification] (
     [NoID] [int] IDENTITY(1,1) NOT NULL,
     [Recipient] [varchar](100) NULL DEFAULT (''),
@@ -254,6 +258,7 @@ CREATE TABLE [dbo].[tbl_Nodes] (
     [TTIDFK] [int] NOT NULL DEFAULT ((0)),
     [PingErrorState] [int] NOT NULL DEFAULT ((0)),
     [ReadCommunity] [varchar](50) NULL DEFAULT ('public'),
+    [WriteCommunity] [varchar](50) NULL DEFAULT ('public'),
     [SNMPPort] [int] NOT NULL DEFAULT ((161)),
     [SNMPVersion] [int] NOT NULL DEFAULT ((1)),
     [SNMPAuth] [int] NOT NULL DEFAULT ((0)),

@@ -616,7 +616,7 @@ namespace NodeWatch.Properties {
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("60")]
         public int SMTPDelayTime {
             get {
                 return ((int)(this["SMTPDelayTime"]));

@@ -1,0 +1,224 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NodeWatch.Tests
+{
+    /// <summary>
+    /// FormBasisConfig, FormSNMP and FormSNMPInfo against the SQL Server stand-in and the SNMP test
+    /// agent (snmpd on udp 127.0.0.1:16100, community "public", fixed values from
+    /// tests/snmpd/snmpd.conf). Each test uses a database of its own; the forms need a display
+    /// (xvfb-run).
+    /// </summary>
+    public class SettingsFormsTests
+    {
+        private const int AgentPort = 16100;
+        private const string SysDescr = "1.3.6.1.2.1.1.1.0";
+        private const string FixedInteger = "1.3.6.1.4.1.8072.9999.9999.1.1.0";   // Integer32 42
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void FormBasisConfig_SavesChangedInterval_ThatSettingsLoadReads()
+        {
+            WithDatabase("NWBasis", connectionString =>
+            {
+                // The directory interval list starts at 5 minutes; its built-in default (2 minutes)
+                // has no entry there, and saving needs a selected entry in every interval list.
+                scSettings.WatchIntervallADUsersComputers = 300 * 1000;
+                // Saving also needs a selected directory logon (tbl_Auth rows of logon type 1).
+                using (SqlConnection connection = new SqlConnection(connectionString))
+                {
+                    connection.Open();
+                    Execute(connection, "INSERT INTO [dbo].[tbl_Auth] ([Name], [LTIdFK], [Username]) VALUES (@name, 1, @user)", "@name", "Verzeichnis", "@user", "nwtest");
+                    scSettings.AuthenticationAD = Scalar(connection, "SELECT MAX([AuthId]) FROM [dbo].[tbl_Auth]");
+                }
+                using (FormBasisConfig form = new FormBasisConfig())
+                {
+                    form.Show();
+                    Application.DoEvents();
+
+                    // Load shows the stored interval (seconds) in the combo box.
+                    ComboBox ping = Find<ComboBox>(form, "cbWatchIntervallPing");
+                    Assert.Equal(scSettings.WatchIntervallPing / 1000, (int)ping.SelectedValue);
+                    Assert.Equal(connectionString, Find<TextBox>(form, "txtConnectionString").Text);
+
+                    ping.SelectedValue = 300;
+                    Assert.Equal("288 X täglich!", Find<Label>(form, "lblFaktorPing").Text);
+                    Find<Button>(form, "btnOK").PerformClick();
+                }
+
+                scSettings.WatchIntervallPing = 0;
+                scSettings.Load();
+                Assert.Equal(300 * 1000, scSettings.WatchIntervallPing);
+            });
+        }
+
+        [Fact]
+        public void FormSNMP_GetFillsResultGrid_AndAddTemplateStoresTemplate()
+        {
+            WithDatabase("NWSnmpEdit", connectionString =>
+            {
+                using (FormSNMP form = new FormSNMP())
+                {
+                    form.Show();
+                    Application.DoEvents();
+
+                    Find<TextBox>(form, "txtTarget").Text = "127.0.0.1";
+                    Find<NumericUpDown>(form, "numPort").Value = AgentPort;
+                    Find<ComboBox>(form, "cbSNMPVersion").SelectedValue = (int)SnmpSharpNet.SnmpVersion.Ver2;
+                    Find<TextBox>(form, "txtCommunity").Text = "public";
+                    Find<ComboBox>(form, "cbOID").Text = SysDescr;
+                    Button get = Find<Button>(form, "btnGet");
+                    Assert.Equal("GET", get.Tag);
+                    get.PerformClick();
+                    Application.DoEvents();
+
+                    DataGridView result = Find<DataGridView>(form, "dgvResult");
+                    Assert.Equal(1, result.Rows.Count);
+                    Assert.Equal(SysDescr, result.Rows[0].Cells["dgvOID"].Value.ToString());
+                    Assert.Equal("NodeWatch SNMP Testagent", result.Rows[0].Cells["dgvValue"].Value.ToString());
+
+                    // The selected result becomes a template of the device type "-" (no type).
+                    result.ClearSelection();
+                    result.Rows[0].Selected = true;
+                    Find<TextBox>(form, "txtLabel").Text = "Systembeschreibung";
+                    Find<ComboBox>(form, "cbDeviceType").SelectedIndex = 0;
+                    Find<ComboBox>(form, "cbManufacturer").SelectedIndex = 0;
+                    Find<Button>(form, "btnAddTemplate").PerformClick();
+
+                    Find<Button>(form, "btnOK").PerformClick();   // saves and closes
+                }
+
+                var templates = new SNMPDataSet.tbl_SNMP_TemplateDataTable();
+                using (var adapter = new SNMPDataSetTableAdapters.tbl_SNMP_TemplateTableAdapter())
+                {
+                    adapter.Fill(templates);
+                }
+                DataRow template = Assert.Single(templates.Rows.Cast<DataRow>());
+                Assert.Equal(SysDescr, template["OID"]);
+                Assert.Equal("Systembeschreibung", template["AREA"]);
+                Assert.Equal("NodeWatch SNMP Testagent", template["COMMENT"]);
+                Assert.Equal(0, (int)template["DTIDFK"]);
+            });
+        }
+
+        [Fact]
+        public void FormSNMPInfo_NodeWithTemplate_ShowsValueAndTheStateOfItsRule()
+        {
+            WithDatabase("NWSnmpInfo", connectionString =>
+            {
+                int spid, nodeID;
+                using (SqlConnection connection = new SqlConnection(connectionString))
+                {
+                    connection.Open();
+                    // A template for the fixed Integer32 42: above 40 is an error.
+                    Execute(connection, "INSERT INTO [dbo].[tbl_SNMP_Template] ([Active], [AREA], [OID], [Dynamic], [UNIT], [STATE], [TypeVal], [TypeName], [DSORT]) VALUES (1, @area, @oid, '0', '%', 1, 2, 'Integer32', 1)",
+                        "@area", "Testwert", "@oid", FixedInteger);
+                    spid = Scalar(connection, "SELECT MAX([SPID]) FROM [dbo].[tbl_SNMP_Template]");
+                    Execute(connection, "INSERT INTO [dbo].[tbl_SNMP_TempVal] ([SPIDFK], [COMPARE], [FROM], [TO], [DESC], [STATE]) VALUES (@spid, '10', '40', '', @desc, 3)",
+                        "@spid", spid, "@desc", "über 40");
+                    Execute(connection, "INSERT INTO [dbo].[tbl_Nodes] ([Nodename], [Active], [ReadCommunity], [SNMPPort], [SNMPVersion]) VALUES (@name, 1, 'public', @port, @version)",
+                        "@name", "snmptest", "@port", AgentPort, "@version", (int)SnmpSharpNet.SnmpVersion.Ver2);
+                    nodeID = Scalar(connection, "SELECT MAX([NodeID]) FROM [dbo].[tbl_Nodes]");
+                    // The node's SNMP row takes the template's fields and refers to it by TEMPID.
+                    Execute(connection, "INSERT INTO [dbo].[tbl_SNMP] ([NodeID], [Active], [AREA], [OID], [Dynamic], [UNIT], [STATE], [TypeVal], [TypeName], [DSORT], [TEMPID]) VALUES (@node, 1, @area, @oid, '0', '%', 1, 2, 'Integer32', 1, @spid)",
+                        "@node", nodeID, "@area", "Testwert", "@oid", FixedInteger, "@spid", spid);
+                }
+
+                var nodes = new NodeWatchDataSet.tbl_NodesDataTable();
+                using (var adapter = new NodeWatchDataSetTableAdapters.tbl_NodesTableAdapter())
+                {
+                    adapter.FillByNodeID(nodes, nodeID);
+                }
+
+                using (FormSNMPInfo form = new FormSNMPInfo("snmptest", IPAddress.Loopback, nodeID, nodes.Rows[0]))
+                {
+                    form.Show();
+                    Application.DoEvents();
+
+                    DataGridView values = Find<DataGridView>(form, "dgvValues");
+                    DataRowView value = Assert.Single(values.Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem));
+                    Assert.Equal("Testwert", value["Bezeichnung"]);
+                    Assert.Equal("42 %", value["Wert"]);
+                    Assert.Equal("über 40", value["Bedeutung"]);
+                    Assert.Equal(ProtocolStatus.getStatustext(ProtocolStatus.Error), value["Status"]);
+                    Assert.Equal("Status: " + ProtocolStatus.getStatustext(ProtocolStatus.Error), Find<Label>(form, "lblState").Text);
+
+                    DataGridView system = Find<DataGridView>(form, "dgvSystem");
+                    Assert.Contains(system.Rows.Cast<DataGridViewRow>(), r => "NodeWatch SNMP Testagent".Equals(r.Cells["colSystemValue"].Value));
+                }
+            });
+        }
+
+        private static void Execute(SqlConnection connection, string sql, params object[] parameters)
+        {
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < parameters.Length; i += 2)
+                {
+                    command.Parameters.AddWithValue((string)parameters[i], parameters[i + 1]);
+                }
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static int Scalar(SqlConnection connection, string sql)
+        {
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                return Convert.ToInt32(command.ExecuteScalar());
+            }
+        }
+
+        /// <summary>
+        /// Runs the test with a new database as the settings' database, for the adapters and for
+        /// scSettings' own adapter, and restores both afterwards.
+        /// </summary>
+        private static void WithDatabase(string prefix, Action<string> test)
+        {
+            string saved = Properties.Settings.Default.NodeWatchConnectionString;
+            SqlConnection savedSettings = scSettings.daTblSettings.Connection;
+            try
+            {
+                string connectionString = CreateDatabase(prefix + Guid.NewGuid().ToString("N").Substring(0, 12));
+                Properties.Settings.Default["NodeWatchConnectionString"] = connectionString;
+                scSettings.daTblSettings.Connection = new SqlConnection(connectionString);
+                test(connectionString);
+            }
+            finally
+            {
+                Properties.Settings.Default["NodeWatchConnectionString"] = saved;
+                scSettings.daTblSettings.Connection = savedSettings;
+            }
+        }
+
+        /// <summary>
+        /// A new database on the stand-in, created with the program's own script; returns its
+        /// connection string (the settings' server and login).
+        /// </summary>
+        private static string CreateDatabase(string database)
+        {
+            using (FormNWDatabase form = new FormNWDatabase())
+            {
+                form.Controls.Find("txtDatabase", true)[0].Text = database;
+                form.DatabaseCheckState = SQLCheck.SQLDatabaseMissing;
+                form.Autostart_CreateDatabase = true;
+                Assert.Equal(SQLCheck.OK, form.createDB());
+                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+                builder.DataSource = form.Controls.Find("txtServer", true)[0].Text;
+                builder.InitialCatalog = database;
+                builder.UserID = form.Controls.Find("txtUser", true)[0].Text;
+                builder.Password = form.Controls.Find("txtPassword", true)[0].Text;
+                return builder.ConnectionString;
+            }
+        }
+    }
+}

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NodeWatch.Tests
+{
+    /// <summary>
+    /// FormStart as Main runs it (Application.Run on an STA thread), on the SQL Server stand-in with
+    /// a database that does not exist yet. A timer answers the modal boxes as a user would: Yes to
+    /// creating the database, Cancel to everything else (the activation key box of the first run,
+    /// and each window a button opens).
+    /// </summary>
+    public class StartTests
+    {
+        private static FormStart start;
+        private static string database;
+        private static readonly List<string> dialogs = new List<string>();
+
+        private static FormStart Start()
+        {
+            if (start != null) return start;
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(Properties.Settings.Default.NodeWatchConnectionString);
+            builder.InitialCatalog = database = "NWStart" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Properties.Settings.Default["NodeWatchConnectionString"] = builder.ConnectionString;
+
+            ManualResetEvent shown = new ManualResetEvent(false);
+            Thread ui = new Thread(() =>
+            {
+                FormStart form = new FormStart();
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (open == form || !open.Visible || !open.Modal) continue;
+                        lock (dialogs) dialogs.Add(open.GetType().Name + ": " + open.Text);
+                        open.DialogResult = open.Text == "Datenbank erstellen" ? DialogResult.Yes : DialogResult.Cancel;
+                    }
+                };
+                answer.Start();
+                form.Shown += (s, e) => shown.Set();
+                start = form;
+                Application.Run(form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(shown.WaitOne(120000), "FormStart was not shown");
+            // The Shown handler checks the database and the licence; setLicence enables the module buttons.
+            Assert.True(Wait(() => Button(start, "btnSNMP").Enabled), "the module buttons stayed disabled: " + string.Join("; ", dialogs));
+            return start;
+        }
+
+        private static bool Wait(Func<bool> done, int seconds = 120)
+        {
+            DateTime limit = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < limit)
+            {
+                if ((bool)start.Invoke(done)) return true;
+                Thread.Sleep(200);
+            }
+            return false;
+        }
+
+        private static Button Button(Form form, string name)
+        {
+            return (Button)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void FormStart_creates_the_missing_database_and_enables_its_buttons_in_demo_mode()
+        {
+            FormStart form = Start();
+            Assert.Contains(dialogs, d => d.EndsWith(": Datenbank erstellen"));
+            Assert.Contains(dialogs, d => d.EndsWith(": Activation Key"));
+
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(Properties.Settings.Default.NodeWatchConnectionString);
+            Assert.Equal(database, builder.InitialCatalog);
+            Assert.Equal(SQLCheck.OK, DBOperation.check_Database_exist(""));
+            Assert.True(DBOperation.DatabaseConnectionCheck);
+            form.Invoke((Action)(() =>
+            {
+                foreach (string name in new[] { "btnConfig", "btnStartCheck", "btnDimensions", "btnBasisConfig", "btnNotification", "btnTimeTable", "btnAuthentication", "btnLicence", "btnPowerQuery" })
+                    Assert.True(Button(form, name).Enabled, name);
+                Assert.Equal(NodeWatchLicence.Lizenztext, form.Controls.Find("txtLicenceInfo", true).Single().Text);
+            }));
+            Assert.True(NodeWatchLicence.Demomode);
+        }
+
+        [Theory]
+        [InlineData("btnDimensions", "FormStammdaten")]
+        [InlineData("btnConfig", "Form4")]
+        [InlineData("btnStartCheck", "Form1")]
+        [InlineData("btnAuthentication", "FormAuth")]
+        [InlineData("btnSLA", "FormContractSelect")]
+        [InlineData("btnAddress", "FormAddresslist")]
+        [InlineData("btnAssistent", "FormActiveDirectory")]
+        [InlineData("btnGroups", "FormADGroups")]
+        [InlineData("btnLicence", "FormLicenceKey")]
+        [InlineData("btnBasisConfig", "FormBasisConfig")]
+        [InlineData("btnADUserWatch", "FormADUserWatch")]
+        [InlineData("btnSQLServer", "FormSQLServer")]
+        [InlineData("btnLog", "FormProtocol")]
+        [InlineData("btnNotification", "FormNotification")]
+        [InlineData("btnTimeTable", "FormTimeTable")]
+        [InlineData("btnSNMP", "FormSNMP")]
+        [InlineData("btnPowerShell", "FormPowerShell")]
+        [InlineData("btnPowerQuery", "FormPowerQuery")]
+        [InlineData("btnDocuments", "FormDocumentList")]
+        [InlineData("btnDatabaseSetup", "FormNWDatabase")]
+        [InlineData("btnAuttest", "FormAdminAccount")]
+        [InlineData("btnUeber", "AboutBox1")]
+        [InlineData("btnPowerQuery2", "FormDiagnose")]
+        [InlineData("button3", "FormPowerShellSample")]
+        public void A_FormStart_button_opens_its_window(string button, string window)
+        {
+            FormStart form = Start();
+            int before;
+            lock (dialogs) before = dialogs.Count;
+            string shownModeless = null;
+            // The document management asks for its folder first, as a user sets it once.
+            if (button == "btnDocuments") scSettings.DocumentPath = System.IO.Path.GetTempPath();
+            form.Invoke((Action)(() =>
+            {
+                // The handler itself runs, as a click would run it, whether the button is shown or hidden.
+                typeof(FormStart).GetMethod(button + "_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { Button(form, button), EventArgs.Empty });
+                Form modeless = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.GetType().Name == window);
+                if (modeless != null)
+                {
+                    shownModeless = window;
+                    modeless.Close();
+                }
+            }));
+            List<string> opened;
+            lock (dialogs) opened = dialogs.Skip(before).ToList();
+            Assert.True(shownModeless == window || opened.Any(d => d.StartsWith(window + ":")), window + " not opened; dialogs: " + string.Join("; ", opened));
+        }
+    }
+}
