@@ -32,6 +32,14 @@ ssh-keygen -q -t ed25519 -N '' -f "$DATA/ssh_host_key"
 pids+=($!)
 for i in $(seq 1 50); do grep -q "Server listening" "$DATA/sshd.log" && break; sleep 0.2; done
 
+# The mail servers for the mail tests (tests/mail): the SMTP sink on 127.0.0.1:10025, each mail a file in $NW_MAIL_SINK,
+# and Debian's dovecot with the test user nwtest, POP3 on 127.0.0.1:10110 and IMAP on 10143; start-dovecot.sh prints its PID.
+export NW_MAIL_SINK="$DATA/mail" NW_SMTP_PORT=10025 NW_POP3_PORT=10110 NW_IMAP_PORT=10143
+python3 tests/mail/smtpsink.py $NW_SMTP_PORT "$NW_MAIL_SINK" > "$DATA/smtp.log" 2>&1 &
+pids+=($!)
+pids+=($(sh tests/mail/start-dovecot.sh $NW_POP3_PORT $NW_IMAP_PORT "$DATA/dovecot"))
+for i in $(seq 1 50); do grep -q "SMTP sink on" "$DATA/smtp.log" && break; sleep 0.2; done
+
 XUNIT=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -n 1)
 OUT=tests/NodeWatch.Tests/bin/Debug/net48
 set +e

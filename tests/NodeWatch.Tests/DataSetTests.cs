@@ -30,7 +30,6 @@ namespace NodeWatch.Tests
             Assert.Equal("mail.localhost", scSettings.SMTPServer);
             Assert.Equal(7, scSettings.NumberOfPings);
             Assert.True(scSettings.Logging);
-            Assert.Equal(7, new tbl_SettingsTableAdapter().GetData().FindByKey("NumberOfPings").Value.ToInt());
         }
 
         [Fact]

@@ -284,10 +284,13 @@ namespace NodeWatch.Tests
                             {
                                 if (open.GetType().Name.Contains("MessageBox")) { timer.Stop(); message = open.Text; open.Close(); }
                                 if (!open.GetType().Name.Contains("DialogForm") || !open.Visible) continue;
+                                // the dialog may still be building its controls: then the next tick tries again
+                                ComboBox name = open.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                                Button save = (Button)open.AcceptButton ?? open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                                if (name == null || save == null) continue;
                                 timer.Stop();
-                                ComboBox name = open.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                                 name.Text = file;
-                                ((Button)open.AcceptButton ?? open.Controls.OfType<Button>().First(b => b.Text == "Save")).PerformClick();
+                                save.PerformClick();
                             }
                         };
                         timer.Start();

@@ -14,45 +14,59 @@ namespace NodeWatch.Tests
     /// creating the database, Cancel to everything else (the activation key box of the first run,
     /// and each window a button opens).
     /// </summary>
-    public class StartTests
+    public class StartTests : IClassFixture<StartTests.Started>
     {
         private static FormStart start;
         private static string database;
         private static readonly List<string> dialogs = new List<string>();
 
-        private static FormStart Start()
+        /// <summary>
+        /// FormStart runs on its UI thread for the tests of this class and is closed after them, so
+        /// no other test's window shares Mono's X11 driver with it.
+        /// </summary>
+        public class Started : IDisposable
         {
-            if (start != null) return start;
-            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(Properties.Settings.Default.NodeWatchConnectionString);
-            builder.InitialCatalog = database = "NWStart" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Properties.Settings.Default["NodeWatchConnectionString"] = builder.ConnectionString;
+            private readonly Thread ui;
 
-            ManualResetEvent shown = new ManualResetEvent(false);
-            Thread ui = new Thread(() =>
+            public Started()
             {
-                FormStart form = new FormStart();
-                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
-                answer.Tick += (s, e) =>
+                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(Properties.Settings.Default.NodeWatchConnectionString);
+                builder.InitialCatalog = database = "NWStart" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Properties.Settings.Default["NodeWatchConnectionString"] = builder.ConnectionString;
+
+                ManualResetEvent shown = new ManualResetEvent(false);
+                ui = new Thread(() =>
                 {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                    FormStart form = new FormStart();
+                    System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+                    answer.Tick += (s, e) =>
                     {
-                        if (open == form || !open.Visible || !open.Modal) continue;
-                        lock (dialogs) dialogs.Add(open.GetType().Name + ": " + open.Text);
-                        open.DialogResult = open.Text == "Datenbank erstellen" ? DialogResult.Yes : DialogResult.Cancel;
-                    }
-                };
-                answer.Start();
-                form.Shown += (s, e) => shown.Set();
-                start = form;
-                Application.Run(form);
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            Assert.True(shown.WaitOne(120000), "FormStart was not shown");
-            // The Shown handler checks the database and the licence; setLicence enables the module buttons.
-            Assert.True(Wait(() => Button(start, "btnSNMP").Enabled), "the module buttons stayed disabled: " + string.Join("; ", dialogs));
-            return start;
+                        foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                        {
+                            if (open == form || !open.Visible || !open.Modal) continue;
+                            lock (dialogs) dialogs.Add(open.GetType().Name + ": " + open.Text);
+                            open.DialogResult = open.Text == "Datenbank erstellen" ? DialogResult.Yes : DialogResult.Cancel;
+                        }
+                    };
+                    answer.Start();
+                    form.Shown += (s, e) => shown.Set();
+                    start = form;
+                    Application.Run(form);
+                    answer.Dispose();
+                });
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.IsBackground = true;
+                ui.Start();
+                Assert.True(shown.WaitOne(120000), "FormStart was not shown");
+                // The Shown handler checks the database and the licence; setLicence enables the module buttons.
+                Assert.True(Wait(() => Button(start, "btnSNMP").Enabled), "the module buttons stayed disabled: " + string.Join("; ", dialogs));
+            }
+
+            public void Dispose()
+            {
+                if (start.IsHandleCreated) start.BeginInvoke((Action)start.Close);
+                ui.Join(30000);
+            }
         }
 
         private static bool Wait(Func<bool> done, int seconds = 120)
@@ -74,7 +88,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void FormStart_creates_the_missing_database_and_enables_its_buttons_in_demo_mode()
         {
-            FormStart form = Start();
+            FormStart form = start;
             Assert.Contains(dialogs, d => d.EndsWith(": Datenbank erstellen"));
             Assert.Contains(dialogs, d => d.EndsWith(": Activation Key"));
 
@@ -118,7 +132,7 @@ namespace NodeWatch.Tests
         [InlineData("button3", "FormPowerShellSample")]
         public void A_FormStart_button_opens_its_window(string button, string window)
         {
-            FormStart form = Start();
+            FormStart form = start;
             int before;
             lock (dialogs) before = dialogs.Count;
             string shownModeless = null;
