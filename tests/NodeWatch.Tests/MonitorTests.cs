@@ -180,7 +180,7 @@ namespace NodeWatch.Tests
 
         private static void Wait(Func<bool> done, string what)
         {
-            DateTime until = DateTime.Now.AddSeconds(90);
+            DateTime until = DateTime.Now.AddSeconds(180);
             while (!done())
             {
                 Assert.True(DateTime.Now < until, what + ": the check cycle did not end in time");

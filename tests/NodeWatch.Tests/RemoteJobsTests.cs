@@ -282,8 +282,9 @@ namespace NodeWatch.Tests
                         {
                             foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                             {
-                                if (open.GetType().Name.Contains("MessageBox")) { timer.Stop(); message = open.Text; open.Close(); }
-                                if (!open.GetType().Name.Contains("DialogForm") || !open.Visible) continue;
+                                if (!open.Visible) continue;
+                                if (open.GetType().Name.Contains("MessageBox")) { message = open.Text; open.Close(); continue; }
+                                if (!open.GetType().Name.Contains("DialogForm")) continue;
                                 // the dialog may still be building its controls: then the next tick tries again
                                 ComboBox name = open.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                                 Button save = (Button)open.AcceptButton ?? open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");

@@ -28,6 +28,8 @@ namespace NodeWatch.Tests
         {
             private readonly Thread ui;
 
+            private readonly string connectionString = Properties.Settings.Default.NodeWatchConnectionString;
+
             public Started()
             {
                 SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(Properties.Settings.Default.NodeWatchConnectionString);
@@ -64,8 +66,10 @@ namespace NodeWatch.Tests
 
             public void Dispose()
             {
-                if (start.IsHandleCreated) start.BeginInvoke((Action)start.Close);
-                ui.Join(30000);
+                // The window, its timers and its message loop end before the next test class opens its own.
+                if (start.IsHandleCreated) start.Invoke((Action)(() => { start.Close(); Application.ExitThread(); }));
+                Assert.True(ui.Join(30000), "FormStart's UI thread did not end");
+                Properties.Settings.Default["NodeWatchConnectionString"] = connectionString;
             }
         }
 
