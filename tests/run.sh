@@ -42,13 +42,25 @@ for i in $(seq 1 50); do grep -q "SMTP sink on" "$DATA/smtp.log" && break; sleep
 
 XUNIT=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -n 1)
 OUT=tests/NodeWatch.Tests/bin/Debug/net48
+rm -f "$OUT"/results*.xml
 set +e
-xvfb-run -a mono "$XUNIT" "$OUT/NodeWatch.Tests.dll" -noshadow -parallel none -xml "$OUT/results.xml" "$@"
-rc=$?
+# The live monitor's and the start window's tests run in processes of their own: they start the
+# program's timers and threads, which share static state with the rest of the program.
+runs=("-class NodeWatch.Tests.MonitorTests" "-class NodeWatch.Tests.StartTests" "-noclass NodeWatch.Tests.MonitorTests -noclass NodeWatch.Tests.StartTests")
+[ $# -gt 0 ] && runs=("$*")
+rc=0
+i=0
+for args in "${runs[@]}"; do
+  i=$((i + 1))
+  xvfb-run -a mono "$XUNIT" "$OUT/NodeWatch.Tests.dll" -noshadow -parallel none -xml "$OUT/results$i.xml" $args || rc=1
+done
 set -e
-python3 - "$OUT/results.xml" <<'PY'
+python3 - "$OUT"/results[0-9]*.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
-a = ET.parse(sys.argv[1]).getroot().find('assembly')
-print('%s passed, %s failed, %s skipped' % (a.get('passed'), int(a.get('failed')) + int(a.get('errors')), a.get('skipped')))
+n = [0, 0, 0]
+for f in sys.argv[1:]:
+    a = ET.parse(f).getroot().find('assembly')
+    n = [n[0] + int(a.get('passed')), n[1] + int(a.get('failed')) + int(a.get('errors')), n[2] + int(a.get('skipped'))]
+print('%d passed, %d failed, %d skipped' % tuple(n))
 PY
 exit $rc
