@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using ActiveDs;
 using Xunit;
@@ -21,23 +19,6 @@ namespace NodeWatch.Tests
     public class ActiveDirectoryTests
     {
         private static readonly DateTime SqlMin = new DateTime(1753, 1, 1);
-
-        private static void EnsureDatabase()
-        {
-            using (FormNWDatabase form = new FormNWDatabase())
-                Assert.Equal(SQLCheck.OK, form.createDB());
-        }
-
-        /// <summary>Runs the action on an STA thread (forms, timers) and rethrows what it threw.</summary>
-        private static void OnUiThread(Action action)
-        {
-            Exception error = null;
-            Thread ui = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(ui.Join(60000), "UI thread did not end");
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-        }
 
         /// <summary>A user or computer row as DCADEntries.startCheck stores it, with no flag set.</summary>
         private static DataRow NewObject(DCADEntries dcade, string name, string category)
@@ -59,8 +40,8 @@ namespace NodeWatch.Tests
         [Fact]
         public void LargeIntegerHalvesGiveBackTheFileTimeOfAnAdDate()
         {
-            EnsureDatabase();
-            OnUiThread(() =>
+            TestDatabase.Use();
+            UiThread.Run(() =>
             {
                 DCADEntries dcade = new DCADEntries();
                 try
@@ -86,8 +67,8 @@ namespace NodeWatch.Tests
         [Fact]
         public void CountersClassifyStoredUsersAsLockedDisabledExpiredAndPasswordAlert()
         {
-            EnsureDatabase();
-            OnUiThread(() =>
+            TestDatabase.Use();
+            UiThread.Run(() =>
             {
                 DCADEntries dcade = new DCADEntries();
                 try
@@ -133,8 +114,8 @@ namespace NodeWatch.Tests
         [Fact]
         public void WatchedUserComparisonShowsAddedAndRemovedGroupAndWorkstation()
         {
-            EnsureDatabase();
-            OnUiThread(() =>
+            TestDatabase.Use();
+            UiThread.Run(() =>
             {
                 DCADEntries dcade = new DCADEntries();
                 try
@@ -168,9 +149,9 @@ namespace NodeWatch.Tests
         [Fact]
         public void RememberUntilChosenInTimespanDialogHidesExpiredUserUntilThatDate()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             string guid = null;
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 DCADEntries dcade = new DCADEntries();
                 try
@@ -246,8 +227,8 @@ namespace NodeWatch.Tests
         [Fact]
         public void AdGroupAndUserWatchFormsOpen()
         {
-            EnsureDatabase();
-            OnUiThread(() =>
+            TestDatabase.Use();
+            UiThread.Run(() =>
             {
                 using (FormADGroups form = new FormADGroups(null))
                 {

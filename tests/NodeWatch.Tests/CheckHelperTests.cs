@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -93,7 +92,7 @@ namespace NodeWatch.Tests
             bool savedAutoDNS = scSettings.AutoDNS;
             try
             {
-                Properties.Settings.Default["NodeWatchConnectionString"] = CreateDatabase("NWNetScan" + Guid.NewGuid().ToString("N").Substring(0, 12));
+                Properties.Settings.Default["NodeWatchConnectionString"] = TestDatabase.Create("NWNetScan" + Guid.NewGuid().ToString("N").Substring(0, 12));
                 // The DNS lookup of the scan goes to 127.0.0.1 only, never to the machine's resolver.
                 scSettings.DNSServer = "127.0.0.1";
                 scSettings.AutoDNS = false;
@@ -161,27 +160,6 @@ namespace NodeWatch.Tests
                 Properties.Settings.Default["NodeWatchConnectionString"] = saved;
                 scSettings.DNSServer = savedDNS;
                 scSettings.AutoDNS = savedAutoDNS;
-            }
-        }
-
-        /// <summary>
-        /// A new database on the stand-in, created with the program's own script; returns its
-        /// connection string (the settings' server and login).
-        /// </summary>
-        private static string CreateDatabase(string database)
-        {
-            using (FormNWDatabase form = new FormNWDatabase())
-            {
-                form.Controls.Find("txtDatabase", true)[0].Text = database;
-                form.DatabaseCheckState = SQLCheck.SQLDatabaseMissing;
-                form.Autostart_CreateDatabase = true;
-                Assert.Equal(SQLCheck.OK, form.createDB());
-                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-                builder.DataSource = form.Controls.Find("txtServer", true)[0].Text;
-                builder.InitialCatalog = database;
-                builder.UserID = form.Controls.Find("txtUser", true)[0].Text;
-                builder.Password = form.Controls.Find("txtPassword", true)[0].Text;
-                return builder.ConnectionString;
             }
         }
     }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using MailKit.Net.Imap;
@@ -210,7 +209,7 @@ namespace NodeWatch.Tests
         {
             string name = "Test" + Guid.NewGuid().ToString("N").Substring(0, 6);
             scSettings.SMTPDelayTime = 60;
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 using (FormNotification form = new FormNotification())
                 {
@@ -251,7 +250,7 @@ namespace NodeWatch.Tests
         {
             int noID = AddRecipient("Alt", "alt@nodewatch.test", "Alter Betreff");
             scSettings.SMTPDelayTime = 60;
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 using (FormNotification form = new FormNotification())
                 {
@@ -350,17 +349,6 @@ namespace NodeWatch.Tests
                 if (dialog.DialogResult == DialogResult.None) dialog.DialogResult = DialogResult.Cancel;
             };
             timer.Start();
-        }
-
-        /// <summary>Runs the action on an STA thread (forms, timers) and rethrows what it threw.</summary>
-        private static void OnUiThread(Action action)
-        {
-            Exception error = null;
-            Thread ui = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(ui.Join(60000), "UI thread did not end");
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
         private SqlCommand Command(SqlConnection connection, string sql, object[] values)

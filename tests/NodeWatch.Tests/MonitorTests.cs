@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -154,27 +153,9 @@ namespace NodeWatch.Tests
                     Assert.True(node.NodeStatusColor.ToArgb() == tile[0].BackColor.ToArgb(),
                         "tile " + node.NodeID + " (" + node.NodeStatus + "): " + tile[0].BackColor + " instead of " + node.NodeStatusColor);
                 }
-                Screenshot(form);
                 form.Close();
                 Application.DoEvents();
                 return states;
-            }
-        }
-
-        private static void Screenshot(Form form)
-        {
-            try
-            {
-                Rectangle r = Rectangle.Intersect(form.Bounds, Screen.PrimaryScreen.Bounds);
-                using (Bitmap bmp = new Bitmap(r.Width, r.Height))
-                {
-                    using (Graphics g = Graphics.FromImage(bmp)) g.CopyFromScreen(r.Location, Point.Empty, r.Size);
-                    bmp.Save(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Form1-tiles.png"), ImageFormat.Png);
-                }
-            }
-            catch (Exception)
-            {
-                // the picture is only a by-product of the run
             }
         }
 

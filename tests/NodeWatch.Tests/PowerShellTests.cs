@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,16 +19,6 @@ namespace NodeWatch.Tests
     {
         // pwsh computes the values 7, 28 and 63; they are not in the script's text.
         private const string Script = "ECHO \"NODEWATCH-START:\"\r\n1..3 | ForEach-Object { [pscustomobject]@{ Name = \"Wert$_\"; Zahl = $_ * $_ * 7 } } | Format-Table\r\nECHO \"NODEWATCH-END:\"";
-
-        private static void OnUiThread(Action action)
-        {
-            Exception error = null;
-            Thread ui = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(ui.Join(180000), "UI thread did not end");
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-        }
 
         private static T Find<T>(Control form, string name) where T : Control
         {
@@ -93,7 +81,7 @@ namespace NodeWatch.Tests
             TestDatabase.Use();
             string id = Guid.NewGuid().ToString("N").Substring(0, 8);
             NewNode("PQ" + id);
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 int qsid = NewQuery("Werte " + id);
                 using (FormPowerQuery form = new FormPowerQuery())
@@ -126,7 +114,7 @@ namespace NodeWatch.Tests
         public void A_script_error_comes_back_as_Abort_with_the_error_text()
         {
             TestDatabase.Use();
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 using (FormPowerQuery form = new FormPowerQuery())
                 {
@@ -148,7 +136,7 @@ namespace NodeWatch.Tests
             string id = Guid.NewGuid().ToString("N").Substring(0, 8);
             int nodeID = NewNode("PS" + id);
             int qsid = 0;
-            OnUiThread(() => qsid = NewQuery("Schwelle " + id));
+            UiThread.Run(() => qsid = NewQuery("Schwelle " + id));
             Query("INSERT INTO [dbo].[tbl_PowerQueryValues] ([QSID], [COMPARE], [FROM], [TO], [DESC], [STATE]) VALUES (@p0, @p1, '50', '', 'zu groß', @p2); SELECT SCOPE_IDENTITY()",
                 qsid, scCompare.GreaterThan, ProtocolStatus.Error);
             Query("INSERT INTO [dbo].[tbl_NodeToPowerQuery] ([QSID], [NodeID], [QueryType], [Active], [Interval], [User]) VALUES (@p0, @p1, 1, 1, 60, 0); SELECT 1", qsid, nodeID);

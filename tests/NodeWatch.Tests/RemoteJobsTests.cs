@@ -3,9 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,17 +20,6 @@ namespace NodeWatch.Tests
     {
         private const int SftpPort = 16022;
         private const string SftpUser = "nwsftp", SftpPassword = "nwsftp-Test1";
-
-        /// <summary>Runs the action on an STA thread (forms) and rethrows what it threw.</summary>
-        private static void OnUiThread(Action action)
-        {
-            Exception error = null;
-            Thread ui = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(ui.Join(120000), "UI thread did not end");
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-        }
 
         private static T Find<T>(Control form, string name) where T : Control
         {
@@ -83,7 +70,7 @@ namespace NodeWatch.Tests
             File.WriteAllText(local, "NodeWatch SFTP " + id);
             try
             {
-                OnUiThread(() =>
+                UiThread.Run(() =>
                 {
                     NodeWatchDataSet ds = new NodeWatchDataSet();
 
@@ -168,7 +155,7 @@ namespace NodeWatch.Tests
             int authId = Authority.saveAuth(0, "xunit SQL-Agent " + id, "nwagent", "agent-" + id, "", 2, "", "");
             try
             {
-                OnUiThread(() =>
+                UiThread.Run(() =>
                 {
                     using (FormSQLServer form = new FormSQLServer())
                     {
@@ -232,7 +219,7 @@ namespace NodeWatch.Tests
             return text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? text : "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
-        [Fact(Skip = "Mono's save dialog sometimes never shows in a full run and the test then hangs its UI thread; it passes alone: -class NodeWatch.Tests.RemoteJobsTests")]
+        [Fact]
         public void AdListExportWritesAFileWithTheGridsRows()
         {
             TestDatabase.Use();
@@ -240,7 +227,7 @@ namespace NodeWatch.Tests
             string file = Path.Combine(Path.GetTempPath(), "nw-ad-export-" + id + ".xlsx");
             try
             {
-                OnUiThread(() =>
+                UiThread.Run(() =>
                 {
                     using (FormActiveDirectory form = new FormActiveDirectory())
                     {
@@ -275,7 +262,9 @@ namespace NodeWatch.Tests
                             expected.Append(string.Join(",", columns.Select(c => CsvField(c.CellType.Name == "DataGridViewCheckBoxCell"
                                 ? ((bool)grid.Rows[row].Cells[c.Index].Value ? "X" : "") : grid.Rows[row].Cells[c.Index].Value.ToString())))).Append("\r\n");
 
-                        // the save dialog (Mono's) is answered with the file name; a message box would be an error
+                        // the save dialog (Mono's) is answered with the file name; a message box would be an error.
+                        // It opens in the test's output folder, which holds no pictures: Mono's dialog deadlocks
+                        // when it is closed while it still makes thumbnails of the pictures in the folder it shows.
                         string message = null;
                         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
                         timer.Tick += (s, e) =>

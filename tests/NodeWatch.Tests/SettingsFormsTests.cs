@@ -188,7 +188,7 @@ namespace NodeWatch.Tests
             SqlConnection savedSettings = scSettings.daTblSettings.Connection;
             try
             {
-                string connectionString = CreateDatabase(prefix + Guid.NewGuid().ToString("N").Substring(0, 12));
+                string connectionString = TestDatabase.Create(prefix + Guid.NewGuid().ToString("N").Substring(0, 12));
                 Properties.Settings.Default["NodeWatchConnectionString"] = connectionString;
                 scSettings.daTblSettings.Connection = new SqlConnection(connectionString);
                 test(connectionString);
@@ -197,27 +197,6 @@ namespace NodeWatch.Tests
             {
                 Properties.Settings.Default["NodeWatchConnectionString"] = saved;
                 scSettings.daTblSettings.Connection = savedSettings;
-            }
-        }
-
-        /// <summary>
-        /// A new database on the stand-in, created with the program's own script; returns its
-        /// connection string (the settings' server and login).
-        /// </summary>
-        private static string CreateDatabase(string database)
-        {
-            using (FormNWDatabase form = new FormNWDatabase())
-            {
-                form.Controls.Find("txtDatabase", true)[0].Text = database;
-                form.DatabaseCheckState = SQLCheck.SQLDatabaseMissing;
-                form.Autostart_CreateDatabase = true;
-                Assert.Equal(SQLCheck.OK, form.createDB());
-                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-                builder.DataSource = form.Controls.Find("txtServer", true)[0].Text;
-                builder.InitialCatalog = database;
-                builder.UserID = form.Controls.Find("txtUser", true)[0].Text;
-                builder.Password = form.Controls.Find("txtPassword", true)[0].Text;
-                return builder.ConnectionString;
             }
         }
     }

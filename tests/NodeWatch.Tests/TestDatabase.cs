@@ -29,5 +29,26 @@ namespace NodeWatch.Tests
             Properties.Settings.Default["NodeWatchConnectionString"] = connectionString;
             return connectionString;
         }
+
+        /// <summary>
+        /// A new database on the stand-in, created with the program's own script; returns its
+        /// connection string (the settings' server and login).
+        /// </summary>
+        public static string Create(string database)
+        {
+            using (FormNWDatabase form = new FormNWDatabase())
+            {
+                form.Controls.Find("txtDatabase", true)[0].Text = database;
+                form.DatabaseCheckState = SQLCheck.SQLDatabaseMissing;
+                form.Autostart_CreateDatabase = true;
+                Assert.Equal(SQLCheck.OK, form.createDB());
+                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+                builder.DataSource = form.Controls.Find("txtServer", true)[0].Text;
+                builder.InitialCatalog = database;
+                builder.UserID = form.Controls.Find("txtUser", true)[0].Text;
+                builder.Password = form.Controls.Find("txtPassword", true)[0].Text;
+                return builder.ConnectionString;
+            }
+        }
     }
 }
