@@ -1,11 +1,10 @@
 // Stand-in for the COM interop assembly of ActiveDs (Interop.ActiveDs, namespace ActiveDs), written
 // for this project from its callers (DCADEntries.cs, UserSecurity.cs, LocalUserInGroup.cs,
 // FormADObjectInfo.2.cs). COM is not available here: the interfaces carry only the members the
-// callers use, and the plain classes below implement them so that code and tests can build
-// AD-shaped values (large integers, security descriptors with their ACLs and ACEs).
+// callers use, and the plain class LargeInteger implements IADsLargeInteger so that tests can build
+// AD-shaped dates.
 // Enum values are those of the ADSI headers (iads.h).
 using System.Collections;
-using System.Collections.Generic;
 
 namespace ActiveDs
 {
@@ -59,28 +58,5 @@ namespace ActiveDs
     {
         public int HighPart { get; set; }
         public int LowPart { get; set; }
-    }
-
-    public class AccessControlEntry : IADsAccessControlEntry
-    {
-        public int AceType { get; set; }
-        public string ObjectType { get; set; }
-        public string Trustee { get; set; }
-    }
-
-    public class AccessControlList : IADsAccessControlList
-    {
-        private readonly List<object> aces = new List<object>();
-
-        public void AddAce(object pAccessControlEntry) { aces.Add(pAccessControlEntry); }
-        public void RemoveAce(object pAccessControlEntry) { aces.Remove(pAccessControlEntry); }
-
-        /// <summary>Enumerates a copy, so callers may remove and re-add entries while they walk the list.</summary>
-        public IEnumerator GetEnumerator() { return aces.ToArray().GetEnumerator(); }
-    }
-
-    public class SecurityDescriptor : IADsSecurityDescriptor
-    {
-        public object DiscretionaryAcl { get; set; }
     }
 }

@@ -122,9 +122,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly ExcelWorksheet sheet;
         private readonly int top, left, bottom, right;
-        private readonly ExcelBorders borders = new ExcelBorders();
-        private readonly ExcelInterior interior = new ExcelInterior();
-        private readonly ExcelFont font = new ExcelFont();
 
         internal ExcelRange(ExcelWorksheet sheet, int top, int left, int bottom, int right)
         {
@@ -147,9 +144,10 @@ namespace Microsoft.Office.Interop.Excel
             return new KeyValuePair<int, int>(top + Convert.ToInt32(rowIndex) - 1, left + Convert.ToInt32(columnIndex) - 1);
         }
 
-        public Borders Borders { get { return borders; } }
-        public Interior Interior { get { return interior; } }
-        public Font Font { get { return font; } }
+        /// <summary>Formatting is not part of the CSV file: it is taken and not kept.</summary>
+        public Borders Borders { get { return new ExcelBorders(); } }
+        public Interior Interior { get { return new ExcelInterior(); } }
+        public Font Font { get { return new ExcelFont(); } }
         public Range EntireColumn { get { return new ExcelRange(sheet, 1, left, ExcelWorksheet.MaxRow, right); } }
 
         /// <summary>Selection and column widths are not part of the CSV file.</summary>
@@ -159,17 +157,7 @@ namespace Microsoft.Office.Interop.Excel
 
     internal sealed class ExcelBorders : Borders
     {
-        private readonly Dictionary<XlBordersIndex, ExcelBorder> borders = new Dictionary<XlBordersIndex, ExcelBorder>();
-
-        public Border this[XlBordersIndex Index]
-        {
-            get
-            {
-                ExcelBorder border;
-                if (!borders.TryGetValue(Index, out border)) borders[Index] = border = new ExcelBorder();
-                return border;
-            }
-        }
+        public Border this[XlBordersIndex Index] { get { return new ExcelBorder(); } }
     }
 
     internal sealed class ExcelBorder : Border

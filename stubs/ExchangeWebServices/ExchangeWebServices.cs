@@ -59,8 +59,7 @@ namespace Microsoft.Exchange.WebServices.Data
 
     public class FolderId
     {
-        public FolderId(WellKnownFolderName folderName) { FolderName = folderName; }
-        public WellKnownFolderName FolderName { get; }
+        public FolderId(WellKnownFolderName folderName) { }
         public static implicit operator FolderId(WellKnownFolderName folderName) { return new FolderId(folderName); }
     }
 
@@ -77,14 +76,12 @@ namespace Microsoft.Exchange.WebServices.Data
 
     public class PropertySet
     {
-        public PropertySet(BasePropertySet basePropertySet) { BasePropertySet = basePropertySet; }
-        public BasePropertySet BasePropertySet { get; }
+        public PropertySet(BasePropertySet basePropertySet) { }
     }
 
     public class ItemView
     {
-        public ItemView(int pageSize) { PageSize = pageSize; }
-        public int PageSize { get; }
+        public ItemView(int pageSize) { }
         public PropertySet PropertySet { get; set; }
     }
 
@@ -203,7 +200,6 @@ namespace Microsoft.Exchange.WebServices.Data
         public delegate void SubscriptionErrorDelegate(object sender, SubscriptionErrorEventArgs args);
 
         private readonly ExchangeService service;
-        private readonly List<StreamingSubscription> subscriptions = new List<StreamingSubscription>();
 
         public StreamingSubscriptionConnection(ExchangeService service, int lifetime)
         {
@@ -219,8 +215,9 @@ namespace Microsoft.Exchange.WebServices.Data
         /// <summary>Never true: without a server the connection cannot open.</summary>
         public bool IsOpen { get { return false; } }
 
-        public void AddSubscription(StreamingSubscription subscription) { subscriptions.Add(subscription); }
-        public void RemoveSubscription(StreamingSubscription subscription) { subscriptions.Remove(subscription); }
+        // Nothing to keep: without a server the connection never opens, so no subscription is served.
+        public void AddSubscription(StreamingSubscription subscription) { }
+        public void RemoveSubscription(StreamingSubscription subscription) { }
 
         public void Open()
         {

@@ -79,21 +79,15 @@ namespace Microsoft.VisualBasic.PowerPacks
         public bool AllowUserToAddItems { get; set; }
         public bool AllowUserToDeleteItems { get; set; }
 
-        public int ItemCount { get { return items.Count; } }
-
         public DataRepeaterItem CurrentItem
         {
             get { return currentIndex >= 0 && currentIndex < items.Count ? items[currentIndex] : null; }
         }
 
-        public int CurrentItemIndex
+        private void MakeCurrent(int index)
         {
-            get { return currentIndex; }
-            set
-            {
-                if (manager != null && value >= 0 && value < manager.Count) manager.Position = value;
-                SetCurrent(manager != null ? manager.Position : -1);
-            }
+            if (manager != null && index >= 0 && index < manager.Count) manager.Position = index;
+            SetCurrent(manager != null ? manager.Position : -1);
         }
 
         protected override void OnHandleCreated(EventArgs e)
@@ -252,10 +246,10 @@ namespace Microsoft.VisualBasic.PowerPacks
         // also scrolls the item into view.
         private void Track(Control control, DataRepeaterItem item)
         {
-            control.MouseDown += (s, e) => CurrentItemIndex = item.ItemIndex;
+            control.MouseDown += (s, e) => MakeCurrent(item.ItemIndex);
             control.GotFocus += (s, e) =>
             {
-                CurrentItemIndex = item.ItemIndex;
+                MakeCurrent(item.ItemIndex);
                 int viewHeight = ClientSize.Height - (hScroll.Visible ? hScroll.Height : 0);
                 if (vScroll.Visible && (item.Top < 0 || item.Bottom > viewHeight))
                     ScrollTo(vScroll.Value + (item.Top < 0 ? item.Top : Math.Min(item.Top, item.Bottom - viewHeight)));

@@ -57,17 +57,12 @@ namespace SnmpSharpNet
     }
 
     /// <summary>The PDU of a v3 message together with its context.</summary>
-    public class ScopedPdu : Pdu
-    {
-        internal byte[] ContextEngineId = new byte[0];
-        internal byte[] ContextName = new byte[0];
-    }
+    public class ScopedPdu : Pdu { }
 
     /// <summary>SNMPv1 Trap-PDU (RFC 1157).</summary>
     public class TrapPdu
     {
         public TrapPdu() { VbList = new VbCollection(); }
-        internal Oid Enterprise;
         public IpAddress AgentAddress { get; private set; }
         public int Generic { get; private set; }
         public int Specific { get; private set; }
@@ -77,7 +72,7 @@ namespace SnmpSharpNet
         internal void Decode(BerReader r)
         {
             BerReader p = r.Sub(0xA4);
-            Enterprise = p.Oid();
+            p.Oid();   // enterprise
             AgentAddress = p.Value() as IpAddress;
             if (AgentAddress == null) throw new InvalidDataException("SNMP: agent-addr expected");
             Generic = (int)p.Int();
@@ -97,13 +92,17 @@ namespace SnmpSharpNet
             catch (InvalidDataException e) { throw new SnmpException(SnmpException.None, "Invalid SNMP packet: " + e.Message, e); }
         }
 
-        /// <summary>Reads version and community of a v1/v2c message; returns the reader at the PDU.</summary>
-        internal static BerReader ReadCommunityHeader(byte[] buffer, int length, int version, out OctetString community)
+        /// <summary>Reads version and community of a v1/v2c message and hands the reader at the PDU to decodePdu.</summary>
+        internal static void DecodeCommunityMessage(byte[] buffer, int length, int version, Action<BerReader> decodePdu)
         {
-            BerReader msg = new BerReader(buffer, 0, length).Sub(0x30);
-            if (msg.Int() != version) throw new InvalidDataException("SNMP: wrong version");
-            community = new OctetString(msg.Octets());
-            return msg;
+            try
+            {
+                BerReader msg = new BerReader(buffer, 0, length).Sub(0x30);
+                if (msg.Int() != version) throw new InvalidDataException("SNMP: wrong version");
+                msg.Octets();   // community
+                decodePdu(msg);
+            }
+            catch (InvalidDataException e) { throw new SnmpException(SnmpException.None, "Invalid SNMP packet: " + e.Message, e); }
         }
     }
 
@@ -111,12 +110,9 @@ namespace SnmpSharpNet
     {
         public SnmpV1Packet() { Pdu = new Pdu(); }
         public Pdu Pdu { get; private set; }
-        internal OctetString Community;
-
         public int decode(byte[] buffer, int length)
         {
-            try { Pdu.Decode(ReadCommunityHeader(buffer, length, 0, out Community)); }
-            catch (InvalidDataException e) { throw new SnmpException(SnmpException.None, "Invalid SNMP packet: " + e.Message, e); }
+            DecodeCommunityMessage(buffer, length, 0, Pdu.Decode);
             return length;
         }
     }
@@ -125,12 +121,9 @@ namespace SnmpSharpNet
     {
         public SnmpV2Packet() { Pdu = new Pdu(); }
         public Pdu Pdu { get; private set; }
-        internal OctetString Community;
-
         public int decode(byte[] buffer, int length)
         {
-            try { Pdu.Decode(ReadCommunityHeader(buffer, length, 1, out Community)); }
-            catch (InvalidDataException e) { throw new SnmpException(SnmpException.None, "Invalid SNMP packet: " + e.Message, e); }
+            DecodeCommunityMessage(buffer, length, 1, Pdu.Decode);
             return length;
         }
     }
@@ -139,12 +132,9 @@ namespace SnmpSharpNet
     {
         public SnmpV1TrapPacket() { Pdu = new TrapPdu(); }
         public TrapPdu Pdu { get; private set; }
-        internal OctetString Community;
-
         public int decode(byte[] buffer, int length)
         {
-            try { Pdu.Decode(ReadCommunityHeader(buffer, length, 0, out Community)); }
-            catch (InvalidDataException e) { throw new SnmpException(SnmpException.None, "Invalid SNMP packet: " + e.Message, e); }
+            DecodeCommunityMessage(buffer, length, 0, Pdu.Decode);
             return length;
         }
     }
@@ -155,7 +145,6 @@ namespace SnmpSharpNet
         public SnmpV3Packet() { ScopedPdu = new ScopedPdu(); }
         public ScopedPdu ScopedPdu { get; internal set; }
         public Pdu Pdu { get { return ScopedPdu; } }
-        internal int MessageId;
         internal byte Flags;
         internal byte[] EngineId;
         internal int EngineBoots, EngineTime;

@@ -225,7 +225,7 @@ class Session
 
     void Reset(bool keepTran)
     {
-        if (!keepTran) { if (raw.sqlite3_get_autocommit(h) == 0) Exec("ROLLBACK"); inTran = false; }
+        if (!keepTran) AbortTran();
         if (!db.Equals(loginDb, StringComparison.OrdinalIgnoreCase)) { Close(); Open(loginDb); }
         nocount = false;
         Env(18, new byte[0], new byte[0]);
@@ -354,8 +354,14 @@ class Session
     void Rollback()
     {
         if (!inTran) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+        AbortTran();
+        Env(10, new byte[0], BitConverter.GetBytes(tranId));
+    }
+    /// <summary>Rolls back what SQLite still holds open (it may have ended the transaction itself).</summary>
+    void AbortTran()
+    {
         if (raw.sqlite3_get_autocommit(h) == 0) Exec("ROLLBACK");
-        inTran = false; Env(10, new byte[0], BitConverter.GetBytes(tranId));
+        inTran = false;
     }
 
     // ---------------------------------------------------------------- statements
@@ -547,8 +553,7 @@ class Session
     /// <summary>datetime as stored: rounded to SQL Server's 1/300 s, so that values read back compare equal.</summary>
     public static string Fmt(DateTime d)
     {
-        long t300 = (d.TimeOfDay.Ticks * 3 + 50000) / 100000;
-        return d.Date.AddMilliseconds((t300 * 10 + 1) / 3).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+        return d.Date.AddMilliseconds(Tds.T300ToMs(Tds.ToT300(d.TimeOfDay))).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
     }
 
     static SqlError Map(string m)
@@ -622,6 +627,10 @@ class Col { public string Name; public byte Type; public int Len, Prec, Scale; p
 /// <summary>TDS data types: parameters in, result sets out.</summary>
 static class Tds
 {
+    /// <summary>Time of day in SQL Server's datetime unit, 1/300 s, rounded.</summary>
+    internal static long ToT300(TimeSpan timeOfDay) { return (timeOfDay.Ticks * 3 + 50000) / 100000; }
+    internal static long T300ToMs(long t300) { return (t300 * 10 + 1) / 3; }
+
     static readonly DateTime Base1900 = new DateTime(1900, 1, 1);
     static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
@@ -644,7 +653,7 @@ static class Tds
                         case 0x6E: return (n == 4 ? BitConverter.ToInt32(b) : (long)BitConverter.ToInt32(b) << 32 | BitConverter.ToUInt32(b, 4)) / 10000m;
                         case 0x6F:
                             if (n == 4) return Base1900.AddDays(BitConverter.ToUInt16(b)).AddMinutes(BitConverter.ToUInt16(b, 2));
-                            return Base1900.AddDays(BitConverter.ToInt32(b)).AddMilliseconds((BitConverter.ToUInt32(b, 4) * 10L + 1) / 3);
+                            return Base1900.AddDays(BitConverter.ToInt32(b)).AddMilliseconds(Tds.T300ToMs(BitConverter.ToUInt32(b, 4)));
                         default: return new Guid(b);
                     }
                 }
@@ -711,7 +720,8 @@ static class Tds
             bt = (p < 0 ? decl : decl.Substring(0, p)).Trim().ToLowerInvariant();
             if (p >= 0) args = decl.Substring(p + 1).TrimEnd(')').Split(',').Select(x => int.TryParse(x.Trim(), out int v) ? v : -1).ToArray();
         }
-        int maxStr = vals.Count == 0 ? 0 : vals.Max(v => v is byte[] b ? b.Length : Convert.ToString(v, CultureInfo.InvariantCulture).Length);
+        // the longest value, measured only where the column's type depends on it
+        int maxStr() => vals.Count == 0 ? 0 : vals.Max(v => v is byte[] b ? b.Length : Convert.ToString(v, CultureInfo.InvariantCulture).Length);
         switch (bt)
         {
             case "int": case "integer": c.Type = 0x26; c.Len = 4; break;
@@ -730,21 +740,21 @@ static class Tds
             case "time": c.Type = 0x29; c.Len = 7; break;
             case "uniqueidentifier": c.Type = 0x24; c.Len = 16; break;
             case "binary": case "varbinary": case "image": case "timestamp": case "rowversion":
-                c.Type = 0xA5; c.Plp = bt == "image" || args.Length == 0 && maxStr > 8000 || args.Length > 0 && (args[0] < 0 || args[0] > 8000) || maxStr > 8000;
+                c.Type = 0xA5; c.Plp = bt == "image" || args.Length > 0 && (args[0] < 0 || args[0] > 8000) || maxStr() > 8000;
                 c.Len = Math.Max(1, args.Length > 0 ? Math.Min(args[0], 8000) : 8000); break;
             default:
-                if (bt != null && (bt.Contains("char") || bt.Contains("text") || bt == "sysname" || bt == "xml"))
+                if (bt != null && Sql.IsCharType(bt))
                 {
-                    c.Type = 0xE7; c.Plp = bt.Contains("text") || bt == "xml" || args.Length > 0 && (args[0] < 0 || args[0] > 4000) || maxStr > 4000;
+                    c.Type = 0xE7; c.Plp = bt.Contains("text") || bt == "xml" || args.Length > 0 && (args[0] < 0 || args[0] > 4000) || maxStr() > 4000;
                     c.Len = bt == "sysname" ? 256 : Math.Max(2, Math.Min(8000, 2 * (args.Length > 0 && args[0] > 0 ? args[0] : 4000)));
                     break;
                 }
                 if (vals.Any(v => v is string))
                 {
                     if (vals.All(v => v is string s && s.Length == 23 && DateTime.TryParseExact(s, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture, DateTimeStyles.None, out _))) { c.Type = 0x6F; c.Len = 8; }
-                    else { c.Type = 0xE7; c.Plp = maxStr > 4000; c.Len = 8000; }
+                    else { c.Type = 0xE7; c.Plp = maxStr() > 4000; c.Len = 8000; }
                 }
-                else if (vals.Any(v => v is byte[])) { c.Type = 0xA5; c.Plp = maxStr > 8000; c.Len = 8000; }
+                else if (vals.Any(v => v is byte[])) { c.Type = 0xA5; c.Plp = maxStr() > 8000; c.Len = 8000; }
                 else if (vals.Any(v => v is double)) { c.Type = 0x6D; c.Len = 8; }
                 else { c.Type = 0x26; c.Len = vals.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? 4 : 8; }
                 break;
@@ -821,7 +831,7 @@ static class Tds
                         var d = ToDate(v);
                         int days = (d.Date - Base1900).Days;
                         if (c.Len == 4) { o.U8(4); o.U16(days); o.U16((int)d.TimeOfDay.TotalMinutes); break; }
-                        long t300 = (d.TimeOfDay.Ticks * 3 + 50000) / 100000;
+                        long t300 = ToT300(d.TimeOfDay);
                         if (t300 >= 300L * 86400) { days++; t300 = 0; }
                         o.U8(8); o.U32(days & 0xFFFFFFFFL); o.U32(t300);
                         break;

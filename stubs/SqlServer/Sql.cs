@@ -147,13 +147,13 @@ static class Sql
     static string CastType(string n)
     {
         n = n.Split('(')[0];
-        if (n.Contains("char") || n.Contains("text") || n.StartsWith("date") || n.Contains("time") || n == "uniqueidentifier" || n == "sysname" || n == "xml") return "TEXT";
+        if (IsCharType(n) || n.StartsWith("date") || n.Contains("time")) return "TEXT";
         if (n.Contains("int") || n == "bit") return "INTEGER";
         if (n == "float" || n == "real") return "REAL";
         if (n.Contains("binary") || n == "image") return "BLOB";
         return "NUMERIC";
     }
-    static bool IsCharType(string n) { n = n.Split('(')[0]; return n.Contains("char") || n.Contains("text") || n == "sysname" || n == "xml" || n == "uniqueidentifier"; }
+    internal static bool IsCharType(string n) { n = n.Split('(')[0]; return n.Contains("char") || n.Contains("text") || n == "sysname" || n == "xml" || n == "uniqueidentifier"; }
 
     static readonly HashSet<string> StrFuncs = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         { "right", "left", "substring", "substr", "upper", "lower", "ltrim", "rtrim", "replace", "db_name", "newid" };
