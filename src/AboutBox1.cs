@@ -41,15 +41,22 @@ namespace NodeWatch
                 }
             }
             List<string> modules = new List<string>();
-            foreach (PropertyInfo p in typeof(NodeWatchLicence.ModuleLicenced).GetProperties(BindingFlags.Public | BindingFlags.Static))
+            foreach (PropertyInfo p in LicenceModules())
             {
-                if (p.PropertyType == typeof(bool) && !p.Name.StartsWith("Z_") && (bool)p.GetValue(null, null))
+                if ((bool)p.GetValue(null, null))
                 {
                     modules.Add(p.Name.Replace('_', ' '));
                 }
             }
             lines.Add("Freigeschaltete Module: " + (modules.Count > 0 ? string.Join(", ", modules.ToArray()) : "keine"));
             txtDetails.Text = string.Join(Environment.NewLine, lines.ToArray());
+        }
+
+        /// <summary>The licence's module switches (bool properties of ModuleLicenced, without the Z_ ones).</summary>
+        internal static IEnumerable<PropertyInfo> LicenceModules()
+        {
+            foreach (PropertyInfo p in typeof(NodeWatchLicence.ModuleLicenced).GetProperties(BindingFlags.Public | BindingFlags.Static))
+                if (p.PropertyType == typeof(bool) && !p.Name.StartsWith("Z_")) yield return p;
         }
     }
 }

@@ -1374,7 +1374,7 @@ namespace NodeWatch
         /// in brackets, and a single quote is doubled. Example: a'b[c]* becomes a''b[[]c[]][*].
         /// Null is treated as empty.
         /// </summary>
-        private static string EscapeLikeValue(string value)
+        internal static string EscapeLikeValue(string value)
         {
             StringBuilder sb = new StringBuilder();
             foreach (char ch in value ?? string.Empty)

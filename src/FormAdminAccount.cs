@@ -27,7 +27,7 @@ namespace NodeWatch
             if (scSettings.Authentication > 0)
             {
                 Authority.getAuthData(scSettings.Authentication, ref user, ref pw, ref domain, ref type);
-                if (type == 1)
+                if (type == (int)scLogonType.LogonType.Windows)
                 {
                     authID = scSettings.Authentication;
                     txtUser.Text = user;
@@ -53,7 +53,7 @@ namespace NodeWatch
                 return;
             try
             {
-                authID = Authority.saveAuth(authID, authID == 0 ? "Domänen-Administrator" : null, user, txtPassword.Text, domain, 1, null, null);
+                authID = Authority.saveAuth(authID, authID == 0 ? "Domänen-Administrator" : null, user, txtPassword.Text, domain, (int)scLogonType.LogonType.Windows, null, null);
                 scSettings.Authentication = authID;
                 if (scSettings.AuthenticationAD == 0) scSettings.AuthenticationAD = authID;
                 scSettings.Save();

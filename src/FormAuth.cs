@@ -23,15 +23,10 @@ namespace NodeWatch
             btnDelete.BackColor = StandardColor.DeleteRow;
             btnClose.BackColor = StandardColor.ButtonRed;
 
-            DataTable types = new DataTable();
-            types.Columns.Add("ID", typeof(int));
-            types.Columns.Add("Display", typeof(string));
-            types.Rows.Add(1, "Windows / Domäne");
-            types.Rows.Add(2, "SQL-Server");
-            types.Rows.Add(3, "SNMP V3");
+            // the program's list of logon types, without the local logon (it needs no stored account)
             cbType.DisplayMember = "Display";
             cbType.ValueMember = "ID";
-            cbType.DataSource = types;
+            cbType.DataSource = new DataView(scLogonType.getTable, "ID > " + (int)scLogonType.LogonType.Local, "ID", DataViewRowState.CurrentRows);
         }
 
         private void FormAuth_Load(object sender, EventArgs e)
@@ -49,7 +44,7 @@ namespace NodeWatch
             list.Columns.Add("Benutzer", typeof(string));
             list.Columns.Add("Domäne", typeof(string));
             list.Columns.Add("Typ", typeof(string));
-            foreach (DataRow type in ((DataTable)cbType.DataSource).Rows)
+            foreach (DataRowView type in (DataView)cbType.DataSource)
                 foreach (DataRow r in Authority.getAuthTable(false, (int)type["ID"]).Rows)
                     list.Rows.Add(r["ID"], r["Display"], Authority.getUsername((int)r["ID"]), Authority.getUserDOmainByAuthID((int)r["ID"]), type["Display"]);
 
@@ -69,7 +64,7 @@ namespace NodeWatch
             editID = 0;
             newPIN = null;
             txtName.Text = txtUser.Text = txtPassword.Text = txtDomain.Text = txtPrivacyKey.Text = "";
-            cbType.SelectedValue = 1;
+            cbType.SelectedValue = (int)scLogonType.LogonType.Windows;
             lblPIN.Text = "kein PIN";
             txtName.Focus();
         }
@@ -100,8 +95,8 @@ namespace NodeWatch
         {
             // Domäne nur für Windows-Konten, Privacy Key nur für SNMP V3
             int type = cbType.SelectedValue as int? ?? 0;
-            txtDomain.Enabled = type == 1;
-            txtPrivacyKey.Enabled = type == 3;
+            txtDomain.Enabled = type == (int)scLogonType.LogonType.Windows;
+            txtPrivacyKey.Enabled = type == (int)scLogonType.LogonType.SNMPVersion3;
         }
 
         private void btnNew_Click(object sender, EventArgs e)
@@ -139,7 +134,8 @@ namespace NodeWatch
             try
             {
                 int id = Authority.saveAuth(editID, txtName.Text.Trim(), txtUser.Text.Trim(), txtPassword.Text,
-                    type == 1 ? txtDomain.Text.Trim() : "", type, type == 3 ? txtPrivacyKey.Text : "", newPIN);
+                    type == (int)scLogonType.LogonType.Windows ? txtDomain.Text.Trim() : "", type,
+                    type == (int)scLogonType.LogonType.SNMPVersion3 ? txtPrivacyKey.Text : "", newPIN);
                 fillGrid(id);
             }
             catch (Exception ex)

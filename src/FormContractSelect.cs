@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace NodeWatch
@@ -311,13 +310,7 @@ namespace NodeWatch
             {
                 if (EMId > 0)
                 {
-                    using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.NodeWatchConnectionString))
-                    using (SqlCommand cmd = new SqlCommand("DELETE FROM [dbo].[tbl_NodeToEmergency] WHERE [EMId] = @EMId", conn))
-                    {
-                        cmd.Parameters.AddWithValue("@EMId", EMId);
-                        conn.Open();
-                        cmd.ExecuteNonQuery();
-                    }
+                    tbl_NodeToEmergencyTableAdapter.DeleteByEMId(EMId);
                 }
                 drContract = null;
                 r.Delete();

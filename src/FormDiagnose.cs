@@ -70,8 +70,8 @@ namespace NodeWatch
             add("Lizenz", "Demomodus", NodeWatchLicence.Demomode);
             add("Lizenz", "Gültig bis", NodeWatchLicence.LicenceExpires == DateTime.MinValue ? "-" : NodeWatchLicence.LicenceExpires.ToShortDateString());
             add("Lizenz", "Nodes", NodeWatchLicence.NodeCount);
-            foreach (PropertyInfo p in typeof(NodeWatchLicence.ModuleLicenced).GetProperties(BindingFlags.Public | BindingFlags.Static))
-                if (p.PropertyType == typeof(bool) && !p.Name.StartsWith("Z_")) add("Lizenzmodul", p.Name, p.GetValue(null, null));
+            foreach (PropertyInfo p in AboutBox1.LicenceModules())
+                add("Lizenzmodul", p.Name, p.GetValue(null, null));
 
             add("PowerShell", "Version", pwshVersion());
             Cursor = Cursors.Default;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Text;
 using System.Windows.Forms;
 
 namespace NodeWatch
@@ -169,21 +168,9 @@ namespace NodeWatch
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
-            string f = EscapeLikeValue(txtFilter.Text);
+            string f = FormADEExeptionList.EscapeLikeValue(txtFilter.Text);
             bsDocument.Filter = f == "" ? "" : "Caption like '%" + f + "%' or Keyword1 like '%" + f + "%' or Keyword2 like '%" + f + "%'";
             setCounter();
-        }
-
-        private static string EscapeLikeValue(string value)
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (char ch in value ?? "")
-            {
-                if (ch == '\'') sb.Append("''");
-                else if (ch == '[' || ch == ']' || ch == '*' || ch == '%') sb.Append('[').Append(ch).Append(']');
-                else sb.Append(ch);
-            }
-            return sb.ToString();
         }
     }
 }

@@ -168,18 +168,9 @@ namespace NodeWatch
             int qsid = (int)current["QSID"];
             if (qsid > 0)
             {
-                NodeWatchDataSet.tbl_PowerQueryColumnsDataTable columns = new NodeWatchDataSet.tbl_PowerQueryColumnsDataTable();
-                daColumns.FillByQSID(columns, qsid);
-                foreach (DataRow r in columns.Rows) r.Delete();
-                daColumns.Update(columns);
-                NodeWatchDataSet.tbl_PowerQueryValuesDataTable values = new NodeWatchDataSet.tbl_PowerQueryValuesDataTable();
-                daValues.FillByQSID(values, qsid);
-                foreach (DataRow r in values.Rows) r.Delete();
-                daValues.Update(values);
-                NodeWatchDataSetTableAdapters.tbl_NodeToPowerQueryTableAdapter daLinks = new NodeWatchDataSetTableAdapters.tbl_NodeToPowerQueryTableAdapter();
-                NodeWatchDataSet.tbl_NodeToPowerQueryDataTable links = new NodeWatchDataSet.tbl_NodeToPowerQueryDataTable();
-                daLinks.Fill(links);
-                foreach (DataRow r in links.Rows) if ((int)r["QSID"] == qsid) daLinks.DeleteQueryQSIDandNodeID(qsid, (int)r["NodeID"]);
+                daColumns.DeleteByQSID(qsid);
+                daValues.DeleteByQSID(qsid);
+                new NodeWatchDataSetTableAdapters.tbl_NodeToPowerQueryTableAdapter().DeleteByQSID(qsid);
             }
             DataRow row = current;
             current = null;
@@ -265,10 +256,7 @@ namespace NodeWatch
             if (analysed)
             {
                 ps.moveToTab(qsid, ps.lbKeyColumns);
-                NodeWatchDataSet.tbl_PowerQueryColumnsDataTable old = new NodeWatchDataSet.tbl_PowerQueryColumnsDataTable();
-                daColumns.FillByQSID(old, qsid);
-                foreach (DataRow r in old.Rows) r.Delete();
-                daColumns.Update(old);
+                daColumns.DeleteByQSID(qsid);
                 // moveToTab nimmt die Zeilen an (AcceptChanges); sie werden hier als neu geschrieben.
                 foreach (DataRow r in ps.tblColumns.Rows) r.SetAdded();
                 daColumns.Update(ps.tblColumns);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace NodeWatch
@@ -156,16 +155,10 @@ namespace NodeWatch
                 }
                 tbl_TimeTable_TimespanTableAdapter.Update(nodeWatchDataSet.tbl_TimeTable_Timespan);
 
-                using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.NodeWatchConnectionString))
-                using (SqlCommand cmd = new SqlCommand("UPDATE [dbo].[tbl_Nodes] SET [TTIDFK] = 0 WHERE [TTIDFK] = @TTID", conn))
+                NodeWatchDataSetTableAdapters.tbl_NodesTableAdapter nodes = new NodeWatchDataSetTableAdapters.tbl_NodesTableAdapter();
+                foreach (int TTID in deletedTTIDs)
                 {
-                    cmd.Parameters.Add("@TTID", SqlDbType.Int);
-                    conn.Open();
-                    foreach (int TTID in deletedTTIDs)
-                    {
-                        cmd.Parameters[0].Value = TTID;
-                        cmd.ExecuteNonQuery();
-                    }
+                    nodes.ResetTTIDFK(TTID);
                 }
                 deletedTTIDs.Clear();
             }

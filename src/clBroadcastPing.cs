@@ -25,8 +25,8 @@ namespace NodeWatch
         public List<clPingresult> resultList = new List<clPingresult>();
 
         /// <summary>
-        /// With wait, ThreadStart returns only after the sweep has ended; otherwise the sweep runs
-        /// on a background thread.
+        /// With wait, ThreadStart runs the sweep and returns when it has ended; otherwise the sweep
+        /// runs on a background thread.
         /// </summary>
         public clBroadcastPing(clPingresult[] pingRanges, bool wait, BackgroundPingResult resultCallback, BackgroundPingUpdateProgressBar progressCallback)
         {
@@ -38,9 +38,8 @@ namespace NodeWatch
 
         public void ThreadStart()
         {
-            Thread thread = new Thread(Sweep) { IsBackground = true };
-            thread.Start();
-            if (Wait) thread.Join();
+            if (Wait) Sweep();
+            else new Thread(Sweep) { IsBackground = true }.Start();
         }
 
         private void Sweep()

@@ -15,7 +15,6 @@ namespace NodeWatch
 
         private protocol ProtocolResult = new protocol();
         private protocol ProtocolAtWork = new protocol();
-        private ProtocolElements ProtocolItem = new ProtocolElements();
 
         private clState Status = new clState();
         public MailNotification Notification = new MailNotification();
@@ -50,7 +49,6 @@ namespace NodeWatch
                     Notification.LastErrorState = Notification.ErrorState;
                     Notification.mailmessage = String.Empty;
                     ProtocolAtWork.clear();
-                    ProtocolItem.clear();
                     clPortscan scan = new clPortscan();
                     foreach (clPortlist entry in Ports.ToArray())
                     {

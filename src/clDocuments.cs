@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -36,9 +35,10 @@ namespace NodeWatch
         {
             tblDocumentVersion.Clear();
             tblDocument.Clear();
-            const string ofNode = " WHERE [DOCID] IN (SELECT [DOCID] FROM [dbo].[tbl_NodeToDocument] WHERE [NodeID] = @NodeID)";
-            fill(tblDocument, "SELECT * FROM [dbo].[tbl_Documents]" + ofNode, NodeID);
-            fill(tblDocumentVersion, "SELECT * FROM [dbo].[tbl_DocumentVersion]" + ofNode, NodeID);
+            tbl_DocumentsTableAdapter.ClearBeforeFill = true;
+            tbl_DocumentsTableAdapter.FillByNodeID(tblDocument, NodeID);
+            tbl_DocumentVersionTableAdapter.ClearBeforeFill = true;
+            tbl_DocumentVersionTableAdapter.FillByNodeID(tblDocumentVersion, NodeID);
         }
 
         /// <summary>
@@ -52,27 +52,6 @@ namespace NodeWatch
             tbl_DocumentsTableAdapter.Fill(tblDocument);
             tbl_DocumentVersionTableAdapter.ClearBeforeFill = true;
             tbl_DocumentVersionTableAdapter.Fill(tblDocumentVersion);
-        }
-
-        private static void fill(DataTable table, string sql, int NodeID)
-        {
-            using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.NodeWatchConnectionString))
-            using (SqlDataAdapter da = new SqlDataAdapter(sql, conn))
-            {
-                da.SelectCommand.Parameters.AddWithValue("@NodeID", NodeID);
-                da.Fill(table);
-            }
-        }
-
-        private static void execute(string sql, int DOCID)
-        {
-            using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.NodeWatchConnectionString))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                cmd.Parameters.AddWithValue("@DOCID", DOCID);
-                conn.Open();
-                cmd.ExecuteNonQuery();
-            }
         }
 
         /// <summary>
@@ -201,7 +180,7 @@ namespace NodeWatch
                 v.Delete();
             }
             tbl_DocumentVersionTableAdapter.Update(versions);
-            execute("DELETE FROM [dbo].[tbl_NodeToDocument] WHERE [DOCID] = @DOCID", DOCID);
+            tbl_NodeToDocumentTableAdapter.DeleteByDOCID(DOCID);
             drDocument.Delete();
             tbl_DocumentsTableAdapter.Update(drDocument);
         }

@@ -72,23 +72,11 @@ namespace NodeWatch
     }
 
     /// <summary>
-    /// The protocol entry being built; the checks reset it at the start of each run.
+    /// The protocol entry being built; the checks reset it at the start of each run. They fill
+    /// their protocol through ProtocolAtWork, so the entry holds nothing yet.
     /// </summary>
     public class ProtocolElements
     {
-        public string Check = "";
-        public string Element = "";
-        public NodeState State = NodeState.Undefined;
-        public string Category = "";
-        public string ShortDescription = "";
-        public DateTime Time = DateTime.MinValue;
-        public string ErrorDetails = "";
-
-        public void clear()
-        {
-            Check = Element = Category = ShortDescription = ErrorDetails = "";
-            State = NodeState.Undefined;
-            Time = DateTime.MinValue;
-        }
+        public void clear() { }
     }
 }

@@ -49,12 +49,15 @@ NW_TABLES = [
             'Nodename', 'Description', 'LocationFK', 'GroupFK', 'PageFK', 'Active', 'CheckICMP', 'CheckPort', 'CheckDisk',
             'CheckService', 'CheckEventLog', 'CheckSQLTasks', 'Notification', 'NetName', 'ServiceTag', 'Emergency', 'NSort',
             'AuthFK', 'chkWMI', 'chkImportant', 'Nodetype', 'TTIDFK', 'PingErrorState', 'Error', 'Location', 'ProtocolID']}),
+        ('nonquery', 'ResetTTIDFK', {'sql': 'UPDATE [dbo].[tbl_Nodes] SET [TTIDFK] = 0 WHERE ([TTIDFK] = @TTID)', 'ptypes': {'TTID': 'int'}}),
     ]),
     dict(name='DIM_WatchGroup', order='ORDER BY [WGGID]'),
     dict(name='tbl_Address'),
     dict(name='DIM_EventLogWatch'),
     dict(name='tbl_TimeTable'),
-    dict(name='tbl_Documents'),
+    dict(name='tbl_Documents', queries=[
+        ('fill', 'FillByNodeID', {'where': 'WHERE ([DOCID] IN (SELECT [DOCID] FROM [dbo].[tbl_NodeToDocument] WHERE ([NodeID] = @NodeID)))', 'ptypes': {'NodeID': 'int'}}),
+    ]),
     dict(name='tbl_SNMP_Template', order='ORDER BY [SPID]'),
     dict(name='tbl_ADGroups'),
     dict(name='tbl_EventLogProtocol', queries=[
@@ -86,9 +89,11 @@ NW_TABLES = [
     ]),
     dict(name='tbl_PowerQueryColumns', queries=[
         ('fill', 'FillByQSID', {'where': 'WHERE ([QSID] = @QSID)', 'order': 'ORDER BY [ID]'}),
+        ('nonquery', 'DeleteByQSID', {'sql': 'DELETE FROM [dbo].[tbl_PowerQueryColumns] WHERE ([QSID] = @QSID)'}),
     ]),
     dict(name='tbl_PowerQueryValues', queries=[
         ('fill', 'FillByQSID', {'where': 'WHERE ([QSID] = @QSID)', 'order': 'ORDER BY [ID]'}),
+        ('nonquery', 'DeleteByQSID', {'sql': 'DELETE FROM [dbo].[tbl_PowerQueryValues] WHERE ([QSID] = @QSID)'}),
     ]),
     dict(name='tbl_PowerQuery', queries=[
         ('fill', 'FillByNodeID', {'where': 'WHERE ([QSID] IN (SELECT [QSID] FROM [dbo].[tbl_NodeToPowerQuery] WHERE ([NodeID] = @NodeID) AND ([Active] = 1)))', 'ptypes': {'NodeID': 'int'}}),
@@ -96,9 +101,11 @@ NW_TABLES = [
     ]),
     dict(name='tbl_NodeToDocument', insert=['NodeID', 'DOCID'], queries=[
         ('nonquery', 'DeleteByNodeID_DOCID', {'sql': 'DELETE FROM [dbo].[tbl_NodeToDocument] WHERE ([NodeID] = @NodeID) AND ([DOCID] = @DOCID)'}),
+        ('nonquery', 'DeleteByDOCID', {'sql': 'DELETE FROM [dbo].[tbl_NodeToDocument] WHERE ([DOCID] = @DOCID)'}),
     ]),
     dict(name='tbl_DocumentVersion', queries=[
         ('fill', 'FillByDOCID', {'where': 'WHERE ([DOCID] = @DOCID)', 'order': 'ORDER BY [Version]'}),
+        ('fill', 'FillByNodeID', {'where': 'WHERE ([DOCID] IN (SELECT [DOCID] FROM [dbo].[tbl_NodeToDocument] WHERE ([NodeID] = @NodeID)))', 'ptypes': {'NodeID': 'int'}}),
     ]),
     dict(name='tbl_Settings'),
     dict(name='DIM_SNMPDispCategory', order='ORDER BY [KSort]', queries=[
@@ -150,6 +157,7 @@ NW_TABLES = [
     dict(name='tbl_NodeToEmergency', insert=['NodeID', 'EMId'], queries=[
         ('fill', 'FillBy', {'where': 'WHERE ([NodeID] = @NodeID)'}),
         ('nonquery', 'DeleteByNodeIDandEMId', {'sql': 'DELETE FROM [dbo].[tbl_NodeToEmergency] WHERE ([NodeID] = @NodeID) AND ([EMId] = @EMId)'}),
+        ('nonquery', 'DeleteByEMId', {'sql': 'DELETE FROM [dbo].[tbl_NodeToEmergency] WHERE ([EMId] = @EMId)'}),
     ]),
     dict(name='tbl_PortGroup', order='ORDER BY [PrtGPId], [Id]'),
     dict(name='tbl_Networks', insert=['LCId', 'IPAddress', 'Subnet'], queries=[
@@ -166,6 +174,7 @@ NW_TABLES = [
     dict(name='tbl_NodeToPowerQuery', queries=[
         ('fill', 'FillByNodeID', {'where': 'WHERE ([NodeID] = @NodeID)'}),
         ('nonquery', 'DeleteQueryQSIDandNodeID', {'sql': 'DELETE FROM [dbo].[tbl_NodeToPowerQuery] WHERE ([QSID] = @QSID) AND ([NodeID] = @NodeID)'}),
+        ('nonquery', 'DeleteByQSID', {'sql': 'DELETE FROM [dbo].[tbl_NodeToPowerQuery] WHERE ([QSID] = @QSID)'}),
     ]),
     dict(name='tbl_SQLServerTasks'),
     dict(name='tbl_ADActiveSyncDevice'),

@@ -1159,7 +1159,7 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[6];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[7];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT [NodeID], [Nodename], [LocationFK], [GroupFK], [Active], [Description], [PageFK], [CheckICMP], [CheckPort], [CheckDisk], [CheckService], [CheckEventLog], [CheckSQLTasks], [Notification], [NetName], [ServiceTag], [Emergency], [NSort], [AuthFK], [chkWMI], [chkImportant], [Error], [Nodetype], [Location], [ProtocolID], [TTIDFK], [PingErrorState], [ReadCommunity], [WriteCommunity], [SNMPPort], [SNMPVersion], [SNMPAuth], [SNMPAuthHash], [SNMPEncryption], [SerialNumber], [MODELL], [DTIDFK], [MFIDFK], [WhenAdded], [IsNew], [Maintenance] FROM [dbo].[tbl_Nodes] ORDER BY [NSort]";
@@ -1213,6 +1213,11 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Error", global::System.Data.SqlDbType.VarChar, 50, global::System.Data.ParameterDirection.Input, 0, 0, "Error", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Location", global::System.Data.SqlDbType.VarChar, 100, global::System.Data.ParameterDirection.Input, 0, 0, "Location", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ProtocolID", global::System.Data.SqlDbType.VarChar, 16, global::System.Data.ParameterDirection.Input, 0, 0, "ProtocolID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "UPDATE [dbo].[tbl_Nodes] SET [TTIDFK] = 0 WHERE ([TTIDFK] = @TTID)";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TTID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
         }
 
         public virtual int Fill(NodeWatchDataSet.tbl_NodesDataTable dataTable) {
@@ -1371,6 +1376,25 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             }
             NodeID = new global::System.Nullable<int>(global::System.Convert.ToInt32(returnValue));
             return 1;
+        }
+
+        public virtual int ResetTTIDFK(int TTID) {
+            global::System.Data.SqlClient.SqlCommand command = this.CommandCollection[6];
+            command.Parameters[0].Value = ((int)(TTID));
+            global::System.Data.ConnectionState previousConnectionState = command.Connection.State;
+            if (((command.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)) {
+                command.Connection.Open();
+            }
+            int returnValue;
+            try {
+                returnValue = command.ExecuteNonQuery();
+            }
+            finally {
+                if ((previousConnectionState == global::System.Data.ConnectionState.Closed)) {
+                    command.Connection.Close();
+                }
+            }
+            return returnValue;
         }
 
         public virtual int Update(NodeWatchDataSet.tbl_NodesDataTable dataTable) {
@@ -2097,11 +2121,16 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT [DOCID], [Caption], [Keyword1], [Keyword2], [Category], [CreateDate], [Critical], [Comment], [CreateFrom], [Version], [Filename], [Filetype], [Bitmap] FROM [dbo].[tbl_Documents]";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT [DOCID], [Caption], [Keyword1], [Keyword2], [Category], [CreateDate], [Critical], [Comment], [CreateFrom], [Version], [Filename], [Filetype], [Bitmap] FROM [dbo].[tbl_Documents] WHERE ([DOCID] IN (SELECT [DOCID] FROM [dbo].[tbl_NodeToDocument] WHERE ([NodeID] = @NodeID)))";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NodeID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
         }
 
         public virtual int Fill(NodeWatchDataSet.tbl_DocumentsDataTable dataTable) {
@@ -2118,6 +2147,16 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             NodeWatchDataSet.tbl_DocumentsDataTable dataTable = new NodeWatchDataSet.tbl_DocumentsDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
+        }
+
+        public virtual int FillByNodeID(NodeWatchDataSet.tbl_DocumentsDataTable dataTable, int NodeID) {
+            this.Adapter.SelectCommand = this.CommandCollection[1];
+            this.Adapter.SelectCommand.Parameters[0].Value = ((int)(NodeID));
+            if ((this.ClearBeforeFill == true)) {
+                dataTable.Clear();
+            }
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
         }
 
         public virtual int Update(NodeWatchDataSet.tbl_DocumentsDataTable dataTable) {
@@ -3823,7 +3862,7 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT [ID], [QSID], [ColName], [DataType], [Format], [Aggregat], [GroupBy], [KeyColumn], [DisplayName] FROM [dbo].[tbl_PowerQueryColumns]";
@@ -3833,6 +3872,11 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             this._commandCollection[1].CommandText = "SELECT [ID], [QSID], [ColName], [DataType], [Format], [Aggregat], [GroupBy], [KeyColumn], [DisplayName] FROM [dbo].[tbl_PowerQueryColumns] WHERE ([QSID] = @QSID) ORDER BY [ID]";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@QSID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "QSID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "DELETE FROM [dbo].[tbl_PowerQueryColumns] WHERE ([QSID] = @QSID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@QSID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "QSID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
         }
 
         public virtual int Fill(NodeWatchDataSet.tbl_PowerQueryColumnsDataTable dataTable) {
@@ -3858,6 +3902,25 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
                 dataTable.Clear();
             }
             int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        public virtual int DeleteByQSID(int QSID) {
+            global::System.Data.SqlClient.SqlCommand command = this.CommandCollection[2];
+            command.Parameters[0].Value = ((int)(QSID));
+            global::System.Data.ConnectionState previousConnectionState = command.Connection.State;
+            if (((command.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)) {
+                command.Connection.Open();
+            }
+            int returnValue;
+            try {
+                returnValue = command.ExecuteNonQuery();
+            }
+            finally {
+                if ((previousConnectionState == global::System.Data.ConnectionState.Closed)) {
+                    command.Connection.Close();
+                }
+            }
             return returnValue;
         }
 
@@ -3987,7 +4050,7 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT [ID], [QSID], [COMPARE], [FROM], [TO], [DESC], [STATE] FROM [dbo].[tbl_PowerQueryValues]";
@@ -3997,6 +4060,11 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             this._commandCollection[1].CommandText = "SELECT [ID], [QSID], [COMPARE], [FROM], [TO], [DESC], [STATE] FROM [dbo].[tbl_PowerQueryValues] WHERE ([QSID] = @QSID) ORDER BY [ID]";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@QSID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "QSID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "DELETE FROM [dbo].[tbl_PowerQueryValues] WHERE ([QSID] = @QSID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@QSID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "QSID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
         }
 
         public virtual int Fill(NodeWatchDataSet.tbl_PowerQueryValuesDataTable dataTable) {
@@ -4022,6 +4090,25 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
                 dataTable.Clear();
             }
             int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        public virtual int DeleteByQSID(int QSID) {
+            global::System.Data.SqlClient.SqlCommand command = this.CommandCollection[2];
+            command.Parameters[0].Value = ((int)(QSID));
+            global::System.Data.ConnectionState previousConnectionState = command.Connection.State;
+            if (((command.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)) {
+                command.Connection.Open();
+            }
+            int returnValue;
+            try {
+                returnValue = command.ExecuteNonQuery();
+            }
+            finally {
+                if ((previousConnectionState == global::System.Data.ConnectionState.Closed)) {
+                    command.Connection.Close();
+                }
+            }
             return returnValue;
         }
 
@@ -4339,7 +4426,7 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT [NodeID], [DOCID] FROM [dbo].[tbl_NodeToDocument]";
@@ -4350,6 +4437,11 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NodeID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NodeID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DOCID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DOCID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "DELETE FROM [dbo].[tbl_NodeToDocument] WHERE ([DOCID] = @DOCID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DOCID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DOCID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
         }
 
         public virtual int Fill(NodeWatchDataSet.tbl_NodeToDocumentDataTable dataTable) {
@@ -4372,6 +4464,25 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             global::System.Data.SqlClient.SqlCommand command = this.CommandCollection[1];
             command.Parameters[0].Value = ((int)(NodeID));
             command.Parameters[1].Value = ((int)(DOCID));
+            global::System.Data.ConnectionState previousConnectionState = command.Connection.State;
+            if (((command.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)) {
+                command.Connection.Open();
+            }
+            int returnValue;
+            try {
+                returnValue = command.ExecuteNonQuery();
+            }
+            finally {
+                if ((previousConnectionState == global::System.Data.ConnectionState.Closed)) {
+                    command.Connection.Close();
+                }
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteByDOCID(int DOCID) {
+            global::System.Data.SqlClient.SqlCommand command = this.CommandCollection[2];
+            command.Parameters[0].Value = ((int)(DOCID));
             global::System.Data.ConnectionState previousConnectionState = command.Connection.State;
             if (((command.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)) {
                 command.Connection.Open();
@@ -4558,7 +4669,7 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT [DOCID], [Version], [Filename], [Comment], [New], [inProgress], [Free], [Valid], [CreatedFrom], [CreateDate], [ChangedFrom], [ChangeDate], [FreeDate], [ValidDate], [Filetype], [Bitmap] FROM [dbo].[tbl_DocumentVersion]";
@@ -4568,6 +4679,11 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             this._commandCollection[1].CommandText = "SELECT [DOCID], [Version], [Filename], [Comment], [New], [inProgress], [Free], [Valid], [CreatedFrom], [CreateDate], [ChangedFrom], [ChangeDate], [FreeDate], [ValidDate], [Filetype], [Bitmap] FROM [dbo].[tbl_DocumentVersion] WHERE ([DOCID] = @DOCID) ORDER BY [Version]";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DOCID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DOCID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT [DOCID], [Version], [Filename], [Comment], [New], [inProgress], [Free], [Valid], [CreatedFrom], [CreateDate], [ChangedFrom], [ChangeDate], [FreeDate], [ValidDate], [Filetype], [Bitmap] FROM [dbo].[tbl_DocumentVersion] WHERE ([DOCID] IN (SELECT [DOCID] FROM [dbo].[tbl_NodeToDocument] WHERE ([NodeID] = @NodeID)))";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NodeID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
         }
 
         public virtual int Fill(NodeWatchDataSet.tbl_DocumentVersionDataTable dataTable) {
@@ -4589,6 +4705,16 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
         public virtual int FillByDOCID(NodeWatchDataSet.tbl_DocumentVersionDataTable dataTable, int DOCID) {
             this.Adapter.SelectCommand = this.CommandCollection[1];
             this.Adapter.SelectCommand.Parameters[0].Value = ((int)(DOCID));
+            if ((this.ClearBeforeFill == true)) {
+                dataTable.Clear();
+            }
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        public virtual int FillByNodeID(NodeWatchDataSet.tbl_DocumentVersionDataTable dataTable, int NodeID) {
+            this.Adapter.SelectCommand = this.CommandCollection[2];
+            this.Adapter.SelectCommand.Parameters[0].Value = ((int)(NodeID));
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
@@ -7470,7 +7596,7 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT [NodeID], [EMId] FROM [dbo].[tbl_NodeToEmergency]";
@@ -7486,6 +7612,11 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NodeID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NodeID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EMId", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EMId", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "DELETE FROM [dbo].[tbl_NodeToEmergency] WHERE ([EMId] = @EMId)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EMId", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EMId", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
         }
 
         public virtual int Fill(NodeWatchDataSet.tbl_NodeToEmergencyDataTable dataTable) {
@@ -7518,6 +7649,25 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             global::System.Data.SqlClient.SqlCommand command = this.CommandCollection[2];
             command.Parameters[0].Value = ((int)(NodeID));
             command.Parameters[1].Value = ((int)(EMId));
+            global::System.Data.ConnectionState previousConnectionState = command.Connection.State;
+            if (((command.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)) {
+                command.Connection.Open();
+            }
+            int returnValue;
+            try {
+                returnValue = command.ExecuteNonQuery();
+            }
+            finally {
+                if ((previousConnectionState == global::System.Data.ConnectionState.Closed)) {
+                    command.Connection.Close();
+                }
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteByEMId(int EMId) {
+            global::System.Data.SqlClient.SqlCommand command = this.CommandCollection[3];
+            command.Parameters[0].Value = ((int)(EMId));
             global::System.Data.ConnectionState previousConnectionState = command.Connection.State;
             if (((command.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)) {
                 command.Connection.Open();
@@ -8947,7 +9097,7 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT [QSID], [NodeID], [QueryType], [Active], [Interval], [User] FROM [dbo].[tbl_NodeToPowerQuery]";
@@ -8963,6 +9113,11 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@QSID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "QSID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NodeID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NodeID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "DELETE FROM [dbo].[tbl_NodeToPowerQuery] WHERE ([QSID] = @QSID)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@QSID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "QSID", global::System.Data.DataRowVersion.Current, true, null, "", "", ""));
         }
 
         public virtual int Fill(NodeWatchDataSet.tbl_NodeToPowerQueryDataTable dataTable) {
@@ -8995,6 +9150,25 @@ namespace NodeWatch.NodeWatchDataSetTableAdapters {
             global::System.Data.SqlClient.SqlCommand command = this.CommandCollection[2];
             command.Parameters[0].Value = ((int)(QSID));
             command.Parameters[1].Value = ((int)(NodeID));
+            global::System.Data.ConnectionState previousConnectionState = command.Connection.State;
+            if (((command.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)) {
+                command.Connection.Open();
+            }
+            int returnValue;
+            try {
+                returnValue = command.ExecuteNonQuery();
+            }
+            finally {
+                if ((previousConnectionState == global::System.Data.ConnectionState.Closed)) {
+                    command.Connection.Close();
+                }
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteByQSID(int QSID) {
+            global::System.Data.SqlClient.SqlCommand command = this.CommandCollection[3];
+            command.Parameters[0].Value = ((int)(QSID));
             global::System.Data.ConnectionState previousConnectionState = command.Connection.State;
             if (((command.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)) {
                 command.Connection.Open();
