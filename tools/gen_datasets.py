@@ -26,7 +26,6 @@ HDR = ('//----------------------------------------------------------------------
        '//------------------------------------------------------------------------------\n\n'
        '#pragma warning disable 1591\n\n')
 ATTR = '[' + G + 'System.Diagnostics.DebuggerNonUserCodeAttribute()]'
-CATTR = ATTR
 
 # ------------------------------------------------------------------ SQL schema parsing
 
@@ -791,7 +790,6 @@ def compact(text):
     """DebuggerNonUserCode once per class instead of once per member."""
     a = re.escape(ATTR)
     text = re.sub(r'^[ \t]*' + a + r'\n', '', text, flags=re.M)
-    text = re.sub(r'\n\n(\s*public )', r'\n\n\1', text)
     return re.sub(r'^([ \t]*)(public (?:partial )?class )', lambda m: m.group(1) + ATTR + '\n' + m.group(1) + m.group(2), text, flags=re.M)
 
 

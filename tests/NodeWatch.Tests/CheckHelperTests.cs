@@ -50,10 +50,7 @@ namespace NodeWatch.Tests
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int openPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            TcpListener gone = new TcpListener(IPAddress.Loopback, 0);
-            gone.Start();
-            int closedPort = ((IPEndPoint)gone.LocalEndpoint).Port;
-            gone.Stop();
+            int closedPort = Loopback.ClosedPort();
             try
             {
                 clCheckPort check = new clCheckPort();

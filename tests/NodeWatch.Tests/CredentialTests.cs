@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,29 +15,10 @@ namespace NodeWatch.Tests
     /// </summary>
     public class CredentialTests
     {
-        /// <summary>
-        /// The program's own database (settings' connection string) with its tables; createDB
-        /// leaves an existing one as it is.
-        /// </summary>
-        private static void EnsureDatabase()
-        {
-            using (FormNWDatabase form = new FormNWDatabase())
-                Assert.Equal(SQLCheck.OK, form.createDB());
-        }
-
-        private static int closedPort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         [Fact]
         public void CredentialSavedThroughAuthorityIsStoredEncryptedAndReadBackDecrypted()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             int id = Authority.saveAuth(0, "xunit WMI", "svc-monitor", "Geheim#123", "TESTDOM", 1, "", "");
             try
             {
@@ -88,7 +67,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void LicenceRequestAgainstLocalhostEndsRefused()
         {
-            int port = closedPort();
+            int port = Loopback.ClosedPort();
 
             // the request thread itself, as lookupForLicence starts it
             bool result = true;
@@ -122,7 +101,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void PinLookupOfClPinFindsTheCredential()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             int id = Authority.saveAuth(0, "xunit PIN", "pinuser", "pw", "", 1, "", "482913");
             try
             {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static NodeWatch.Tests.UiThread;
 
 namespace NodeWatch.Tests
 {
@@ -17,17 +17,6 @@ namespace NodeWatch.Tests
     /// </summary>
     public class DataFormsTests
     {
-        private static void EnsureDatabase()
-        {
-            using (FormNWDatabase form = new FormNWDatabase())
-                Assert.Equal(SQLCheck.OK, form.createDB());
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         private static void Click(Form form, string button)
         {
             Button b = Find<Button>(form, button);
@@ -53,13 +42,7 @@ namespace NodeWatch.Tests
 
         private static object Scalar(string sql, params object[] values)
         {
-            using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.NodeWatchConnectionString))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
+            return TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString, sql, values).FirstOrDefault();
         }
 
         private static string Unique(string prefix)
@@ -108,7 +91,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void TimeTableWithSpanIsStoredAndANodeInsideTheSpanIsTreatedAsOffline()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             string name = Unique("xunit Zeitplan ");
             DateTime start = DateTime.Today.AddDays(-1), end = DateTime.Today.AddDays(1);
             int TTID = 0, nodeID = 0;
@@ -183,7 +166,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void ContactIsAddedToANewPartner()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             string partner = Unique("xunit Partner ");
             using (UiGuard guard = new UiGuard())
             using (FormAddresslist form = new FormAddresslist())
@@ -228,7 +211,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void ContractIsAddedAndLinkedToANodeAndListedByFormContractData()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             string partner = Unique("xunit Partner "), contractNr = Unique("WV-");
             string nodeName = Unique("xc");
             int nodeID = NewNode(nodeName, 0), ADRId = 0, CoId = 0, EMId = 0;
@@ -295,7 +278,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void DocumentWithFileAndSecondVersionIsAssignedToANodeAndListed()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             string folder = Path.Combine(Path.GetTempPath(), Unique("nwdocs"));
             Directory.CreateDirectory(folder);
             string file1 = Path.Combine(folder, "Handbuch.txt"), file2 = Path.Combine(folder, "Handbuch_neu.txt");

@@ -12,27 +12,6 @@ namespace NodeWatch.Tests
     /// </summary>
     public class DatabaseTests
     {
-        private static string Field(Form form, string name)
-        {
-            return form.Controls.Find(name, true)[0].Text;
-        }
-
-        /// <summary>
-        /// The settings' server and login, shown by the dialog, with another database.
-        /// </summary>
-        private static string ConnectionString(string database)
-        {
-            using (FormNWDatabase form = new FormNWDatabase())
-            {
-                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-                builder.DataSource = Field(form, "txtServer");
-                builder.InitialCatalog = database;
-                builder.UserID = Field(form, "txtUser");
-                builder.Password = Field(form, "txtPassword");
-                return builder.ConnectionString;
-            }
-        }
-
         private static string NewDatabaseName(string prefix)
         {
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 12);
@@ -42,7 +21,7 @@ namespace NodeWatch.Tests
         public void CreateDB_CreatesDatabaseThatCheckDBFindsWithCurrentVersion()
         {
             string database = NewDatabaseName("NWCreate");
-            string connectionString = ConnectionString(database);
+            string connectionString = TestDatabase.ConnectionString(database);
             Assert.Equal(SQLCheck.SQLDatabaseMissing, DBOperation.check_Database_exist(connectionString));
 
             using (FormNWDatabase form = new FormNWDatabase())
@@ -81,7 +60,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void MissingDatabase_IsReportedAsSQLDatabaseMissing()
         {
-            string connectionString = ConnectionString(NewDatabaseName("NWMissing"));
+            string connectionString = TestDatabase.ConnectionString(NewDatabaseName("NWMissing"));
             Assert.Equal(SQLCheck.SQLDatabaseMissing, DBOperation.check_Database_exist(connectionString));
             string message;
             SQLCheck state;
@@ -105,8 +84,8 @@ namespace NodeWatch.Tests
         public void UpgradeStep_AddsMissingColumnToOlderTable()
         {
             string database = NewDatabaseName("NWUpgrade");
-            Assert.True(DBOperation.executeSQLCommand(ConnectionString("master"), "CREATE DATABASE [" + database + "]"));
-            string connectionString = ConnectionString(database);
+            Assert.True(DBOperation.executeSQLCommand(TestDatabase.ConnectionString("master"), "CREATE DATABASE [" + database + "]"));
+            string connectionString = TestDatabase.ConnectionString(database);
             Assert.True(DBOperation.executeSQLCommand(connectionString,
                 "CREATE TABLE [dbo].[tbl_Processes] ([PRCID] INT IDENTITY (1, 1) NOT NULL, [Name] VARCHAR (50) NULL, PRIMARY KEY CLUSTERED ([PRCID] ASC))\r\nGO\r\nINSERT INTO [dbo].[tbl_Processes] ([Name]) VALUES ('alt')"));
 

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static NodeWatch.Tests.UiThread;
 
 namespace NodeWatch.Tests
 {
@@ -15,12 +16,6 @@ namespace NodeWatch.Tests
     /// </summary>
     public class FormDesignerTests
     {
-        private static void EnsureDatabase()
-        {
-            using (FormNWDatabase form = new FormNWDatabase())
-                Assert.Equal(SQLCheck.OK, form.createDB());
-        }
-
         /// <summary>FormNode asks for the document folder when none is set.</summary>
         private static void SetDocumentPath()
         {
@@ -57,11 +52,6 @@ namespace NodeWatch.Tests
         {
             return Convert.ToInt32(Sql("INSERT INTO [dbo].[tbl_Nodes] ([Nodename], [Description], [ProtocolID]) VALUES (@n, @d, @n); SELECT CAST(SCOPE_IDENTITY() AS int)",
                 "@n", name, "@d", description));
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
         }
 
         private static string Texts(Control control)
@@ -126,7 +116,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void FormStammdaten_AddsLocationAndGroupAndSavesThem()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             EnsureLocation();
             string location = Unique("Ort ");
             string group = Unique("Gruppe ");
@@ -184,7 +174,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void Form4_ShowsStoredNodesAndSavesANodeAddedThroughTheNodeDialog()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             EnsureLocation();
             string stored = Unique("xs");
             string added = Unique("xa");
@@ -232,7 +222,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void FormNode_EditNodeShowsTheStoredNodeAndSavesAChange()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             EnsureLocation();
             string name = Unique("xn");
             SetDocumentPath();
@@ -281,7 +271,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void FormADObjectInfo_OpensWithItsTabsAndGrids()
         {
-            EnsureDatabase();
+            TestDatabase.Use();
             using (FormADObjectInfo form = new FormADObjectInfo(new DCADEntries()))
             {
                 List<string> unexpected = WithDialogs(() =>

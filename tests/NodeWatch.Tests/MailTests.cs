@@ -13,6 +13,7 @@ using MailKit.Net.Pop3;
 using MailKit.Security;
 using MimeKit;
 using Xunit;
+using static NodeWatch.Tests.UiThread;
 
 namespace NodeWatch.Tests
 {
@@ -64,7 +65,7 @@ namespace NodeWatch.Tests
             int leitung = AddRecipient("Leitung", "leitung@nodewatch.test", "NodeWatch: Leitung");
             TcpListener open = new TcpListener(IPAddress.Loopback, 0);
             open.Start();
-            int closed = FreePort();
+            int closed = Loopback.ClosedPort();
             try
             {
                 // Only these nodes are active for the run: a port error for "Technik", a node that
@@ -322,20 +323,6 @@ namespace NodeWatch.Tests
             return int.Parse(Environment.GetEnvironmentVariable(name) ?? throw new InvalidOperationException(name + " is not set: the mail servers are started by tests/run.sh"));
         }
 
-        private static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         /// <summary>Answers the next modal T once it shows; a dialog the answer left open is cancelled.</summary>
         private static void Answer<T>(Action<T> answer) where T : Form
         {
@@ -351,33 +338,14 @@ namespace NodeWatch.Tests
             timer.Start();
         }
 
-        private SqlCommand Command(SqlConnection connection, string sql, object[] values)
-        {
-            SqlCommand command = new SqlCommand(sql, connection);
-            for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
-            return command;
-        }
-
         private void Exec(string sql, params object[] values)
         {
-            using (SqlConnection connection = new SqlConnection(connectionString))
-            {
-                connection.Open();
-                using (SqlCommand command = Command(connection, sql, values)) command.ExecuteNonQuery();
-            }
+            TestDatabase.Exec(connectionString, sql, values);
         }
 
         private List<int> Ints(string sql, params object[] values)
         {
-            List<int> result = new List<int>();
-            using (SqlConnection connection = new SqlConnection(connectionString))
-            {
-                connection.Open();
-                using (SqlCommand command = Command(connection, sql, values))
-                using (SqlDataReader reader = command.ExecuteReader())
-                    while (reader.Read()) result.Add(reader.GetInt32(0));
-            }
-            return result;
+            return TestDatabase.Query(connectionString, sql, values).Cast<int>().ToList();
         }
     }
 }

@@ -38,10 +38,7 @@ namespace NodeWatch.Tests
 
             openPort = new TcpListener(IPAddress.Loopback, 0);
             openPort.Start();
-            TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-            closed.Start();
-            closedPort = ((IPEndPoint)closed.LocalEndpoint).Port;
-            closed.Stop();
+            closedPort = Loopback.ClosedPort();
 
             // The first cycle starts in Form1_Load; nothing of the run leaves 127.0.0.1.
             scSettings.AutostartCheck = true;
@@ -72,18 +69,6 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void Form1_OneCycle_TilesShowTheStatesOfPingAndPortCheck()
-        {
-            int nodeOK = AddNode("MonOffen", 10, "127.0.0.1", ((IPEndPoint)openPort.LocalEndpoint).Port);
-            int nodeError = AddNode("MonZu", 20, "127.0.0.1", closedPort);
-
-            Dictionary<int, NodeState> states = RunOneCycle(nodeOK, nodeError);
-
-            Assert.Equal(NodeState.OK, states[nodeOK]);
-            Assert.Equal(NodeState.Error, states[nodeError]);
-        }
-
-        [Fact]
         public void Form1_DemoMode_ChecksAtMostTwentyNodes()
         {
             Assert.True(NodeWatchLicence.Demomode);
@@ -98,11 +83,13 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void clCheckNodes_StartCheck_GivesTheSameStatesAsForm1()
+        public void Form1_OneCycle_TilesShowTheStatesOfPingAndPortCheck_AndClCheckNodesGivesTheSame()
         {
             int nodeOK = AddNode("MonOffen", 10, "127.0.0.1", ((IPEndPoint)openPort.LocalEndpoint).Port);
             int nodeError = AddNode("MonZu", 20, "127.0.0.1", closedPort);
             Dictionary<int, NodeState> monitor = RunOneCycle(nodeOK, nodeError);
+            Assert.Equal(NodeState.OK, monitor[nodeOK]);
+            Assert.Equal(NodeState.Error, monitor[nodeError]);
 
             clCheckNodes headless = new clCheckNodes();
             DateTime start = DateTime.Now;
@@ -189,44 +176,18 @@ namespace NodeWatch.Tests
 
         private static void EnsureDatabase()
         {
-            if (DBOperation.check_Database_exist(ConnectionString) != SQLCheck.SQLDatabaseMissing) return;
-            using (FormNWDatabase form = new FormNWDatabase())
-            {
-                form.Controls.Find("txtDatabase", true)[0].Text = new SqlConnectionStringBuilder(ConnectionString).InitialCatalog;
-                form.DatabaseCheckState = SQLCheck.SQLDatabaseMissing;
-                form.Autostart_CreateDatabase = true;
-                Assert.Equal(SQLCheck.OK, form.createDB());
-            }
-        }
-
-        private static SqlCommand Command(SqlConnection connection, string sql, object[] values)
-        {
-            SqlCommand command = new SqlCommand(sql, connection);
-            for (int i = 0; i < values.Length; i++)
-                command.Parameters.AddWithValue("@p" + i, values[i]);
-            return command;
+            if (DBOperation.check_Database_exist(ConnectionString) == SQLCheck.SQLDatabaseMissing)
+                TestDatabase.Create(new SqlConnectionStringBuilder(ConnectionString).InitialCatalog);
         }
 
         private static void Exec(string sql, params object[] values)
         {
-            using (SqlConnection connection = new SqlConnection(ConnectionString))
-            {
-                connection.Open();
-                using (SqlCommand command = Command(connection, sql, values)) command.ExecuteNonQuery();
-            }
+            TestDatabase.Exec(ConnectionString, sql, values);
         }
 
         private static List<int> Ints(string sql, params object[] values)
         {
-            List<int> result = new List<int>();
-            using (SqlConnection connection = new SqlConnection(ConnectionString))
-            {
-                connection.Open();
-                using (SqlCommand command = Command(connection, sql, values))
-                using (SqlDataReader reader = command.ExecuteReader())
-                    while (reader.Read()) result.Add(reader.GetInt32(0));
-            }
-            return result;
+            return TestDatabase.Query(ConnectionString, sql, values).Cast<int>().ToList();
         }
     }
 }

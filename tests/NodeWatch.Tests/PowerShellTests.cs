@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static NodeWatch.Tests.UiThread;
 
 namespace NodeWatch.Tests
 {
@@ -20,11 +20,6 @@ namespace NodeWatch.Tests
         // pwsh computes the values 7, 28 and 63; they are not in the script's text.
         private const string Script = "ECHO \"NODEWATCH-START:\"\r\n1..3 | ForEach-Object { [pscustomobject]@{ Name = \"Wert$_\"; Zahl = $_ * $_ * 7 } } | Format-Table\r\nECHO \"NODEWATCH-END:\"";
 
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         private static void Click(Form form, string button)
         {
             Find<Button>(form, button).PerformClick();
@@ -33,16 +28,7 @@ namespace NodeWatch.Tests
 
         private static List<object> Query(string sql, params object[] values)
         {
-            List<object> result = new List<object>();
-            using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.NodeWatchConnectionString))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                using (SqlDataReader reader = cmd.ExecuteReader())
-                    while (reader.Read()) result.Add(reader.GetValue(0));
-            }
-            return result;
+            return TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString, sql, values);
         }
 
         /// <summary>A node with the active address 127.0.0.1.</summary>

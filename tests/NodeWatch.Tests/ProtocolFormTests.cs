@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Management;
-using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
+using static NodeWatch.Tests.UiThread;
 
 namespace NodeWatch.Tests
 {
@@ -34,10 +34,7 @@ namespace NodeWatch.Tests
             protocol.add_Scope(Protocol.ICMP, ProtocolStatus.OK, DateTime.Now, 0, 0);
             Assert.Equal(NodeState.OK, ping.StartCheck(ref stop, protocol, 1).GetState);
 
-            TcpListener gone = new TcpListener(IPAddress.Loopback, 0);
-            gone.Start();
-            int closedPort = ((IPEndPoint)gone.LocalEndpoint).Port;
-            gone.Stop();
+            int closedPort = Loopback.ClosedPort();
             clCheckPort port = new clCheckPort();
             port.addPort(new clPortlist("127.0.0.1", "TCP", true, false, closedPort, closedPort, ""));
             protocol.add_Scope(Protocol.Port, ProtocolStatus.OK, DateTime.Now, 0, 0);
@@ -52,11 +49,6 @@ namespace NodeWatch.Tests
             node["Nodename"] = protocolName;
             node["ProtocolID"] = protocolName;
             return node;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
         }
 
         /// <summary>Check type (as displayed), status and protocol name of each row of dgvScope.</summary>
@@ -102,8 +94,7 @@ namespace NodeWatch.Tests
         [Fact]
         public void CheckResults_ShowForTheNode_FilterByCheckType_AndForAllNodesWithoutNode()
         {
-            using (FormNWDatabase database = new FormNWDatabase())
-                Assert.Equal(SQLCheck.OK, database.createDB());
+            TestDatabase.Use();
             string suffix = Guid.NewGuid().ToString("N").Substring(0, 8);
             string nameA = "PRTA" + suffix, nameB = "PRTB" + suffix;
             StatusProtocol protocolA = RunChecks(nameA);

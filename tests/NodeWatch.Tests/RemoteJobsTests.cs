@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static NodeWatch.Tests.UiThread;
 
 namespace NodeWatch.Tests
 {
@@ -20,11 +21,6 @@ namespace NodeWatch.Tests
     {
         private const int SftpPort = 16022;
         private const string SftpUser = "nwsftp", SftpPassword = "nwsftp-Test1";
-
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
 
         /// <summary>A new SFTP check of the node, entered in FormSFTP as FormNode's "Neu" does.</summary>
         private static DataRow NewSftpCheck(NodeWatchDataSet ds, string title, string remotePath, string localPath, bool upload)
@@ -118,17 +114,6 @@ namespace NodeWatch.Tests
             }
         }
 
-        private static void Exec(string connectionString, string sql, params object[] values)
-        {
-            using (SqlConnection con = new SqlConnection(connectionString))
-            using (SqlCommand cmd = new SqlCommand(sql, con))
-            {
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                con.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         [Fact]
         public void SqlTasksReadsAFailedAndASucceededJobIntoItsProtocol()
         {
@@ -144,12 +129,12 @@ namespace NodeWatch.Tests
             int runDate = int.Parse(DateTime.Today.AddDays(-1).ToString("yyyyMMdd")), nextDate = int.Parse(DateTime.Today.AddDays(1).ToString("yyyyMMdd"));
             foreach (object[] job in new[] { new object[] { failed, failedJob, 0, "Datenbank sichern" }, new object[] { succeeded, succeededJob, 1, "Protokolle löschen" } })
             {
-                Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobs] (job_id, name, enabled, description) VALUES (@p0, @p1, 1, @p2)", job[0], job[1], "xunit");
-                Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobhistory] (job_id, step_id, step_name, message, run_status, run_date, run_time, run_duration) VALUES (@p0, 1, @p1, @p2, @p3, @p4, 93000, 12)",
+                TestDatabase.Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobs] (job_id, name, enabled, description) VALUES (@p0, @p1, 1, @p2)", job[0], job[1], "xunit");
+                TestDatabase.Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobhistory] (job_id, step_id, step_name, message, run_status, run_date, run_time, run_duration) VALUES (@p0, 1, @p1, @p2, @p3, @p4, 93000, 12)",
                      job[0], job[3], (int)job[2] == 0 ? "Schritt fehlgeschlagen." : "Schritt erfolgreich.", job[2], runDate);
-                Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobhistory] (job_id, step_id, step_name, message, run_status, run_date, run_time, run_duration) VALUES (@p0, 0, '(Auftragsergebnis)', @p1, @p2, @p3, 93000, 12)",
+                TestDatabase.Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobhistory] (job_id, step_id, step_name, message, run_status, run_date, run_time, run_duration) VALUES (@p0, 0, '(Auftragsergebnis)', @p1, @p2, @p3, 93000, 12)",
                      job[0], (int)job[2] == 0 ? "Der Auftrag ist fehlgeschlagen." : "Der Auftrag war erfolgreich.", job[2], runDate);
-                Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobschedules] (schedule_id, job_id, next_run_date, next_run_time) VALUES (1, @p0, @p1, 93000)", job[0], nextDate);
+                TestDatabase.Exec(msdb, "INSERT INTO [msdb].[dbo].[sysjobschedules] (schedule_id, job_id, next_run_date, next_run_time) VALUES (1, @p0, @p1, 93000)", job[0], nextDate);
             }
             // SQL Server logon (type 2) stored through Authority
             int authId = Authority.saveAuth(0, "xunit SQL-Agent " + id, "nwagent", "agent-" + id, "", 2, "", "");
@@ -208,10 +193,10 @@ namespace NodeWatch.Tests
             }
             finally
             {
-                Exec(TestDatabase.Use(), "DELETE FROM tbl_SQLServerTasks WHERE Servername = @p0", server);
+                TestDatabase.Exec(TestDatabase.Use(), "DELETE FROM tbl_SQLServerTasks WHERE Servername = @p0", server);
                 Authority.deleteAuth(authId);
                 foreach (string table in new[] { "sysjobschedules", "sysjobhistory", "sysjobs" })
-                    Exec(msdb, "DELETE FROM [msdb].[dbo].[" + table + "] WHERE job_id IN (@p0, @p1)", failed, succeeded);
+                    TestDatabase.Exec(msdb, "DELETE FROM [msdb].[dbo].[" + table + "] WHERE job_id IN (@p0, @p1)", failed, succeeded);
             }
         }
         private static string CsvField(string text)

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using Xunit;
+using static NodeWatch.Tests.UiThread;
 
 namespace NodeWatch.Tests
 {
@@ -19,11 +20,6 @@ namespace NodeWatch.Tests
         private const int AgentPort = 16100;
         private const string SysDescr = "1.3.6.1.2.1.1.1.0";
         private const string FixedInteger = "1.3.6.1.4.1.8072.9999.9999.1.1.0";   // Integer32 42
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
 
         [Fact]
         public void FormBasisConfig_SavesChangedInterval_ThatSettingsLoadReads()

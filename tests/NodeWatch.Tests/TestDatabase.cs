@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using Xunit;
 
@@ -42,6 +43,15 @@ namespace NodeWatch.Tests
                 form.DatabaseCheckState = SQLCheck.SQLDatabaseMissing;
                 form.Autostart_CreateDatabase = true;
                 Assert.Equal(SQLCheck.OK, form.createDB());
+            }
+            return ConnectionString(database);
+        }
+
+        /// <summary>The settings' server and login, as FormNWDatabase shows them, with another database.</summary>
+        public static string ConnectionString(string database)
+        {
+            using (FormNWDatabase form = new FormNWDatabase())
+            {
                 SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
                 builder.DataSource = form.Controls.Find("txtServer", true)[0].Text;
                 builder.InitialCatalog = database;
@@ -49,6 +59,27 @@ namespace NodeWatch.Tests
                 builder.Password = form.Controls.Find("txtPassword", true)[0].Text;
                 return builder.ConnectionString;
             }
+        }
+
+        /// <summary>Runs the SQL on the database, with the values as @p0, @p1, ...</summary>
+        public static void Exec(string connectionString, string sql, params object[] values)
+        {
+            Query(connectionString, sql, values);
+        }
+
+        /// <summary>The first column of every row the SQL returns; the values are @p0, @p1, ...</summary>
+        public static List<object> Query(string connectionString, string sql, params object[] values)
+        {
+            List<object> result = new List<object>();
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
+                connection.Open();
+                using (SqlDataReader reader = command.ExecuteReader())
+                    while (reader.Read()) result.Add(reader.GetValue(0));
+            }
+            return result;
         }
     }
 }

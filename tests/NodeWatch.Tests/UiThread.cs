@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace NodeWatch.Tests
@@ -16,6 +18,12 @@ namespace NodeWatch.Tests
             ui.Start();
             Assert.True(ui.Join(180000), "UI thread did not end");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>The one control of that name at any depth below parent.</summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
         }
     }
 }
