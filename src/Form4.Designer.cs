@@ -61,11 +61,12 @@ namespace NodeWatch
             this.nodeInfo = new System.Windows.Forms.DataGridViewImageColumn();
             this.nodesActive = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.nodesNodename = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.nodesLocationFK = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            // scComboBoxColumn: Mono's combo cells show the stored id, not the name (scComboBoxColumn.cs).
+            this.nodesLocationFK = new NodeWatch.scComboBoxColumn();
             this.dIM_LocationBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.nodesGroupFK = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.nodesGroupFK = new NodeWatch.scComboBoxColumn();
             this.dIM_GroupBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.nodesPageFK = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.nodesPageFK = new NodeWatch.scComboBoxColumn();
             this.dIM_PageBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.NetName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.chkImportant = new System.Windows.Forms.DataGridViewCheckBoxColumn();

@@ -34,7 +34,7 @@ namespace NodeWatch
             this.dgvContracts = new DataGridView();
             this.dgvMatchcode = new DataGridViewTextBoxColumn();
             this.dgvContractNr = new DataGridViewTextBoxColumn();
-            this.dgvContractType = new DataGridViewComboBoxColumn();
+            this.dgvContractType = new scComboBoxColumn();
             this.dgvServiceLevel = new DataGridViewTextBoxColumn();
             this.dgvEnd = new DataGridViewTextBoxColumn();
             this.dgvDisplayname = new DataGridViewTextBoxColumn();

@@ -37,7 +37,7 @@ namespace NodeWatch
             this.dgvEMId = new DataGridViewTextBoxColumn();
             this.dgvMatchcode = new DataGridViewTextBoxColumn();
             this.dgvContractNr = new DataGridViewTextBoxColumn();
-            this.dgvContractType = new DataGridViewComboBoxColumn();
+            this.dgvContractType = new scComboBoxColumn();
             this.dgvServiceLevel = new DataGridViewTextBoxColumn();
             this.dgvStart = new DataGridViewTextBoxColumn();
             this.dgvEnd = new DataGridViewTextBoxColumn();

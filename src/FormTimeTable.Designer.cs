@@ -43,7 +43,7 @@ namespace NodeWatch
             this.tsEnddate = new DataGridViewTextBoxColumn();
             this.tsStarttime = new DataGridViewTextBoxColumn();
             this.tsEndtime = new DataGridViewTextBoxColumn();
-            this.tsTimeID = new DataGridViewComboBoxColumn();
+            this.tsTimeID = new scComboBoxColumn();
             this.tsTag = new DataGridViewTextBoxColumn();
             this.tsMo = new DataGridViewCheckBoxColumn();
             this.tsDi = new DataGridViewCheckBoxColumn();

@@ -164,6 +164,47 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void TimespanRepetitionChosenInTheGridIsStoredAndShownByName()
+        {
+            TestDatabase.Use();
+            string name = Unique("xunit Zeitplan ");
+            int TTID = 0;
+            try
+            {
+                using (UiGuard guard = new UiGuard())
+                using (FormTimeTable form = new FormTimeTable())
+                {
+                    form.Show();
+                    Click(form, "btnAddTimeTable");
+                    Rows(form, "dgvTimeTable").Single(r => (int)r["TTID"] < 0)["Name"] = name;
+                    Click(form, "btnAddTimespan");
+                    DataGridView spans = Find<DataGridView>(form, "dgvTimespan");
+                    spans.CurrentCell = spans.Rows[0].Cells["tsTimeID"];
+                    Assert.True(spans.BeginEdit(true));
+                    ((ComboBox)spans.EditingControl).SelectedIndex = 1;
+                    Assert.True(spans.EndEdit());
+                    Click(form, "btnOK");
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                TTID = Convert.ToInt32(Scalar("SELECT [TTID] FROM [dbo].[tbl_TimeTable] WHERE [Name] = @p0", name));
+                Assert.Equal(1, Scalar("SELECT [TimeID] FROM [dbo].[tbl_TimeTable_Timespan] WHERE [TTID] = @p0", TTID));
+
+                using (UiGuard guard = new UiGuard())
+                using (FormTimeTable form = new FormTimeTable())
+                {
+                    form.Show();
+                    Find<DataGridView>(form, "dgvTimeTable").CurrentCell = Find<DataGridView>(form, "dgvTimeTable").Rows.Cast<DataGridViewRow>()
+                        .Single(r => name.Equals(r.Cells["ttName"].Value)).Cells["ttName"];
+                    Assert.Equal("1. Woche im Monat", Find<DataGridView>(form, "dgvTimespan").Rows[0].Cells["tsTimeID"].FormattedValue);
+                }
+            }
+            finally
+            {
+                if (TTID > 0) Scalar("DELETE FROM [dbo].[tbl_TimeTable_Timespan] WHERE [TTID] = @p0; DELETE FROM [dbo].[tbl_TimeTable] WHERE [TTID] = @p0", TTID);
+            }
+        }
+
+        [Fact]
         public void ContactIsAddedToANewPartner()
         {
             TestDatabase.Use();
@@ -209,7 +250,7 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void ContractIsAddedAndLinkedToANodeAndListedByFormContractData()
+        public void ContractIsAddedShownWithItsTypeAndLinkedToANodeAndListedByFormContractData()
         {
             TestDatabase.Use();
             string partner = Unique("xunit Partner "), contractNr = Unique("WV-");
@@ -241,8 +282,11 @@ namespace NodeWatch.Tests
                     Find<TextBox>(form, "txtServiceLevel").Text = "24/7, Reaktion 4 h";
                     Find<ComboBox>(form, "cbPartner").SelectedValue = ADRId;
                     Find<ComboBox>(form, "cbContact").SelectedValue = CoId;
+                    Find<ComboBox>(form, "cbContractType").SelectedValue = 2;
                     Click(form, "btnSaveContract");
                     DataRowView listed = Rows(form, "dgvContracts").Single(r => r["ContractNr"].ToString() == contractNr);
+                    Assert.Equal("Hardware Wartungsvertrag", Find<DataGridView>(form, "dgvContracts").Rows.Cast<DataGridViewRow>()
+                        .Single(r => r.DataBoundItem == listed).Cells["dgvContractType"].FormattedValue);
                     EMId = (int)listed["EMId"];
                     Assert.Equal(partner, listed["Matchcode"]);
                     Assert.Equal("Max Hotline", listed["Displayname"]);
