@@ -292,6 +292,10 @@ namespace NodeWatch
             this.tbl_SNMP_TemplateBindingSource.Sort = "MFIDFK asc, DTIDFK asc, MODELL asc, DISPGROUP asc, DSORT asc";
             this.tbl_SNMP_TemplateTableAdapter.Fill(this.sNMPDataSet.tbl_SNMP_Template);
             this.tbl_SNMP_TempValTableAdapter.Fill(this.sNMPDataSet.tbl_SNMP_TempVal);
+            // Mono bound the value grid's columns when its handle was made, before the fill: with no
+            // template the relation's list had no columns then. Bound again, the grid shows the values.
+            this.dgvSNMPTempVal.DataSource = null;
+            this.dgvSNMPTempVal.DataSource = this.tbl_SNMP_TempValBindingSource;
             // Constraints are switched off only after both template tables are filled. From here
             // on, edits and imports that break keys or the template/value relation do not throw
             // while the dataset is being changed.
@@ -382,7 +386,8 @@ namespace NodeWatch
             // This placeholder row is added by hand before the fill. With ClearBeforeFill off it
             // stays in the table and comes first, so id 0 shows as '-' for "no device type"
             // instead of a blank or an unmatched value.
-            sNMPDataSet.DIM_DeviceType.Rows.Add(new object[] { 0, '-' });
+            // Accepted: else btnAddTemplate's Update stores the placeholder as an entry '-' of its own.
+            sNMPDataSet.DIM_DeviceType.Rows.Add(new object[] { 0, '-' }).AcceptChanges();
             DIM_DeviceTypeTableAdapter.Fill(sNMPDataSet.DIM_DeviceType);
             this.cbDeviceType.DisplayMember = "DeviceType";
             this.cbDeviceType.ValueMember = "DTID";
@@ -395,7 +400,8 @@ namespace NodeWatch
             // This works the same way as the device type list: the '-' row with id 0 must be added
             // before the fill and survive it. Template rows with manufacturer 0 then still resolve
             // to a display text.
-            sNMPDataSet.DIM_Manufacturer.Rows.Add(new object[] { 0, '-' });
+            // Accepted: else btnAddTemplate's Update stores the placeholder as an entry '-' of its own.
+            sNMPDataSet.DIM_Manufacturer.Rows.Add(new object[] { 0, '-' }).AcceptChanges();
             DIM_ManufacturerTableAdapter.Fill(sNMPDataSet.DIM_Manufacturer);
             this.cbManufacturer.DisplayMember = "Manufacturer";
             this.cbManufacturer.ValueMember = "MFID";
@@ -415,18 +421,18 @@ namespace NodeWatch
             this.dgQGROUP.ValueMember = "QGID";
             this.dgQGROUP.DataSource = this.sNMPDataSet.DIM_SNMPQueryGroup;
 
-            // The grid column gets its own copy of the table, so it does not share the binding
-            // position with cbManufacturer. If both were bound to one table, moving through one
-            // would also move the other. The copy includes the '-' row, so grid cells with id 0
-            // still display. Rows added to the dataset later do not appear in the copy.
-            System.Data.DataTable tblMfr = this.sNMPDataSet.DIM_Manufacturer.Copy();
+            // The grid column gets its own view of the table, so it does not share the binding
+            // position with cbManufacturer. If both were bound to one list, moving through one
+            // would also move the other. The view includes the '-' row, so grid cells with id 0
+            // still display, and the entries btnAddTemplate adds (a copy would lack them).
+            System.Data.DataView tblMfr = new System.Data.DataView(this.sNMPDataSet.DIM_Manufacturer);
             this.dgMFIDFK.DisplayMember = "Manufacturer";
             this.dgMFIDFK.ValueMember = "MFID";
             this.dgMFIDFK.DataSource = tblMfr;
 
-            // This copy works like the manufacturer copy. The device type column in the grid stays
+            // This view works like the manufacturer view. The device type column in the grid stays
             // apart from cbDeviceType and keeps the '-' row for id 0.
-            System.Data.DataTable tblDt = this.sNMPDataSet.DIM_DeviceType.Copy();
+            System.Data.DataView tblDt = new System.Data.DataView(this.sNMPDataSet.DIM_DeviceType);
             this.dgDTIDFK.DisplayMember = "DeviceType";
             this.dgDTIDFK.ValueMember = "DTID";
             this.dgDTIDFK.DataSource = tblDt;

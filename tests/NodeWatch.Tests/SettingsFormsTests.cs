@@ -20,6 +20,7 @@ namespace NodeWatch.Tests
         private const int AgentPort = 16100;
         private const string SysDescr = "1.3.6.1.2.1.1.1.0";
         private const string FixedInteger = "1.3.6.1.4.1.8072.9999.9999.1.1.0";   // Integer32 42
+        private const string SysName = "1.3.6.1.2.1.1.5.0";   // nodewatch-test
 
         [Fact]
         public void FormBasisConfig_SavesChangedInterval_ThatSettingsLoadReads()
@@ -58,7 +59,7 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void FormSNMP_GetFillsResultGrid_AndAddTemplateStoresTemplate()
+        public void FormSNMP_GetFillsResultGrid_AndAddTemplateOfANewManufacturerStoresAndListsTemplate()
         {
             WithDatabase("NWSnmpEdit", connectionString =>
             {
@@ -82,16 +83,33 @@ namespace NodeWatch.Tests
                     Assert.Equal(SysDescr, result.Rows[0].Cells["dgvOID"].Value.ToString());
                     Assert.Equal("NodeWatch SNMP Testagent", result.Rows[0].Cells["dgvValue"].Value.ToString());
 
-                    // The selected result becomes a template of the device type "-" (no type).
+                    // The selected result becomes a template of the device type "-" (no type) and of a
+                    // new manufacturer, which the form adds to the list when asked (Yes).
                     result.ClearSelection();
                     result.Rows[0].Selected = true;
                     Find<TextBox>(form, "txtLabel").Text = "Systembeschreibung";
                     Find<ComboBox>(form, "cbDeviceType").SelectedIndex = 0;
-                    Find<ComboBox>(form, "cbManufacturer").SelectedIndex = 0;
-                    Find<Button>(form, "btnAddTemplate").PerformClick();
+                    Find<ComboBox>(form, "cbManufacturer").Text = "Testhersteller";
+                    using (Timer yes = new Timer { Interval = 200 })
+                    {
+                        yes.Tick += delegate
+                        {
+                            // Mono shows the question as a form of its own.
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                                box.Controls.OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+                        };
+                        yes.Start();
+                        Find<Button>(form, "btnAddTemplate").PerformClick();
+                    }
+                    // The list filter takes the new manufacturer, whose name the template row shows.
+                    DataGridViewRow added = Assert.Single(Find<DataGridView>(form, "dgvSNMPTemp").Rows.Cast<DataGridViewRow>(), r => r.DataBoundItem != null);
+                    Assert.Equal("Testhersteller", added.Cells["dgMFIDFK"].FormattedValue);
+                    Assert.Equal("-", added.Cells["dgDTIDFK"].FormattedValue);
 
                     Find<Button>(form, "btnOK").PerformClick();   // saves and closes
                 }
+                // The "-" of the lists is no manufacturer of its own.
+                Assert.Equal(new object[] { "Testhersteller" }, TestDatabase.Query(connectionString, "SELECT [Manufacturer] FROM [dbo].[DIM_Manufacturer]"));
 
                 var templates = new SNMPDataSet.tbl_SNMP_TemplateDataTable();
                 using (var adapter = new SNMPDataSetTableAdapters.tbl_SNMP_TemplateTableAdapter())
@@ -103,6 +121,53 @@ namespace NodeWatch.Tests
                 Assert.Equal("Systembeschreibung", template["AREA"]);
                 Assert.Equal("NodeWatch SNMP Testagent", template["COMMENT"]);
                 Assert.Equal(0, (int)template["DTIDFK"]);
+            });
+        }
+
+        [Fact]
+        public void FormSNMP_TestOfATemplate_OpensFormSNMPInfoWithTheDevicesValue()
+        {
+            WithDatabase("NWSnmpTest", connectionString =>
+            {
+                using (SqlConnection connection = new SqlConnection(connectionString))
+                {
+                    connection.Open();
+                    // Two templates, the system name with a rule "= nodewatch-test: OK", and the fixed integer.
+                    Execute(connection, "INSERT INTO [dbo].[tbl_SNMP_Template] ([AREA], [OID], [Dynamic], [STATE], [DSORT]) VALUES (@area, @oid, '0', 1, 1)", "@area", "Systemname", "@oid", SysName);
+                    int spid = Scalar(connection, "SELECT MAX([SPID]) FROM [dbo].[tbl_SNMP_Template]");
+                    Execute(connection, "INSERT INTO [dbo].[tbl_SNMP_TempVal] ([SPIDFK], [COMPARE], [FROM], [TO], [DESC], [STATE]) VALUES (@spid, @compare, 'nodewatch-test', '', @desc, 1)",
+                        "@spid", spid, "@compare", scCompare.Equal, "@desc", "Name stimmt");
+                    Execute(connection, "INSERT INTO [dbo].[tbl_SNMP_Template] ([AREA], [OID], [Dynamic], [STATE], [DSORT]) VALUES ('Testwert', @oid, '0', 1, 2)", "@oid", FixedInteger);
+                }
+                DataRowView shown = null;
+                string title = null;
+                using (FormSNMP form = new FormSNMP())
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Find<TextBox>(form, "txtTarget").Text = "127.0.0.1";
+                    Find<NumericUpDown>(form, "numPort").Value = AgentPort;
+                    Find<ComboBox>(form, "cbSNMPVersion").SelectedValue = (int)SnmpSharpNet.SnmpVersion.Ver2;
+                    Find<TextBox>(form, "txtCommunity").Text = "public";
+                    timer.Tick += delegate
+                    {
+                        FormSNMPInfo info = Application.OpenForms.OfType<FormSNMPInfo>().FirstOrDefault(f => f.Visible);
+                        if (info == null) return;
+                        title = Find<Label>(info, "lblTitle").Text;
+                        shown = Find<DataGridView>(info, "dgvValues").Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).SingleOrDefault();
+                        info.Close();
+                    };
+                    timer.Start();
+                    // The click on the "Test" button of the first template, as the grid raises it.
+                    DataGridView templates = Find<DataGridView>(form, "dgvSNMPTemp");
+                    typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(templates, new object[] { new DataGridViewCellEventArgs(templates.Columns["Test"].Index, 0) });
+                }
+                Assert.Equal("SNMP Info TEST OID: " + SysName, title);
+                Assert.Equal("nodewatch-test", shown["Wert"].ToString().Trim());   // value and unit (none)
+                Assert.Equal("Name stimmt", shown["Bedeutung"]);
+                Assert.Equal(ProtocolStatus.getStatustext(ProtocolStatus.OK), shown["Status"]);
             });
         }
 
