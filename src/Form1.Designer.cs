@@ -650,6 +650,9 @@ namespace NodeWatch
             setupInfoLabel(arrow, "lblArrow" + row, 364, y, 20, 19);
             arrow.Text = "►";
             arrow.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // A click on the row shows the check's results beside the panel (evt_CheckRowClick).
+            caption.Tag = value.Tag = arrow.Tag = row;
+            caption.Click += evt_CheckRowClick; value.Click += evt_CheckRowClick; arrow.Click += evt_CheckRowClick;
         }
 
         private void setupButton(PictureBox pb, string name, string action, Image image, string toolTip)

@@ -178,6 +178,38 @@ namespace NodeWatch
             return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
         }
 
+        /// <summary>Column headers (subject, value 1 to 6) of each check row's results, as the checks fill them.</summary>
+        private static readonly string[][] CheckDetailHeaders =
+        {
+            new[] { "Adresse", "Ergebnis", "", "Antwortzeit (ms)", "", "", "" },
+            new[] { "Port", "Zustand", "", "Ausschluss", "", "", "" },
+            new[] { "Laufwerk", "Größe", "Belegt", "Frei", "Grenze 1", "Grenze 2", "Dateisystem" },
+            new[] { "Dienst", "Gestartet", "Status", "Benutzer", "Startart", "Diensttyp", "" },
+            new[] { "Ereignisprotokoll", "Anzahl", "", "", "", "", "" },
+            new[] { "Prozess", "Zustand", "Hinweis", "", "", "", "" },
+            new[] { "Bereich", "OID", "Wert", "Bedeutung", "Typ", "Prüfung", "" },
+            new[] { "Abfrage", "Wert 1", "Wert 2", "Wert 3", "Wert 4", "Wert 5", "Wert 6" },
+            new[] { "Verbindung", "", "", "", "", "", "" }
+        };
+
+        /// <summary>
+        /// A click on an active check row of the info panel (Tag = row, in the order of the
+        /// captions) shows the results of that check that knoten keeps for the node: one row per
+        /// subject with its values and status, in panelDetail beside the info panel.
+        /// </summary>
+        private void evt_CheckRowClick(object sender, EventArgs e)
+        {
+            int row = (int)((Control)sender).Tag;
+            knoten.CustomEventArgs.check c = evt_NodeAction.Check;
+            knoten.CustomEventArgs.check.scope check = new[] { c.Ping, c.Port, c.Disk, c.Service, c.EventLog, c.Process, c.SNMP, c.PowerQuery, c.SFTPSSH }[row - 1];
+            if (!check.CheckOn) return;
+            string[] h = CheckDetailHeaders[row - 1];
+            dgvDetail.DataSource = check.tblResult;
+            setObjectColumnHeader(h[0], h[1], h[2], h[3], h[4], h[5], h[6], h[0]);
+            panelDetail.Visible = true;
+            panelDetail.BringToFront();
+        }
+
         /// <summary>
         /// Power symbol on while watching. It also notes whether watching ran, so that a restart
         /// (EndState Restart, then StopCheck) knows whether to resume it.

@@ -10,6 +10,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static NodeWatch.Tests.UiThread;
 
 namespace NodeWatch.Tests
 {
@@ -75,7 +76,7 @@ namespace NodeWatch.Tests
             Assert.Equal(20, NodeWatchLicence.NodeCount + NodeWatchLicence.NodeKulanzCount);
             int[] ids = Enumerable.Range(1, 22).Select(i => AddNode("MonDemo" + i, i, "127.0.0." + i, 0)).ToArray();
 
-            Dictionary<int, NodeState> states = RunOneCycle(ids.Take(20).ToArray());
+            Dictionary<int, NodeState> states = RunOneCycle(null, ids.Take(20).ToArray());
 
             // The first 20 in NSort order get a tile and are checked; the last two get neither.
             Assert.Equal(ids.Take(20).OrderBy(i => i), states.Keys.OrderBy(i => i));
@@ -87,7 +88,7 @@ namespace NodeWatch.Tests
         {
             int nodeOK = AddNode("MonOffen", 10, "127.0.0.1", ((IPEndPoint)openPort.LocalEndpoint).Port);
             int nodeError = AddNode("MonZu", 20, "127.0.0.1", closedPort);
-            Dictionary<int, NodeState> monitor = RunOneCycle(nodeOK, nodeError);
+            Dictionary<int, NodeState> monitor = RunOneCycle(null, nodeOK, nodeError);
             Assert.Equal(NodeState.OK, monitor[nodeOK]);
             Assert.Equal(NodeState.Error, monitor[nodeError]);
 
@@ -103,12 +104,71 @@ namespace NodeWatch.Tests
                 Assert.Equal(monitor[node.NodeID], node.NodeStatus);
         }
 
+        [Fact]
+        public void Form1_ClickOnACheckRowOfANode_ShowsTheResultsOfThatCheck()
+        {
+            int port = ((IPEndPoint)openPort.LocalEndpoint).Port;
+            int node = AddNode("MonDetail", 10, "127.0.0.1", port);
+            RunOneCycle(form =>
+            {
+                Click(Find<Label>(Find<Panel>(form, "Node" + node), "label1"));
+                Panel detail = Find<Panel>(form, "panelDetail");
+                Click(Find<Label>(form, "lblValue3"));   // the disk check is off: nothing to show
+                Assert.False(detail.Visible);
+
+                Click(Find<Label>(form, "lblArrow2"));
+                Assert.True(detail.Visible);
+                DataGridView grid = Find<DataGridView>(form, "dgvDetail");
+                DataGridViewRow row = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                Assert.Equal(new object[] { ProtocolStatus.OK, port + "/TCP", "offen" }, new[] { "Status", "Subject", "Value1" }.Select(c => row.Cells[c].Value));
+                Assert.Equal(new[] { "Port", "Zustand", "Ausschluss" },
+                             grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+
+                Click(Find<Label>(form, "lblCaption1"));
+                Assert.Equal("127.0.0.1", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["Subject"].Value);
+            }, node);
+        }
+
+        [Fact]
+        public void Form1_ProtocolOfANodeClosed_LeavesForm1Open()
+        {
+            int node = AddNode("MonProtokoll", 10, "127.0.0.1", 0);
+            RunOneCycle(form =>
+            {
+                Click(Find<Label>(Find<Panel>(form, "Node" + node), "label1"));
+                bool closed = false;
+                using (Timer close = new Timer { Interval = 300 })
+                {
+                    close.Tick += (s, e) =>
+                    {
+                        FormProtocol protocol = Application.OpenForms.OfType<FormProtocol>().FirstOrDefault(f => f.Visible);
+                        if (protocol == null) return;
+                        protocol.Close();
+                        closed = true;
+                    };
+                    close.Start();
+                    Click(Find<PictureBox>(form, "pbButton2"));   // PROTOCOL
+                }
+                // Form1 stays open (RunOneCycle checks it once more in Form1's own loop).
+                Assert.True(closed);
+                Assert.False(form.IsDisposed);
+                Assert.True(form.Visible);
+            }, node);
+        }
+
+        /// <summary>A user's click on the control (its Click and MouseClick handlers).</summary>
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+        }
+
         /// <summary>
         /// Opens Form1, lets the first check cycle of Form1_Load run and returns the state of each
         /// tile's node once all expected nodes have reported. Each tile must then show its node's
-        /// state colour. A screenshot of the screen is left next to the test assembly.
+        /// state colour; then does what the test asks with the form.
         /// </summary>
-        private static Dictionary<int, NodeState> RunOneCycle(params int[] expected)
+        private static Dictionary<int, NodeState> RunOneCycle(Action<Form1> then, params int[] expected)
         {
             using (Form1 form = new Form1(false))
             {
@@ -118,30 +178,50 @@ namespace NodeWatch.Tests
                 foreach (knoten node in nodes)
                     node.NodeChecked += (n, e) => reported.Add(n.NodeID);
 
-                using (Timer closeDialogs = new Timer { Interval = 200 })
+                Dictionary<int, NodeState> states = null;
+                Exception error = null;
+                bool closedHere = false;
+                DateTime until = DateTime.Now.AddSeconds(180);
+                using (Timer drive = new Timer { Interval = 200 })
                 {
-                    // The demo-mode notice of Form1_Load is modal; it is answered like a user would.
-                    closeDialogs.Tick += (s, e) =>
+                    // Form1 is modal, as FormStart shows it. The demo-mode notice of Form1_Load is modal too; it
+                    // is answered like a user would. Once the cycle has ended, the test's steps run in Form1's loop.
+                    drive.Tick += (s, e) =>
                     {
                         foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
                             if (open != form && open.Modal) open.DialogResult = DialogResult.OK;
+                        if (states != null)
+                        {
+                            // One tick after the test's steps, Form1 must still be open; it is closed here.
+                            drive.Stop();
+                            closedHere = true;
+                            form.Close();
+                            return;
+                        }
+                        if (!expected.All(reported.Contains) && DateTime.Now < until) return;
+                        drive.Stop();
+                        try
+                        {
+                            Assert.True(expected.All(reported.Contains), "Form1: the check cycle did not end in time");
+                            states = nodes.ToDictionary(n => n.NodeID, n => n.NodeStatus);
+                            foreach (knoten node in nodes)
+                            {
+                                Control[] tile = form.Controls.Find("Node" + node.NodeID, true);
+                                Assert.Single(tile);
+                                Assert.True(node.NodeStatusColor.ToArgb() == tile[0].BackColor.ToArgb(),
+                                    "tile " + node.NodeID + " (" + node.NodeStatus + "): " + tile[0].BackColor + " instead of " + node.NodeStatusColor);
+                            }
+                            then?.Invoke(form);
+                        }
+                        catch (Exception ex) { error = ex; }
+                        states = states ?? new Dictionary<int, NodeState>();
+                        drive.Start();
                     };
-                    closeDialogs.Start();
-                    form.Show();
-                    Wait(() => expected.All(reported.Contains), "Form1");
+                    drive.Start();
+                    form.ShowDialog();
                 }
-                Application.DoEvents();
-
-                Dictionary<int, NodeState> states = nodes.ToDictionary(n => n.NodeID, n => n.NodeStatus);
-                foreach (knoten node in nodes)
-                {
-                    Control[] tile = form.Controls.Find("Node" + node.NodeID, true);
-                    Assert.Single(tile);
-                    Assert.True(node.NodeStatusColor.ToArgb() == tile[0].BackColor.ToArgb(),
-                        "tile " + node.NodeID + " (" + node.NodeStatus + "): " + tile[0].BackColor + " instead of " + node.NodeStatusColor);
-                }
-                form.Close();
-                Application.DoEvents();
+                if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+                Assert.True(closedHere, "Form1 closed before the test closed it");
                 return states;
             }
         }

@@ -19,6 +19,8 @@ namespace NodeWatch.Tests
         private static FormStart start;
         private static string database;
         private static readonly List<string> dialogs = new List<string>();
+        /// <summary>While set, the timer leaves the monitor Form1 open (a test closes it through its menu).</summary>
+        private static bool keepMonitor;
 
         /// <summary>
         /// FormStart runs on its UI thread for the tests of this class and is closed after them, so
@@ -45,7 +47,7 @@ namespace NodeWatch.Tests
                     {
                         foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
                         {
-                            if (open == form || !open.Visible || !open.Modal) continue;
+                            if (open == form || !open.Visible || !open.Modal || keepMonitor && open is Form1) continue;
                             lock (dialogs) dialogs.Add(open.GetType().Name + ": " + open.Text);
                             open.DialogResult = open.Text == "Datenbank erstellen" ? DialogResult.Yes : DialogResult.Cancel;
                         }
@@ -109,6 +111,49 @@ namespace NodeWatch.Tests
             Assert.True(NodeWatchLicence.Demomode);
         }
 
+        [Fact]
+        public void Form1_closed_through_its_menu_leaves_FormStart_answering()
+        {
+            // a node on 127.0.0.1 that the monitor watches from its start (ping)
+            string connection = Properties.Settings.Default.NodeWatchConnectionString;
+            TestDatabase.Exec(connection, "INSERT INTO tbl_Nodes (Nodename, LocationFK, GroupFK, PageFK, Active, NSort, Notification, ProtocolID) VALUES ('StartMon', 0, 0, 0, 1, 1, 0, 'STARTMON')");
+            object node = TestDatabase.Query(connection, "SELECT NodeID FROM tbl_Nodes WHERE Nodename = 'StartMon'").Single();
+            TestDatabase.Exec(connection, "INSERT INTO tbl_IPAddress (NodeID, IPAddress, Active, CheckICMP) VALUES (@p0, '127.0.0.1', 1, 1)", node);
+            bool autostart = scSettings.AutostartCheck;
+            keepMonitor = scSettings.AutostartCheck = true;
+            try
+            {
+                IAsyncResult monitorRun = start.BeginInvoke((Action)(() => Click(start, "btnStartCheck")));
+                Form1 monitor = null;
+                Assert.True(Wait(() => (monitor = Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible && f.Enabled)) != null), "Form1 not opened");
+                // the menu button opens the menu, whose "Schließen" closes the monitor once its nodes are idle
+                start.Invoke((Action)(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(monitor.Controls.Find("pbMenu", true).Single(), new object[] { EventArgs.Empty })));
+                start.Invoke((Action)(() => ((ContextMenuStrip)typeof(Form1).GetField("cmsMenubutton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .GetValue(monitor)).Items.Cast<ToolStripItem>().Single(i => i.Text == "Schließen").PerformClick()));
+                Assert.True(monitorRun.AsyncWaitHandle.WaitOne(60000), "FormStart did not come back from Form1");
+                Assert.True(monitor.IsDisposed);
+            }
+            finally
+            {
+                keepMonitor = false;
+                scSettings.AutostartCheck = autostart;
+            }
+
+            // a button of FormStart works afterwards
+            int before;
+            lock (dialogs) before = dialogs.Count;
+            Assert.True(start.BeginInvoke((Action)(() => Click(start, "btnUeber"))).AsyncWaitHandle.WaitOne(30000), "FormStart does not answer");
+            lock (dialogs) Assert.Contains(dialogs.Skip(before), d => d.StartsWith("AboutBox1:"));
+        }
+
+        /// <summary>The button's Click handler, as a click runs it, whether the button is shown or hidden.</summary>
+        private static void Click(FormStart form, string button)
+        {
+            typeof(FormStart).GetMethod(button + "_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form, new object[] { Button(form, button), EventArgs.Empty });
+        }
+
         [Theory]
         [InlineData("btnDimensions", "FormStammdaten")]
         [InlineData("btnConfig", "Form4")]
@@ -144,9 +189,7 @@ namespace NodeWatch.Tests
             if (button == "btnDocuments") scSettings.DocumentPath = System.IO.Path.GetTempPath();
             form.Invoke((Action)(() =>
             {
-                // The handler itself runs, as a click would run it, whether the button is shown or hidden.
-                typeof(FormStart).GetMethod(button + "_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(form, new object[] { Button(form, button), EventArgs.Empty });
+                Click(form, button);
                 Form modeless = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.GetType().Name == window);
                 if (modeless != null)
                 {
