@@ -28,7 +28,7 @@ namespace NodeWatch
 			scSettings.WatchIntervallDisk = int.Parse(cbWatchIntervallDisk.SelectedValue.ToString()) * 1000;
 			scSettings.WatchIntervallService = int.Parse(cbWatchIntervallService.SelectedValue.ToString()) * 1000;
 			scSettings.WatchIntervallProcess = int.Parse(cbWatchIntervallProcess.SelectedValue.ToString()) * 1000;
-			scSettings.WatchIntervallADUsersComputers = int.Parse(cbWatchIntervallAD.SelectedValue.ToString()) * 1000;
+			scSettings.WatchIntervallADUsersComputers = int.Parse((cbWatchIntervallAD.SelectedValue ?? 120).ToString()) * 1000;
 			scSettings.WatchIntervallADUsersLocked = int.Parse(cbWatchIntervallADUserLocked.SelectedValue.ToString()) * 1000;
 			scSettings.WatchIntervallADGroups = int.Parse(cbWatchIntervallADGroups.SelectedValue.ToString()) * 1000;
 			scSettings.WatchIntervallSQLServer = int.Parse(cbWatchIntervallSQLServer.SelectedValue.ToString()) * 1000;
@@ -176,8 +176,7 @@ namespace NodeWatch
 			scSettings.GroupFontSize = (int)numFontSizeGRP.Value;
 			scSettings.LocationFontSize = (int)numFontSizeLOC.Value;
 			scSettings.Authentication = int.Parse((cbAuth.SelectedValue ?? 0).ToString());
-			// Unlike cbAuth, there is no null fallback here, so an empty selection throws.
-			scSettings.AuthenticationAD = int.Parse(cbAuthAD.SelectedValue.ToString());
+			scSettings.AuthenticationAD = int.Parse((cbAuthAD.SelectedValue ?? 0).ToString());
 			scSettings.ADObjectRefreshTimeSpan = (int)numADSaveTime.Value;
 
 			// --- Links

@@ -22,20 +22,14 @@ namespace NodeWatch.Tests
         private const string FixedInteger = "1.3.6.1.4.1.8072.9999.9999.1.1.0";   // Integer32 42
 
         [Fact]
-        public void FormBasisConfig_SavesChangedInterval_ThatSettingsLoadReads()
+        public void FormBasisConfig_SavesOnTheDefaults_AndShowsTheValuesAgain()
         {
             WithDatabase("NWBasis", connectionString =>
             {
-                // The directory interval list starts at 5 minutes; its built-in default (2 minutes)
-                // has no entry there, and saving needs a selected entry in every interval list.
-                scSettings.WatchIntervallADUsersComputers = 300 * 1000;
-                // Saving also needs a selected directory logon (tbl_Auth rows of logon type 1).
-                using (SqlConnection connection = new SqlConnection(connectionString))
-                {
-                    connection.Open();
-                    Execute(connection, "INSERT INTO [dbo].[tbl_Auth] ([Name], [LTIdFK], [Username]) VALUES (@name, 1, @user)", "@name", "Verzeichnis", "@user", "nwtest");
-                    scSettings.AuthenticationAD = Scalar(connection, "SELECT MAX([AuthId]) FROM [dbo].[tbl_Auth]");
-                }
+                // A fresh database keeps the built-in defaults, among them a directory interval (2 minutes)
+                // and a directory logon (0) that the form's lists do not hold.
+                scSettings.WatchIntervallADUsersComputers = 120 * 1000;
+                scSettings.AuthenticationAD = 0;
                 using (FormBasisConfig form = new FormBasisConfig())
                 {
                     form.Show();
@@ -48,12 +42,21 @@ namespace NodeWatch.Tests
 
                     ping.SelectedValue = 300;
                     Assert.Equal("288 X täglich!", Find<Label>(form, "lblFaktorPing").Text);
+                    Find<TextBox>(form, "txtCommunityRead").Text = "nwread";
+                    Find<TextBox>(form, "txtButton1").Text = "Intranet";
                     Find<Button>(form, "btnOK").PerformClick();
                 }
 
                 scSettings.WatchIntervallPing = 0;
-                scSettings.Load();
-                Assert.Equal(300 * 1000, scSettings.WatchIntervallPing);
+                scSettings.SNMPCommunityRead = scSettings.LinkText1 = null;
+                using (FormBasisConfig form = new FormBasisConfig())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal(300, (int)Find<ComboBox>(form, "cbWatchIntervallPing").SelectedValue);
+                    Assert.Equal("nwread", Find<TextBox>(form, "txtCommunityRead").Text);
+                    Assert.Equal("Intranet", Find<TextBox>(form, "txtButton1").Text);
+                }
             });
         }
 
