@@ -442,7 +442,8 @@ namespace NodeWatch
         {
             ((DataGridView)sender).EndEdit();
             int iLCId = 0;
-            if (dgvLocation.SelectedCells.Count > 0)
+            // Mono: during a delete the grid selects its row past the list's end, which has no values
+            if (dgvLocation.SelectedCells.Count > 0 && dgvLocation.SelectedCells[0].OwningRow.DataBoundItem != null)
             {
                 iLCId = int.Parse(dgvLocation.Rows[dgvLocation.SelectedCells[0].RowIndex].Cells[0].Value.ToString());
                 // This filter compares LCId with a quoted string, whereas setNetworkFilter uses a

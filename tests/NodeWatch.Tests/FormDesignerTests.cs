@@ -171,6 +171,68 @@ namespace NodeWatch.Tests
             }
         }
 
+        private static List<string> GridTexts(Form form, string grid, int column)
+        {
+            return Find<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => (r.Cells[column].Value ?? "").ToString()).ToList();
+        }
+
+        [Fact]
+        public void FormStammdaten_KeepsTheLastOfTwoAddedManufacturers()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            string first = Unique("Hersteller "), last = Unique("Hersteller ");
+            List<string> unexpected = WithDialogs(() =>
+            {
+                FormStammdaten form = new FormStammdaten();
+                form.Show();
+                Find<TabControl>(form, "tabControl1").SelectedIndex = 4;
+                Application.DoEvents();
+                foreach (string name in new[] { first, last })
+                {
+                    Find<TextBox>(form, "txtManufacturer").Text = name;
+                    Find<Button>(form, "btnAddManufacturer").PerformClick();
+                    Application.DoEvents();
+                }
+                Find<Button>(form, "btnClose").PerformClick();
+                using (form = new FormStammdaten())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Contains(last, GridTexts(form, "dgvManufacturer", 1));
+                }
+            }, f => false);
+            Assert.Empty(unexpected);
+        }
+
+        [Fact]
+        public void FormStammdaten_DeletedLocationLeavesTheOtherRows()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            string[] names = { Unique("Berlin "), Unique("Hamburg "), Unique("Muenchen ") };
+            for (int i = 0; i < 3; i++)
+                Sql("INSERT INTO [dbo].[DIM_Location] ([LocationName], [LSort]) VALUES (@n, @s)", "@n", names[i], "@s", 100 + i);
+            List<string> unexpected = WithDialogs(() =>
+            {
+                using (FormStammdaten form = new FormStammdaten())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    DataGridView locations = Find<DataGridView>(form, "dgvLocation");
+                    List<string> before = GridTexts(form, "dgvLocation", 1);
+                    locations.CurrentCell = locations.Rows[before.IndexOf(names[1])].Cells[1];
+                    Application.DoEvents();
+                    Find<Button>(form, "btnDeleteLoc").PerformClick();
+                    Application.DoEvents();
+                    before.Remove(names[1]);
+                    Assert.Equal(before, GridTexts(form, "dgvLocation", 1));
+                }
+            }, f => false);
+            Assert.Empty(unexpected);
+            Sql("DELETE FROM [dbo].[DIM_Location] WHERE [LSort] >= 100");
+        }
+
         [Fact]
         public void Form4_ShowsStoredNodesAndSavesANodeAddedThroughTheNodeDialog()
         {
