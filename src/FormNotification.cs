@@ -127,7 +127,6 @@ namespace NodeWatch
 
             // SMTP
             txtSMTPServer.Text = scSettings.SMTPServer.ToString();
-            txtSMTPPort.Value = scSettings.SMTPPort;
             txtSMTPBenutzername.Text = scSettings.SMTPBenutzername.ToString();
             try
             {
@@ -155,6 +154,8 @@ namespace NodeWatch
             }
             clExtensions.setValue(lblcbUseDefaultCredentials, scSettings.SMTPDefaultCredentials);
             clExtensions.setValue(lblcbSSL, scSettings.SMTPSSL);
+            // After the SSL box, as with POP3: its change resets the port through lblcbSSL_TextChanged.
+            txtSMTPPort.Value = scSettings.SMTPPort;
 
             clExtensions.setValue(lblcbSendOnStateChanged, scSettings.NotifySendOnStateChanged);
 
@@ -760,6 +761,7 @@ namespace NodeWatch
                     // Deletes in the database first, then only from the grid. Row 0 is the "Aus"
                     // row because of the NoID sort.
                     this.tbl_NotificationTableAdapter.DeleteByNoID(NoID);
+                    sendEmail.refreshNotificationTable();
                     tbl_NotificationBindingSource.RemoveCurrent();
 
                     DataGridViewRowSelect.selectRow(dgvNotification, 0);

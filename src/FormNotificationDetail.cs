@@ -67,6 +67,7 @@ namespace NodeWatch
                     tbl_Notification.Addtbl_NotificationRow(row);
                 }
                 tbl_NotificationTableAdapter.Update(tbl_Notification);
+                sendEmail.refreshNotificationTable();
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)

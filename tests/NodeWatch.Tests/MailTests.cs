@@ -206,9 +206,10 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void FormNotification_AddsARecipientAndItsTestMailButtonSendsAMail()
+        public void FormNotification_AddsARecipientAndItsTestMailButtonSendsAMail_AndTheNextAlarm()
         {
             string name = "Test" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            int noID = 0;
             scSettings.SMTPDelayTime = 60;
             UiThread.Run(() =>
             {
@@ -225,15 +226,13 @@ namespace NodeWatch.Tests
                         Find<Button>(d, "btnSave").PerformClick();
                     });
                     Find<Button>(form, "btnAddRecipient").PerformClick();
-                    int noID = Ints("SELECT NoID FROM tbl_Notification WHERE Recipient = @p0", name).Single();
+                    noID = Ints("SELECT NoID FROM tbl_Notification WHERE Recipient = @p0", name).Single();
                     cleanup.Add(() => Exec("DELETE FROM tbl_Notification WHERE NoID = @p0", noID));
                     DataGridView grid = Find<DataGridView>(form, "dgvNotification");
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["dgvNoID"].Value as int? == noID);
                     Assert.Equal("test1@nodewatch.test;test2@nodewatch.test", row.Cells["dgvEmail"].Value);
 
-                    // The stored port gives way to the SSL box's default at Load; the user enters the sink's.
                     grid.CurrentCell = row.Cells["dgvRecipient"];
-                    Find<NumericUpDown>(form, "txtSMTPPort").Value = Port("NW_SMTP_PORT");
                     Button test = Find<Button>(form, "btnTest");
                     test.PerformClick();
                     Assert.Equal(System.Drawing.Color.LightGreen, test.BackColor);
@@ -244,6 +243,31 @@ namespace NodeWatch.Tests
             Assert.Equal(new[] { "<test1@nodewatch.test>", "<test2@nodewatch.test>" }, mail.Headers.Where(h => h.Field == "X-Sink-Rcpt-To").Select(h => h.Value.Trim()));
             Assert.Equal("NodeWatch Testbenachrichtigung", mail.Subject);
             Assert.Equal("NodeWatch Testbenachrichtigung", mail.HtmlBody.TrimEnd());
+
+            // sendEmail had loaded its recipients before the add (this class's constructor).
+            sendEmail.AddMessage(noID, 1, Protocol.ICMP, "Ping fehlgeschlagen", false, DateTime.Now);
+            sendEmail.startSend();
+            Assert.Equal("Betreff " + name, WaitForMails(2, 10)[1].Subject);
+        }
+
+        [Fact]
+        public void AlarmMail_GoesToTheStoredSMTPPort_AfterFormNotificationWasOpenedAndClosed()
+        {
+            int admins = AddRecipient("Admins", "admins@nodewatch.test", "NodeWatch Alarm");
+            sendEmail.refreshNotificationTable();
+            UiThread.Run(() =>
+            {
+                using (FormNotification form = new FormNotification())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Find<Button>(form, "btnOK").PerformClick();   // "Schließen" stores what the form shows
+                }
+            });
+            Assert.Equal(Port("NW_SMTP_PORT"), scSettings.SMTPPort);
+            sendEmail.AddMessage(admins, 1, Protocol.ICMP, "Ping zu Adresse nichtda.invalid fehlgeschlagen", false, DateTime.Now);
+            sendEmail.startSend();
+            Assert.Contains("nichtda.invalid", WaitForMails(1, 10).Single().HtmlBody);
         }
 
         [Fact]
