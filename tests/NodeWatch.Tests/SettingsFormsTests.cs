@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
+using System.Collections.Generic;
 using Xunit;
 using static NodeWatch.Tests.UiThread;
 
@@ -56,6 +57,49 @@ namespace NodeWatch.Tests
                     Assert.Equal(300, (int)Find<ComboBox>(form, "cbWatchIntervallPing").SelectedValue);
                     Assert.Equal("nwread", Find<TextBox>(form, "txtCommunityRead").Text);
                     Assert.Equal("Intranet", Find<TextBox>(form, "txtButton1").Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void FormBasisConfig_TabsPaintAfterTheDocumentPathIsChanged()
+        {
+            WithDatabase("NWBasisDoc", connectionString =>
+            {
+                scSettings.DocumentPath = System.IO.Path.GetTempPath();
+                Exception painted = null;
+                System.Threading.ThreadExceptionEventHandler caught = (s, e) => painted = e.Exception;
+                Application.ThreadException += caught;
+                // Yes to the warning, OK to the folder dialog.
+                List<string> answered = new List<string>();
+                Timer answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        answered.Add(f.Text);
+                        f.DialogResult = f.GetType().Name.Contains("MessageBox") ? DialogResult.Yes : DialogResult.OK;
+                    }
+                };
+                try
+                {
+                    using (FormBasisConfig form = new FormBasisConfig())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        answer.Start();
+                        Find<Button>(form, "btnChangeDocumentFolder").PerformClick();
+                        answer.Stop();
+                        Assert.Equal(2, answered.Count);
+                        Find<TabControl>(form, "tabControl1").Refresh();
+                        Application.DoEvents();
+                        Assert.Null(painted);
+                    }
+                }
+                finally
+                {
+                    Application.ThreadException -= caught;
+                    answer.Dispose();
                 }
             });
         }
