@@ -216,11 +216,12 @@ namespace NodeWatch
 
         protected override void Dispose(bool disposing)
         {
+            // Mono: Form.Dispose can lay out and repaint the tabs, which still need imageList1, one of the components
+            base.Dispose(disposing);
             if (disposing && (components != null))
             {
                 components.Dispose();
             }
-            base.Dispose(disposing);
         }
     }
 

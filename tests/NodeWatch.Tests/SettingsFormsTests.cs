@@ -70,12 +70,20 @@ namespace NodeWatch.Tests
                 Exception painted = null;
                 System.Threading.ThreadExceptionEventHandler caught = (s, e) => painted = e.Exception;
                 Application.ThreadException += caught;
-                // Yes to the warning, OK to the folder dialog.
+                FormBasisConfig form = new FormBasisConfig();
+                // As FormStart shows it: "Ändern ...", Yes to the warning, OK to the folder dialog, then "Abbrechen".
                 List<string> answered = new List<string>();
-                Timer answer = new Timer { Interval = 200 };
+                Timer click = new Timer { Interval = 300 }, answer = new Timer { Interval = 300 };
+                int clicks = 0;
+                click.Tick += (s, e) =>
+                {
+                    if (Application.OpenForms.Cast<Form>().Any(f => f.Modal && f != form)) return;
+                    if (++clicks == 1) Find<Button>(form, "btnChangeDocumentFolder").PerformClick();
+                    else if (clicks == 2) Find<Button>(form, "btnCancel").PerformClick();
+                };
                 answer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form).ToList())
                     {
                         answered.Add(f.Text);
                         f.DialogResult = f.GetType().Name.Contains("MessageBox") ? DialogResult.Yes : DialogResult.OK;
@@ -83,24 +91,19 @@ namespace NodeWatch.Tests
                 };
                 try
                 {
-                    using (FormBasisConfig form = new FormBasisConfig())
-                    {
-                        form.Show();
-                        Application.DoEvents();
-                        answer.Start();
-                        Find<Button>(form, "btnChangeDocumentFolder").PerformClick();
-                        answer.Stop();
-                        Assert.Equal(2, answered.Count);
-                        Find<TabControl>(form, "tabControl1").Refresh();
-                        Application.DoEvents();
-                        Assert.Null(painted);
-                    }
+                    click.Start();
+                    answer.Start();
+                    form.ShowDialog();
+                    form.Dispose();
                 }
                 finally
                 {
-                    Application.ThreadException -= caught;
+                    click.Dispose();
                     answer.Dispose();
+                    Application.ThreadException -= caught;
                 }
+                Assert.Equal(2, answered.Distinct().Count());
+                Assert.Null(painted);
             });
         }
 
