@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
+using System.Collections.Generic;
 using Xunit;
 using static NodeWatch.Tests.UiThread;
 
@@ -23,20 +24,14 @@ namespace NodeWatch.Tests
         private const string SysName = "1.3.6.1.2.1.1.5.0";   // nodewatch-test
 
         [Fact]
-        public void FormBasisConfig_SavesChangedInterval_ThatSettingsLoadReads()
+        public void FormBasisConfig_SavesOnTheDefaults_AndShowsTheValuesAgain()
         {
             WithDatabase("NWBasis", connectionString =>
             {
-                // The directory interval list starts at 5 minutes; its built-in default (2 minutes)
-                // has no entry there, and saving needs a selected entry in every interval list.
-                scSettings.WatchIntervallADUsersComputers = 300 * 1000;
-                // Saving also needs a selected directory logon (tbl_Auth rows of logon type 1).
-                using (SqlConnection connection = new SqlConnection(connectionString))
-                {
-                    connection.Open();
-                    Execute(connection, "INSERT INTO [dbo].[tbl_Auth] ([Name], [LTIdFK], [Username]) VALUES (@name, 1, @user)", "@name", "Verzeichnis", "@user", "nwtest");
-                    scSettings.AuthenticationAD = Scalar(connection, "SELECT MAX([AuthId]) FROM [dbo].[tbl_Auth]");
-                }
+                // A fresh database keeps the built-in defaults, among them a directory interval (2 minutes)
+                // and a directory logon (0) that the form's lists do not hold.
+                scSettings.WatchIntervallADUsersComputers = 120 * 1000;
+                scSettings.AuthenticationAD = 0;
                 using (FormBasisConfig form = new FormBasisConfig())
                 {
                     form.Show();
@@ -49,12 +44,67 @@ namespace NodeWatch.Tests
 
                     ping.SelectedValue = 300;
                     Assert.Equal("288 X täglich!", Find<Label>(form, "lblFaktorPing").Text);
+                    Find<TextBox>(form, "txtCommunityRead").Text = "nwread";
+                    Find<TextBox>(form, "txtButton1").Text = "Intranet";
                     Find<Button>(form, "btnOK").PerformClick();
                 }
 
                 scSettings.WatchIntervallPing = 0;
-                scSettings.Load();
-                Assert.Equal(300 * 1000, scSettings.WatchIntervallPing);
+                scSettings.SNMPCommunityRead = scSettings.LinkText1 = null;
+                using (FormBasisConfig form = new FormBasisConfig())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal(300, (int)Find<ComboBox>(form, "cbWatchIntervallPing").SelectedValue);
+                    Assert.Equal("nwread", Find<TextBox>(form, "txtCommunityRead").Text);
+                    Assert.Equal("Intranet", Find<TextBox>(form, "txtButton1").Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void FormBasisConfig_TabsPaintAfterTheDocumentPathIsChanged()
+        {
+            WithDatabase("NWBasisDoc", connectionString =>
+            {
+                scSettings.DocumentPath = System.IO.Path.GetTempPath();
+                Exception painted = null;
+                System.Threading.ThreadExceptionEventHandler caught = (s, e) => painted = e.Exception;
+                Application.ThreadException += caught;
+                FormBasisConfig form = new FormBasisConfig();
+                // As FormStart shows it: "Ändern ...", Yes to the warning, OK to the folder dialog, then "Abbrechen".
+                List<string> answered = new List<string>();
+                Timer click = new Timer { Interval = 300 }, answer = new Timer { Interval = 300 };
+                int clicks = 0;
+                click.Tick += (s, e) =>
+                {
+                    if (Application.OpenForms.Cast<Form>().Any(f => f.Modal && f != form)) return;
+                    if (++clicks == 1) Find<Button>(form, "btnChangeDocumentFolder").PerformClick();
+                    else if (clicks == 2) Find<Button>(form, "btnCancel").PerformClick();
+                };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form).ToList())
+                    {
+                        answered.Add(f.Text);
+                        f.DialogResult = f.GetType().Name.Contains("MessageBox") ? DialogResult.Yes : DialogResult.OK;
+                    }
+                };
+                try
+                {
+                    click.Start();
+                    answer.Start();
+                    form.ShowDialog();
+                    form.Dispose();
+                }
+                finally
+                {
+                    click.Dispose();
+                    answer.Dispose();
+                    Application.ThreadException -= caught;
+                }
+                Assert.Equal(2, answered.Distinct().Count());
+                Assert.Null(painted);
             });
         }
 
