@@ -57,7 +57,8 @@ namespace NodeWatch
         public void start()
         {
             refreshIPAdressList();
-            if (tTrapAgent.ThreadState == System.Threading.ThreadState.Aborted)
+            // Mono: an aborted thread ends as Stopped (with AbortRequested), not Aborted.
+            if ((tTrapAgent.ThreadState & (System.Threading.ThreadState.Aborted | System.Threading.ThreadState.Stopped)) != 0)
             {
                 tTrapAgent = new Thread(new ThreadStart(SNMPTrapAgent));
             }
@@ -107,9 +108,9 @@ namespace NodeWatch
         /// <returns></returns>
         public bool state()
         {
-            // A thread that has finished normally reports Stopped and is counted as running here.
+            // Mono: an aborted thread ends as Stopped (with AbortRequested), not Aborted.
             if (tTrapAgent.ThreadState == System.Threading.ThreadState.Unstarted ||
-                tTrapAgent.ThreadState == System.Threading.ThreadState.Aborted)
+                (tTrapAgent.ThreadState & (System.Threading.ThreadState.Aborted | System.Threading.ThreadState.Stopped)) != 0)
             {
                 return false;
             }

@@ -3,7 +3,9 @@ using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using NodeWatch.NodeWatchDataSetTableAdapters;
 using SnmpSharpNet;
 using Xunit;
@@ -237,13 +239,10 @@ namespace NodeWatch.Tests
             Assert.Equal(ProtocolStatus.Error, protocol.dsProtocol.tbl_Prtcl2Scope.Rows.Cast<DataRow>().Single()["Status"]);
         }
 
-        [Theory]
-        [InlineData("1")]
-        [InlineData("2c")]
-        public void clAgent_raises_trapReceived_for_a_trap_from_a_node_address(string version)
+        /// <summary>A node with a community and an active address 127.0.0.1: clAgent only listens to such senders.</summary>
+        private static void AddTrapNode()
         {
             TestDatabase.Use();
-            // A node with a community and an active address 127.0.0.1: clAgent only listens to such senders.
             NodeWatchDataSet ds = new NodeWatchDataSet();
             NodeWatchDataSet.tbl_NodesRow node = ds.tbl_Nodes.Newtbl_NodesRow();
             node.Nodename = "TRAPNODE";
@@ -256,6 +255,24 @@ namespace NodeWatch.Tests
             ip.IPAddress = "127.0.0.1";
             ds.tbl_IPAddress.Addtbl_IPAddressRow(ip);
             new tbl_IPAddressTableAdapter().Update(ds.tbl_IPAddress);
+        }
+
+        /// <summary>Sends a v1 or v2c trap with Text = "Hallo" to 127.0.0.1:162 with snmptrap.</summary>
+        private static void SendTrap(string version = "2c")
+        {
+            string args = version == "1"
+                ? "-v 1 -c public 127.0.0.1:162 1.3.6.1.4.1.8072.9999 127.0.0.1 6 17 \"\" " + Text + " s Hallo"
+                : "-v 2c -c public 127.0.0.1:162 \"\" 1.3.6.1.4.1.8072.9999.9999.0.1 " + Text + " s Hallo";
+            using (Process trap = Process.Start(new ProcessStartInfo("snmptrap", args) { UseShellExecute = false }))
+                trap.WaitForExit();
+        }
+
+        [Theory]
+        [InlineData("1")]
+        [InlineData("2c")]
+        public void clAgent_raises_trapReceived_for_a_trap_from_a_node_address(string version)
+        {
+            AddTrapNode();
             NodeWatchDataSet.tbl_IPAddressDataTable senders = new NodeWatchDataSet.tbl_IPAddressDataTable();
             new tbl_IPAddressTableAdapter().FillByCheckSNMP(senders, false);
 
@@ -271,13 +288,9 @@ namespace NodeWatch.Tests
                 {
                     // The listener binds port 162 on its own thread: send until the first trap arrives
                     // ("" as uptime: snmptrap takes its own).
-                    string args = version == "1"
-                        ? "-v 1 -c public 127.0.0.1:162 1.3.6.1.4.1.8072.9999 127.0.0.1 6 17 \"\" " + Text + " s Hallo"
-                        : "-v 2c -c public 127.0.0.1:162 \"\" 1.3.6.1.4.1.8072.9999.9999.0.1 " + Text + " s Hallo";
                     for (int i = 0; i < 20 && !arrived.IsSet; i++)
                     {
-                        using (Process trap = Process.Start(new ProcessStartInfo("snmptrap", args) { UseShellExecute = false }))
-                            trap.WaitForExit();
+                        SendTrap(version);
                         arrived.Wait(500);
                     }
                 }
@@ -300,6 +313,39 @@ namespace NodeWatch.Tests
                 Assert.Equal("127.0.0.1", trapEvent.AgentAddress);
                 Assert.Equal(1, trapEvent.BindCount);
             }
+        }
+
+        [Fact]
+        public void FormSNMP_trap_agent_switched_off_and_on_again_receives_a_trap()
+        {
+            AddTrapNode();
+            UiThread.Run(() =>
+            {
+                using (FormSNMP form = new FormSNMP())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    UiThread.Find<TextBox>(form, "txtTarget").Text = "127.0.0.1";
+                    Button trapAgent = UiThread.Find<Button>(form, "btnImportTrap");
+                    Thread listener() => ((clAgent)typeof(FormSNMP).GetField("SNMPTrapAgent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).tTrapAgent;
+                    trapAgent.PerformClick();   // aktiv
+                    Thread.Sleep(500);          // the listener binds port 162
+                    trapAgent.PerformClick();   // inaktiv
+                    Assert.True(listener().Join(5000), "listener did not end");
+                    trapAgent.PerformClick();   // aktiv
+                    Assert.Equal("Trap Agent aktiv", trapAgent.Text);
+                    listener().IsBackground = true;
+
+                    DataGridView result = UiThread.Find<DataGridView>(form, "dgvResult");
+                    for (int i = 0; i < 20 && result.Rows.Count == 0; i++)
+                    {
+                        SendTrap();
+                        for (int j = 0; j < 10; j++) { Application.DoEvents(); Thread.Sleep(50); }
+                    }
+                    trapAgent.PerformClick();   // inaktiv
+                    Assert.Contains(result.Rows.Cast<DataGridViewRow>(), r => r.Cells["dgvOID"].Value.ToString() == Text && r.Cells["dgvValue"].Value.ToString() == "Hallo");
+                }
+            });
         }
     }
 }
