@@ -36,6 +36,9 @@ namespace NodeWatch
             this.btnTest = new Button();
             this.btnHistory = new Button();
             this.btnSave = new Button();
+            this.txtServername = new TextBox();
+            this.btnAdd = new Button();
+            this.btnDelete = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.nodeWatchDataSet)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsSQLServer)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsAuth)).BeginInit();
@@ -75,6 +78,8 @@ namespace NodeWatch
             // dgvSQLServer
             //
             this.dgvSQLServer.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.dgvSQLServer.AllowUserToAddRows = false;
+            this.dgvSQLServer.AllowUserToDeleteRows = false;
             this.dgvSQLServer.AutoGenerateColumns = false;
             this.dgvSQLServer.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvSQLServer.Columns.AddRange(new DataGridViewColumn[] { this.colServername, this.colActive, this.colAuth, this.colDescription });
@@ -83,7 +88,7 @@ namespace NodeWatch
             this.dgvSQLServer.MultiSelect = false;
             this.dgvSQLServer.Name = "dgvSQLServer";
             this.dgvSQLServer.RowHeadersWidth = 24;
-            this.dgvSQLServer.Size = new Size(876, 345);
+            this.dgvSQLServer.Size = new Size(876, 300);
             this.dgvSQLServer.TabIndex = 1;
             this.dgvSQLServer.DataError += new DataGridViewDataErrorEventHandler(this.dgvSQLServer_DataError);
             //
@@ -119,6 +124,37 @@ namespace NodeWatch
             this.colDescription.HeaderText = "Beschreibung";
             this.colDescription.MaxInputLength = 255;
             this.colDescription.Name = "colDescription";
+            //
+            // txtServername
+            //
+            this.txtServername.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.txtServername.Location = new Point(12, 356);
+            this.txtServername.MaxLength = 128;
+            this.txtServername.Name = "txtServername";
+            this.txtServername.Size = new Size(250, 26);
+            this.txtServername.TabIndex = 7;
+            //
+            // btnAdd
+            //
+            this.btnAdd.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btnAdd.Location = new Point(270, 353);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new Size(130, 32);
+            this.btnAdd.TabIndex = 8;
+            this.btnAdd.Text = "&Hinzufügen";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
+            //
+            // btnDelete
+            //
+            this.btnDelete.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnDelete.Location = new Point(758, 353);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new Size(130, 32);
+            this.btnDelete.TabIndex = 9;
+            this.btnDelete.Text = "&Löschen";
+            this.btnDelete.UseVisualStyleBackColor = true;
+            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
             //
             // lblState
             //
@@ -184,6 +220,9 @@ namespace NodeWatch
             this.Controls.Add(this.btnTest);
             this.Controls.Add(this.btnHistory);
             this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.txtServername);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.btnDelete);
             this.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.MinimumSize = new Size(700, 300);
             this.Name = "FormSQLServer";
@@ -214,5 +253,8 @@ namespace NodeWatch
         private Button btnTest;
         private Button btnHistory;
         private Button btnSave;
+        private TextBox txtServername;
+        private Button btnAdd;
+        private Button btnDelete;
     }
 }

@@ -29,17 +29,14 @@ namespace NodeWatch
         }
 
         /// <summary>
-        /// Übernimmt die laufende Eingabe. Eine neue Zeile ohne Servernamen (die leere Eingabezeile
-        /// des Rasters) wird verworfen. Eine ungültige Eingabe (doppelter Server) wird gemeldet.
+        /// Übernimmt die laufende Eingabe. Eine ungültige Eingabe (doppelter Server) wird gemeldet.
         /// </summary>
         private bool endEdit()
         {
             try
             {
                 dgvSQLServer.EndEdit();
-                DataRowView view = bsSQLServer.Current as DataRowView;
-                if (view != null && view.IsNew && view["Servername"].ToString().Trim() == "") bsSQLServer.CancelEdit();
-                else bsSQLServer.EndEdit();
+                bsSQLServer.EndEdit();
                 return true;
             }
             catch (Exception ex)
@@ -47,6 +44,32 @@ namespace NodeWatch
                 MessageBox.Show("Ungültige Eingabe: " + ex.Message + "\nJeder Server darf nur einmal eingetragen werden.", "SQL-Server", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Trägt den Server aus dem Eingabefeld ein, wie FormStammdaten Zeilen über die BindingSource
+        /// anlegt (das Raster hat keine Eingabezeile: Monos DataGridView legt dort leere Zeilen an).
+        /// </summary>
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            string name = txtServername.Text.Trim();
+            if (name == "" || !endEdit()) return;
+            DataRowView view = (DataRowView)bsSQLServer.AddNew();
+            view["Servername"] = name;
+            if (!endEdit())
+            {
+                bsSQLServer.CancelEdit();
+                return;
+            }
+            // Mono's DataGridView keeps an empty extra row when the first row is added to an empty
+            // list; rebinding shows the list as it is.
+            bsSQLServer.ResetBindings(false);
+            txtServername.Clear();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (bsSQLServer.Count > 0) bsSQLServer.RemoveCurrent();
         }
 
         private bool save()

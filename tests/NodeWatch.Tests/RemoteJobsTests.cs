@@ -205,6 +205,41 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void FormSQLServerSavesAnEnteredServerAndListsItOnReopening()
+        {
+            string db = TestDatabase.Use();
+            string server = "127.0.0.2\\XUNIT" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            UiThread.Run(() =>
+            {
+                using (FormSQLServer form = new FormSQLServer())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Find<TextBox>(form, "txtServername").Text = server;
+                    Find<Button>(form, "btnAdd").PerformClick();
+                    Find<Button>(form, "btnSave").PerformClick();
+                    form.Close();
+                }
+                using (FormSQLServer form = new FormSQLServer())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    DataGridView grid = Find<DataGridView>(form, "dgvSQLServer");
+                    Assert.Equal(TestDatabase.Query(db, "SELECT Servername FROM tbl_SQLServerTasks").Count, grid.Rows.Count);
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colServername"].Value == server);
+                    Assert.Equal(true, row.Cells["colActive"].Value);
+
+                    // "Löschen" and "Speichern" remove it from the database.
+                    grid.CurrentCell = row.Cells["colServername"];
+                    Find<Button>(form, "btnDelete").PerformClick();
+                    Find<Button>(form, "btnSave").PerformClick();
+                    Assert.Empty(TestDatabase.Query(db, "SELECT Servername FROM tbl_SQLServerTasks WHERE Servername = @p0", server));
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void AdListExportWritesAFileWithTheGridsRows()
         {
             TestDatabase.Use();
