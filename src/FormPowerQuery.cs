@@ -223,6 +223,7 @@ namespace NodeWatch
                 MessageBox.Show("Wählen Sie eine Ergebnisspalte und führen Sie die Abfrage zuerst aus.", "Power Query", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            takeQuery();   // der gewählte Standardstatus gilt für die neuen Regeln
             foreach (DataRow result in ps.resultTab.Rows)
             {
                 string value = result[column].ToString();
@@ -261,6 +262,8 @@ namespace NodeWatch
                 foreach (DataRow r in ps.tblColumns.Rows) r.SetAdded();
                 daColumns.Update(ps.tblColumns);
             }
+            // Monos DataGridView legt in seiner Eingabezeile leere Zeilen an (AddNew zweimal); ohne Vergleich und Wert sind sie keine Regel.
+            foreach (DataRow r in ps.tblValues.Select("ISNULL([COMPARE], '') = '' AND ISNULL([FROM], '') = ''")) r.Delete();
             foreach (DataRow r in ps.tblValues.Rows)
                 if (r.RowState != DataRowState.Deleted && (int)r["QSID"] != qsid) r["QSID"] = qsid;
             ps.setQSIDdefault(qsid);

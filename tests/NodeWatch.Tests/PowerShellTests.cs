@@ -87,12 +87,17 @@ namespace NodeWatch.Tests
                     Assert.Equal(new[] { 7, 28, 63 }, result.Rows.Cast<DataRow>().Select(r => (int)r["Zahl"]));
                     Assert.Equal(new[] { "Wert1", "Wert2", "Wert3" }, result.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
 
+                    // "Werte übernehmen" gives the rules the default state chosen now; a click on a rule
+                    // leaves no blank rule from the grid's input row.
+                    Find<ComboBox>(form, "cbDefaultState").SelectedValue = ProtocolStatus.Warning;
                     Click(form, "btnTakeValues");
+                    DataGridView rules = Find<DataGridView>(form, "dgvValues");
+                    rules.CurrentCell = rules.Rows[0].Cells["colFrom"];
                     Click(form, "btnSave");
                 }
                 Assert.Equal(new object[] { "7", "28", "63" }, Query("SELECT [FROM] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0 ORDER BY [ID]", qsid));
                 Assert.Equal(new object[] { scCompare.Equal }, Query("SELECT DISTINCT [COMPARE] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0", qsid));
-                Assert.Equal(new object[] { ProtocolStatus.OK }, Query("SELECT DISTINCT [STATE] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0", qsid));
+                Assert.Equal(new object[] { ProtocolStatus.Warning }, Query("SELECT DISTINCT [STATE] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0", qsid));
             });
         }
 
