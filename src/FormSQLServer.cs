@@ -56,9 +56,15 @@ namespace NodeWatch
             if (name == "" || !endEdit()) return;
             DataRowView view = (DataRowView)bsSQLServer.AddNew();
             view["Servername"] = name;
-            if (!endEdit())
+            try
             {
-                bsSQLServer.CancelEdit();
+                // Die neue Zeile selbst: Monos DataGridView setzt die Position der BindingSource zurück.
+                view.EndEdit();
+            }
+            catch (Exception ex)
+            {
+                view.CancelEdit();
+                MessageBox.Show("Ungültige Eingabe: " + ex.Message + "\nJeder Server darf nur einmal eingetragen werden.", "SQL-Server", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             // Mono's DataGridView keeps an empty extra row when the first row is added to an empty

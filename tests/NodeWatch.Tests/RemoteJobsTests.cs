@@ -215,8 +215,11 @@ namespace NodeWatch.Tests
                 {
                     form.Show();
                     Application.DoEvents();
-                    Find<TextBox>(form, "txtServername").Text = server;
-                    Find<Button>(form, "btnAdd").PerformClick();
+                    foreach (string name in new[] { server, server + "B" })
+                    {
+                        Find<TextBox>(form, "txtServername").Text = name;
+                        Find<Button>(form, "btnAdd").PerformClick();
+                    }
                     Find<Button>(form, "btnSave").PerformClick();
                     form.Close();
                 }
@@ -226,17 +229,18 @@ namespace NodeWatch.Tests
                     Application.DoEvents();
                     DataGridView grid = Find<DataGridView>(form, "dgvSQLServer");
                     Assert.Equal(TestDatabase.Query(db, "SELECT Servername FROM tbl_SQLServerTasks").Count, grid.Rows.Count);
-                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colServername"].Value == server);
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colServername"].Value == server + "B");
                     Assert.Equal(true, row.Cells["colActive"].Value);
 
                     // "Löschen" and "Speichern" remove it from the database.
                     grid.CurrentCell = row.Cells["colServername"];
                     Find<Button>(form, "btnDelete").PerformClick();
                     Find<Button>(form, "btnSave").PerformClick();
-                    Assert.Empty(TestDatabase.Query(db, "SELECT Servername FROM tbl_SQLServerTasks WHERE Servername = @p0", server));
+                    Assert.Equal(new object[] { server }, TestDatabase.Query(db, "SELECT Servername FROM tbl_SQLServerTasks WHERE Servername LIKE @p0", server + "%"));
                     form.Close();
                 }
             });
+            TestDatabase.Exec(db, "DELETE FROM tbl_SQLServerTasks WHERE Servername = @p0", server);
         }
 
         [Fact]
