@@ -58,7 +58,8 @@ namespace NodeWatch
             view["Servername"] = name;
             try
             {
-                // Die neue Zeile selbst: Monos DataGridView setzt die Position der BindingSource zurück.
+                // Die neue Zeile selbst übernehmen: Monos DataGridView setzt die Position der
+                // BindingSource auf die erste Zeile zurück, bsSQLServer.EndEdit träfe sie nicht.
                 view.EndEdit();
             }
             catch (Exception ex)
@@ -67,8 +68,8 @@ namespace NodeWatch
                 MessageBox.Show("Ungültige Eingabe: " + ex.Message + "\nJeder Server darf nur einmal eingetragen werden.", "SQL-Server", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            // Mono's DataGridView keeps an empty extra row when the first row is added to an empty
-            // list; rebinding shows the list as it is.
+            // Monos DataGridView behält eine leere Zusatzzeile, wenn die erste Zeile in eine leere
+            // Liste kommt; neu gebunden zeigt es die Liste, wie sie ist (wie FormStammdaten.addRow).
             bsSQLServer.ResetBindings(false);
             txtServername.Clear();
         }
