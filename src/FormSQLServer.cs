@@ -29,17 +29,14 @@ namespace NodeWatch
         }
 
         /// <summary>
-        /// Übernimmt die laufende Eingabe. Eine neue Zeile ohne Servernamen (die leere Eingabezeile
-        /// des Rasters) wird verworfen. Eine ungültige Eingabe (doppelter Server) wird gemeldet.
+        /// Übernimmt die laufende Eingabe. Eine ungültige Eingabe (doppelter Server) wird gemeldet.
         /// </summary>
         private bool endEdit()
         {
             try
             {
                 dgvSQLServer.EndEdit();
-                DataRowView view = bsSQLServer.Current as DataRowView;
-                if (view != null && view.IsNew && view["Servername"].ToString().Trim() == "") bsSQLServer.CancelEdit();
-                else bsSQLServer.EndEdit();
+                bsSQLServer.EndEdit();
                 return true;
             }
             catch (Exception ex)
@@ -47,6 +44,39 @@ namespace NodeWatch
                 MessageBox.Show("Ungültige Eingabe: " + ex.Message + "\nJeder Server darf nur einmal eingetragen werden.", "SQL-Server", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Trägt den Server aus dem Eingabefeld ein, wie FormStammdaten Zeilen über die BindingSource
+        /// anlegt (das Raster hat keine Eingabezeile: Monos DataGridView legt dort leere Zeilen an).
+        /// </summary>
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            string name = txtServername.Text.Trim();
+            if (name == "" || !endEdit()) return;
+            DataRowView view = (DataRowView)bsSQLServer.AddNew();
+            view["Servername"] = name;
+            try
+            {
+                // Die neue Zeile selbst übernehmen: Monos DataGridView setzt die Position der
+                // BindingSource auf die erste Zeile zurück, bsSQLServer.EndEdit träfe sie nicht.
+                view.EndEdit();
+            }
+            catch (Exception ex)
+            {
+                view.CancelEdit();
+                MessageBox.Show("Ungültige Eingabe: " + ex.Message + "\nJeder Server darf nur einmal eingetragen werden.", "SQL-Server", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            // Monos DataGridView behält eine leere Zusatzzeile, wenn die erste Zeile in eine leere
+            // Liste kommt; neu gebunden zeigt es die Liste, wie sie ist (wie FormStammdaten.addRow).
+            bsSQLServer.ResetBindings(false);
+            txtServername.Clear();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (bsSQLServer.Count > 0) bsSQLServer.RemoveCurrent();
         }
 
         private bool save()

@@ -205,6 +205,45 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void FormSQLServerSavesAnEnteredServerAndListsItOnReopening()
+        {
+            string db = TestDatabase.Use();
+            string server = "127.0.0.2\\XUNIT" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            UiThread.Run(() =>
+            {
+                using (FormSQLServer form = new FormSQLServer())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    foreach (string name in new[] { server, server + "B" })
+                    {
+                        Find<TextBox>(form, "txtServername").Text = name;
+                        Find<Button>(form, "btnAdd").PerformClick();
+                    }
+                    Find<Button>(form, "btnSave").PerformClick();
+                    form.Close();
+                }
+                using (FormSQLServer form = new FormSQLServer())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    DataGridView grid = Find<DataGridView>(form, "dgvSQLServer");
+                    Assert.Equal(TestDatabase.Query(db, "SELECT Servername FROM tbl_SQLServerTasks").Count, grid.Rows.Count);
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colServername"].Value == server + "B");
+                    Assert.Equal(true, row.Cells["colActive"].Value);
+
+                    // "Löschen" and "Speichern" remove it from the database.
+                    grid.CurrentCell = row.Cells["colServername"];
+                    Find<Button>(form, "btnDelete").PerformClick();
+                    Find<Button>(form, "btnSave").PerformClick();
+                    Assert.Equal(new object[] { server }, TestDatabase.Query(db, "SELECT Servername FROM tbl_SQLServerTasks WHERE Servername LIKE @p0", server + "%"));
+                    form.Close();
+                }
+            });
+            TestDatabase.Exec(db, "DELETE FROM tbl_SQLServerTasks WHERE Servername = @p0", server);
+        }
+
+        [Fact]
         public void AdListExportWritesAFileWithTheGridsRows()
         {
             TestDatabase.Use();
