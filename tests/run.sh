@@ -3,6 +3,8 @@
 # under Mono (in an Xvfb screen) and ends with the line "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")/.."
+# A mount namespace of this run's own, in which a hosts file with the test domain's names (tests/samba) is bound over /etc/hosts.
+if [ -z "${NW_MOUNTNS:-}" ]; then NW_MOUNTNS=1 exec unshare -m bash "$0" "$@"; fi
 export MONO_IOMAP=all
 # pwsh for the PowerShell jobs, where .ci/run installs it (else PATH or ~/.dotnet/tools/pwsh).
 if [ -x /opt/pwshtool/pwsh ]; then export PWSH=/opt/pwshtool/pwsh; fi
@@ -39,6 +41,12 @@ python3 tests/mail/smtpsink.py $NW_SMTP_PORT "$NW_MAIL_SINK" > "$DATA/smtp.log" 
 pids+=($!)
 pids+=($(sh tests/mail/start-dovecot.sh $NW_POP3_PORT $NW_IMAP_PORT "$DATA/dovecot"))
 for i in $(seq 1 50); do grep -q "SMTP sink on" "$DATA/smtp.log" && break; sleep 0.2; done
+
+# Debian's Samba AD DC with the test domain NODEWATCH.TEST on 127.0.0.1:389 for the AD tests (tests/samba/start.sh prints its PID);
+# its names resolve to 127.0.0.1, and the tests run as a user of that domain (the variables a Windows logon sets).
+pids+=($(sh tests/samba/start.sh "$DATA/samba"))
+cat /etc/hosts "$DATA/samba/hosts" > "$DATA/hosts" && mount --bind "$DATA/hosts" /etc/hosts
+export USERDNSDOMAIN=nodewatch.test USERDOMAIN=NODEWATCH LOGONSERVER='\\DC1'
 
 XUNIT=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -n 1)
 OUT=tests/NodeWatch.Tests/bin/Debug/net48
