@@ -1126,7 +1126,7 @@ namespace NodeWatch
                         strDate2 = strDate2.Substring(0, strDate2.IndexOf('.')) + ".0Z";
                         // Objects whose whenChanged lies more than seven days in the future are
                         // left out of the result.
-                        wql = "(&" + wql + "(whenChanged<= " + strDate2 + "))";
+                        wql = "(&" + wql + "(whenChanged<=" + strDate2 + "))";   // no space before the value: a GeneralizedTime has none (RFC 4517), and Samba matches nothing with it
                         searcher.Filter = wql;
                         searcher.PropertiesToLoad.Add("distinguishedName");
                         searcher.PropertiesToLoad.Add("whenCreated");

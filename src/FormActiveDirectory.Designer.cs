@@ -304,7 +304,7 @@ namespace NodeWatch
             setCounter();
             bsADresult.DataMember = null;
             tbl_ADExclDNDataGridView.DataSource = bsADresult;
-            tbl_ADExclDNDataGridView.Columns["logonPIC"].Width = 100;
+            tbl_ADExclDNDataGridView.Columns["logonPic"].Width = 100;   // Mono: the column is "logonPic" (Load); Mono looks names up case-sensitively
         }
 
         private void btnSetFilter_Click(object sender, EventArgs e)

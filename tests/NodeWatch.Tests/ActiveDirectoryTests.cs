@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using ActiveDs;
 using Xunit;
+using static NodeWatch.Tests.UiThread;
 
 namespace NodeWatch.Tests
 {
@@ -15,6 +19,8 @@ namespace NodeWatch.Tests
     /// workstations, the exception list's "remember until" through FormRememberTimespan, the AD
     /// forms opening, and FormStart's Load under Mono. DCADEntries reads its tables from the
     /// database (SQL Server stand-in) and builds controls, so these tests need a display (Xvfb).
+    /// The form tests run against the Samba AD domain NODEWATCH.TEST that tests/run.sh starts
+    /// (tests/samba/start.sh: alice and bob in Staff, the disabled carol, computers WS01 and SRV01).
     /// </summary>
     public class ActiveDirectoryTests
     {
@@ -245,6 +251,103 @@ namespace NodeWatch.Tests
                     form.Close();
                 }
             });
+        }
+
+        private static string CsvField(string text)
+        {
+            return text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? text : "\"" + text.Replace("\"", "\"\"") + "\"";
+        }
+
+        /// <summary>The grid's rows by sAMAccountName.</summary>
+        private static Dictionary<string, DataRowView> RowsByAccount(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells["sAMAccountName"].Value.ToString(), r => (DataRowView)r.DataBoundItem);
+        }
+
+        /// <summary>A counter tile of DCADEntries.Draw: the panel whose Tag is the ADException.</summary>
+        private static Panel Tile(Control form, ADException kind)
+        {
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            return all(form).OfType<Panel>().Single(p => kind.ToString().Equals(p.Tag));
+        }
+
+        [Fact]
+        public void AdListRefreshShowsTheDomainsUsersAndComputersAndExportsThem()
+        {
+            TestDatabase.Use();
+            string file = Path.Combine(Path.GetTempPath(), "nw-ad-export-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    using (FormActiveDirectory form = new FormActiveDirectory())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Find<CheckBox>(form, "cbAccountDisabled").Checked = true;   // the rule "Konto deaktiviert"
+                        Find<Button>(form, "btnRefresh").PerformClick();
+                        Application.DoEvents();
+                        DataGridView grid = Find<DataGridView>(form, "tbl_ADExclDNDataGridView");
+                        Dictionary<string, DataRowView> rows = RowsByAccount(grid);
+                        Assert.Subset(new HashSet<string>(rows.Keys), new HashSet<string> { "alice", "bob", "carol", "WS01$", "SRV01$" });
+                        Assert.Equal("Alice Adler", rows["alice"]["DisplayName"]);
+                        Assert.Equal("Person", rows["alice"]["Category"]);
+                        Assert.Equal("Computer", rows["WS01$"]["Category"]);
+                        Assert.True((bool)rows["carol"]["AccountDisabled"]);
+                        Assert.False((bool)rows["alice"]["AccountDisabled"]);
+                        Assert.Equal("CN=Bob Berg,CN=Users,DC=nodewatch,DC=test", rows["bob"]["DN"]);
+                        // the tile counts the disabled users of the list (carol, and Samba's Guest and krbtgt)
+                        int disabled = rows.Values.Count(r => (string)r["Category"] == "Person" && (bool)r["AccountDisabled"]);
+                        Assert.True(disabled >= 1);
+                        Assert.Equal(disabled.ToString(), Tile(form, ADException.UserAccountDisabled).Controls.OfType<Label>().Single(l => l.Name.StartsWith("lblCount")).Text);
+
+                        // what ExportToExcel takes: the visible, titled, non-image columns before the
+                        // two appended at load; the header line, then every grid row
+                        var columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Index <= grid.Columns.Count - 3 && c.Visible
+                            && c.HeaderText.Trim() != "" && c.CellType.Name != "DataGridViewImageCell").ToList();
+                        StringBuilder expected = new StringBuilder();
+                        expected.Append(string.Join(",", columns.Select(c => CsvField(c.HeaderText)))).Append("\r\n");
+                        for (int row = 0; row < grid.Rows.Count; row++)
+                            expected.Append(string.Join(",", columns.Select(c => CsvField(c.CellType.Name == "DataGridViewCheckBoxCell"
+                                ? ((bool)grid.Rows[row].Cells[c.Index].Value ? "X" : "") : grid.Rows[row].Cells[c.Index].Value.ToString())))).Append("\r\n");
+
+                        // the save dialog (Mono's) is answered with the file name; a message box would be an error.
+                        // It opens in the test's output folder, which holds no pictures: Mono's dialog deadlocks
+                        // when it is closed while it still makes thumbnails of the pictures in the folder it shows.
+                        string message = null;
+                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                            {
+                                if (!open.Visible) continue;
+                                if (open.GetType().Name.Contains("MessageBox")) { message = open.Text; open.Close(); continue; }
+                                if (!open.GetType().Name.Contains("DialogForm")) continue;
+                                // the dialog may still be building its controls: then the next tick tries again
+                                ComboBox name = open.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                                Button save = (Button)open.AcceptButton ?? open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                                if (name == null || save == null) continue;
+                                timer.Stop();
+                                name.Text = file;
+                                save.PerformClick();
+                            }
+                        };
+                        timer.Start();
+                        Find<Button>(form, "btnExcelExport").PerformClick();
+                        timer.Dispose();
+                        Assert.Null(message);
+                        string written = File.ReadAllText(file);
+                        Assert.Equal(expected.ToString(), written);
+                        Assert.Contains("CN=Carol Clausen,CN=Users,DC=nodewatch,DC=test", written);
+                        form.Close();
+                    }
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }

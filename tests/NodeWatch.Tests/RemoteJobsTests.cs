@@ -14,8 +14,7 @@ namespace NodeWatch.Tests
     /// The remote jobs through the program's classes: an SFTP check of a node, edited in FormSFTP and
     /// run by clSFTP against Debian's sshd that tests/run.sh starts on 127.0.0.1:16022 (user and
     /// password as there, tests/sshd/sshd_config); the SQL Server job history that SQLTasks reads
-    /// from the stand-in's msdb for an instance entered in FormSQLServer; the AD list's export in
-    /// FormActiveDirectory through the Excel stand-in. Needs a display (Xvfb).
+    /// from the stand-in's msdb for an instance entered in FormSQLServer. Needs a display (Xvfb).
     /// </summary>
     public class RemoteJobsTests
     {
@@ -197,93 +196,6 @@ namespace NodeWatch.Tests
                 Authority.deleteAuth(authId);
                 foreach (string table in new[] { "sysjobschedules", "sysjobhistory", "sysjobs" })
                     TestDatabase.Exec(msdb, "DELETE FROM [msdb].[dbo].[" + table + "] WHERE job_id IN (@p0, @p1)", failed, succeeded);
-            }
-        }
-        private static string CsvField(string text)
-        {
-            return text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? text : "\"" + text.Replace("\"", "\"\"") + "\"";
-        }
-
-        [Fact]
-        public void AdListExportWritesAFileWithTheGridsRows()
-        {
-            TestDatabase.Use();
-            string id = Guid.NewGuid().ToString("N").Substring(0, 8);
-            string file = Path.Combine(Path.GetTempPath(), "nw-ad-export-" + id + ".xlsx");
-            try
-            {
-                UiThread.Run(() =>
-                {
-                    using (FormActiveDirectory form = new FormActiveDirectory())
-                    {
-                        form.Show();
-                        Application.DoEvents();
-                        DataGridView grid = Find<DataGridView>(form, "tbl_ADExclDNDataGridView");
-                        DataTable objects = (DataTable)((BindingSource)grid.DataSource).DataSource;
-                        objects.Clear();   // the form's own copy of the AD list; nothing is saved
-                        foreach (string name in new[] { "Anna Alt", "Bernd, Berg", "Carla \"C\" Clausen" })
-                        {
-                            DataRow r = objects.NewRow();
-                            r["objectGUID"] = Guid.NewGuid().ToString("N");
-                            r["DisplayName"] = name;
-                            r["sAMAccountName"] = name.Substring(0, 4) + id;
-                            r["DN"] = "CN=" + name + ",OU=Test,DC=test,DC=local";
-                            r["Category"] = "Person";
-                            r["AccountLocked"] = name.StartsWith("B");
-                            r["whenCreated"] = r["whenChanged"] = r["pwLastSet"] = r["LastLogon"] = r["badPasswordTime"] = new DateTime(2024, 5, 6, 7, 8, 9);
-                            r["ExpireDate"] = r["rememberDate"] = r["checkDate"] = r["objectLastFound"] = new DateTime(2030, 1, 2);
-                            objects.Rows.Add(r);
-                        }
-                        Application.DoEvents();
-                        Assert.Equal(3, grid.Rows.Count);
-
-                        // what ExportToExcel takes: the visible, titled, non-image columns before the
-                        // two appended at load; the header line, then every grid row
-                        var columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Index <= grid.Columns.Count - 3 && c.Visible
-                            && c.HeaderText.Trim() != "" && c.CellType.Name != "DataGridViewImageCell").ToList();
-                        StringBuilder expected = new StringBuilder();
-                        expected.Append(string.Join(",", columns.Select(c => CsvField(c.HeaderText)))).Append("\r\n");
-                        for (int row = 0; row < grid.Rows.Count; row++)
-                            expected.Append(string.Join(",", columns.Select(c => CsvField(c.CellType.Name == "DataGridViewCheckBoxCell"
-                                ? ((bool)grid.Rows[row].Cells[c.Index].Value ? "X" : "") : grid.Rows[row].Cells[c.Index].Value.ToString())))).Append("\r\n");
-
-                        // the save dialog (Mono's) is answered with the file name; a message box would be an error.
-                        // It opens in the test's output folder, which holds no pictures: Mono's dialog deadlocks
-                        // when it is closed while it still makes thumbnails of the pictures in the folder it shows.
-                        string message = null;
-                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-                        timer.Tick += (s, e) =>
-                        {
-                            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                            {
-                                if (!open.Visible) continue;
-                                if (open.GetType().Name.Contains("MessageBox")) { message = open.Text; open.Close(); continue; }
-                                if (!open.GetType().Name.Contains("DialogForm")) continue;
-                                // the dialog may still be building its controls: then the next tick tries again
-                                ComboBox name = open.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                                Button save = (Button)open.AcceptButton ?? open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
-                                if (name == null || save == null) continue;
-                                timer.Stop();
-                                name.Text = file;
-                                save.PerformClick();
-                            }
-                        };
-                        timer.Start();
-                        Find<Button>(form, "btnExcelExport").PerformClick();
-                        timer.Dispose();
-                        Assert.Null(message);
-
-                        Assert.True(File.Exists(file));
-                        string written = File.ReadAllText(file);
-                        Assert.Equal(expected.ToString(), written);
-                        Assert.Contains("\"CN=Bernd, Berg,OU=Test,DC=test,DC=local\"", written);
-                        form.Close();
-                    }
-                });
-            }
-            finally
-            {
-                File.Delete(file);
             }
         }
     }
