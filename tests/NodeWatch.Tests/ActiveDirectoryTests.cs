@@ -349,5 +349,85 @@ namespace NodeWatch.Tests
                 File.Delete(file);
             }
         }
+
+        /// <summary>FormActiveDirectory opened and refreshed against the domain with the rule "Konto deaktiviert" on.</summary>
+        private static FormActiveDirectory RefreshedAdList()
+        {
+            FormActiveDirectory form = new FormActiveDirectory();
+            form.Show();
+            Application.DoEvents();
+            Find<CheckBox>(form, "cbAccountDisabled").Checked = true;
+            Find<Button>(form, "btnRefresh").PerformClick();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        [Fact]
+        public void AdCounterOpensTheExceptionListOfItsObjects()
+        {
+            TestDatabase.Use();
+            UiThread.Run(() =>
+            {
+                using (FormActiveDirectory form = RefreshedAdList())
+                {
+                    Label count = Tile(form, ADException.UserAccountDisabled).Controls.OfType<Label>().Single(l => l.Name.StartsWith("lblCount"));
+                    Raise(count, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    FormADEExeptionList list = Application.OpenForms.OfType<FormADEExeptionList>().Single();
+                    List<string> accounts = Find<DataGridView>(list, "tblADEEntryDataGridView").Rows.Cast<DataGridViewRow>()
+                        .Select(r => ((DataRowView)r.DataBoundItem)["sAMAccountName"].ToString()).ToList();
+                    Assert.Contains("carol", accounts);
+                    Assert.DoesNotContain("alice", accounts);
+                    Assert.Equal(int.Parse(count.Text), accounts.Count);
+                    list.btnClose.PerformClick();
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void AdListRowOpensTheObjectsDetails()
+        {
+            TestDatabase.Use();
+            UiThread.Run(() =>
+            {
+                using (FormActiveDirectory form = RefreshedAdList())
+                {
+                    DataGridView grid = Find<DataGridView>(form, "tbl_ADExclDNDataGridView");
+                    DataGridViewRow alice = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["sAMAccountName"].ToString() == "alice");
+                    grid.CurrentCell = alice.Cells["DisplayName"];
+                    // the details dialog is modal: read it, then close it
+                    string title = null, firstName = null, error = null;
+                    List<string> groups = null;
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        Form open = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                        if (open == null) return;
+                        timer.Stop();
+                        if (open is FormADObjectInfo info)
+                        {
+                            title = Find<Label>(info, "lblTitle").Text;
+                            firstName = Find<TextBox>(info, "txtG1S1Z2").Text;
+                            groups = Find<ListView>(info, "lvMemberOf").Items.Cast<ListViewItem>().Select(item => item.Text).ToList();
+                        }
+                        else error = open.Text;
+                        open.Close();
+                    };
+                    timer.Start();
+                    Raise(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(alice.Cells["DisplayName"].ColumnIndex, alice.Index));
+                    timer.Dispose();
+                    Assert.Null(error);
+                    Assert.Equal("Alice Adler", title);
+                    Assert.Equal("Alice", firstName);
+                    Assert.Contains(groups, g => g.Contains("Staff"));
+                    form.Close();
+                }
+            });
+        }
     }
 }
