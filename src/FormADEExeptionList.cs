@@ -412,6 +412,7 @@ namespace NodeWatch
 
             // Binding generates one column per table column. The loop below hides them all before
             // the custom columns are added, so only columns made visible by name appear.
+            IntPtr gridHandle = tblADEEntryDataGridView.Handle;   // Mono: the grid makes its columns again when its handle is made (at Show), which would undo the set-up below
             tblADEEntryDataGridView.DataSource = bsADExCResult;
 
             //Alle Spalten der GridView unsichtbar schalten

@@ -378,8 +378,11 @@ namespace NodeWatch.Tests
                     Label count = Tile(form, ADException.UserAccountDisabled).Controls.OfType<Label>().Single(l => l.Name.StartsWith("lblCount"));
                     Raise(count, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                     FormADEExeptionList list = Application.OpenForms.OfType<FormADEExeptionList>().Single();
-                    List<string> accounts = Find<DataGridView>(list, "tblADEEntryDataGridView").Rows.Cast<DataGridViewRow>()
-                        .Select(r => ((DataRowView)r.DataBoundItem)["sAMAccountName"].ToString()).ToList();
+                    DataGridView grid = Find<DataGridView>(list, "tblADEEntryDataGridView");
+                    List<string> accounts = grid.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["sAMAccountName"].ToString()).ToList();
+                    // the list's own columns: the name is shown, the table's other columns are not
+                    Assert.True(grid.Columns["DisplayName"].Visible);
+                    Assert.False(grid.Columns["DN"].Visible);
                     Assert.Contains("carol", accounts);
                     Assert.DoesNotContain("alice", accounts);
                     Assert.Equal(int.Parse(count.Text), accounts.Count);
