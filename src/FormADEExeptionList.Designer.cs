@@ -100,7 +100,7 @@ namespace NodeWatch
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.tblADEEntryDataGridView.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
             this.tblADEEntryDataGridView.RowHeadersWidth = 20;
-            dataGridViewCellStyle4.Padding = new System.Windows.Forms.Padding(10, 6, 10, 6);
+            dataGridViewCellStyle4.Padding = new System.Windows.Forms.Padding(10, 2, 10, 2);   // Mono: draws no text where the line does not fit, and its font for Microsoft Sans Serif 12 (DejaVu Sans) needs 22 of the row's 34 px
             this.tblADEEntryDataGridView.RowsDefaultCellStyle = dataGridViewCellStyle4;
             this.tblADEEntryDataGridView.RowTemplate.DividerHeight = 1;
             this.tblADEEntryDataGridView.RowTemplate.Height = 34;
