@@ -340,6 +340,11 @@ namespace NodeWatch
             {
                 this.Validate();
                 this.tbl_NodesBindingSource.EndEdit();
+                // Mono: Validate is not implemented and the grids do not end a row's edit when they are left, as .NET's do.
+                this.tbl_IPAddressDataGridView.EndEdit();
+                this.tbl_PortsDataGridView.EndEdit();
+                this.tbl_IPAddressBindingSource.EndEdit();
+                this.tbl_PortsBindingSource.EndEdit();
                 // Constraints are switched off for the save so rows can be written table by table
                 // while parent and child rows are still out of step. They are restored only if
                 // UpdateAll succeeds.

@@ -151,8 +151,9 @@ namespace NodeWatch
             // IP-Counter auf Anfang setzen
             lblIPCount.Text = dsNodeWatch.tbl_IPAddress.Count.ToString();
 
-            this.tbl_IPAddressBindingSource.AddNew();
-            tbl_IPAddressBindingSource.EndEdit();
+            // Mono: AddNew leaves Current where it was, so EndEdit would end another row; the new row's own edit is ended and it is made current.
+            ((System.Data.DataRowView)this.tbl_IPAddressBindingSource.AddNew()).EndEdit();
+            tbl_IPAddressBindingSource.MoveLast();
         }
 
         private void btnDeleteIPAddress_Click(object sender, System.EventArgs e)
@@ -177,8 +178,7 @@ namespace NodeWatch
             // A port is only added while an address is selected.
             if (this.tbl_IPAddressBindingSource.Position != -1)
             {
-                this.tbl_PortsBindingSource.AddNew();
-                tbl_PortsBindingSource.EndEdit();
+                ((System.Data.DataRowView)this.tbl_PortsBindingSource.AddNew()).EndEdit(); // Mono: AddNew leaves Current where it was
             }
         }
 

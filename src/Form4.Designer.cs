@@ -1230,8 +1230,9 @@ namespace NodeWatch
             // 
             // tbl_PortsBindingSource
             // 
-            this.tbl_PortsBindingSource.DataMember = "FK_tbl_IPAddress_tbl_Ports";
-            this.tbl_PortsBindingSource.DataSource = this.tbl_IPAddressBindingSource;
+            // Mono: a source chained to a chained source drops its relation while the middle list is still empty and
+            // throws when that list is reset; so the ports are the current address's child view, made anew as .NET's chain follows it.
+            this.tbl_IPAddressBindingSource.CurrentChanged += (s, e) => this.tbl_PortsBindingSource.DataSource = (this.tbl_IPAddressBindingSource.Current as System.Data.DataRowView)?.CreateChildView("FK_tbl_IPAddress_tbl_Ports");
             // 
             // tbl_IPAddressBindingSource
             // 

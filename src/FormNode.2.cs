@@ -188,6 +188,12 @@ namespace NodeWatch
             // The process grid is committed first so a cell still being edited becomes part of the
             // bound table.
             tbl_ProcessesDataGridView.EndEdit();
+            // .NET's grids commit the cell and end their row's edit when they are left for the button; Mono's do neither,
+            // so the typed address or port stayed uncommitted.
+            tbl_IPAddressDataGridView.EndEdit();
+            tbl_PortsDataGridView.EndEdit();
+            bsIPAddress.EndEdit();
+            bsPorts.EndEdit();
 
             // An empty node name only turns the field red and moves focus to it; saving and
             // closing still go on below.
@@ -303,8 +309,9 @@ namespace NodeWatch
 
         private void btnAddIPAddress_Click(object sender, EventArgs e)
         {
-            bsIPAddress.AddNew();
-            bsIPAddress.EndEdit();
+            // Mono: AddNew leaves Current where it was, so EndEdit would end another row; the new row's own edit is ended and it is made current.
+            ((DataRowView)bsIPAddress.AddNew()).EndEdit();
+            bsIPAddress.MoveLast();
         }
 
         private void btnDeleteIPAddress_Click(object sender, EventArgs e)
@@ -330,8 +337,10 @@ namespace NodeWatch
             // selected.
             if (bsIPAddress.Position != -1)
             {
-                bsPorts.AddNew();
-                bsPorts.EndEdit();
+                // The relation gives the new port only its IPId; tbl_Ports.NodeID is NOT NULL. Mono: AddNew leaves Current where it was, so the row's own edit is ended.
+                DataRowView port = (DataRowView)bsPorts.AddNew();
+                port["NodeID"] = NodeID;
+                port.EndEdit();
             }
         }
 

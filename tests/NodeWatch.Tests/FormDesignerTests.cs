@@ -219,6 +219,110 @@ namespace NodeWatch.Tests
             }
         }
 
+        /// <summary>A click as the mouse gives it: the button takes the focus (the control left is validated), then clicks.</summary>
+        private static void Click(Control form, string button)
+        {
+            Button b = Find<Button>(form, button);
+            b.Focus();
+            b.PerformClick();
+        }
+
+        /// <summary>Types text into a cell of the grid as the user does: click into the cell, type.</summary>
+        private static void Type(Control form, string grid, int row, string column, string text)
+        {
+            DataGridView g = Find<DataGridView>(form, grid);
+            g.Focus();
+            g.CurrentCell = g.Rows[row].Cells[column];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+        }
+
+        [Fact]
+        public void Form4_NewNodeWithTwoAddressesKeepsEachPortUnderItsAddress()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xp");
+            Form4 form = new Form4();
+            List<string> unexpected = WithDialogs(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<Button>(form, "btnAddNode").PerformClick();
+                Click(form, "btnBeenden");
+            }, f =>
+            {
+                if (!(f is FormNode))
+                    return false;
+                Find<TextBox>(f, "nodename").Text = name;
+                Type(f, "tbl_IPAddressDataGridView", 0, "ipaddressIPAddress", "127.0.0.1");
+                Click(f, "btnAddPort");
+                Type(f, "tbl_PortsDataGridView", 0, "portsStartPort", "1433");
+                Click(f, "btnAddIPAddress");
+                Type(f, "tbl_IPAddressDataGridView", 1, "ipaddressIPAddress", "127.0.0.2");
+                Click(f, "btnAddPort");
+                Type(f, "tbl_PortsDataGridView", 0, "portsStartPort", "22");
+                Click(f, "btnOK");
+                return true;
+            });
+            try
+            {
+                Assert.Empty(unexpected);
+                List<object> ports = TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT a.[IPAddress] + ':' + p.[StartPort] FROM [dbo].[tbl_Ports] p JOIN [dbo].[tbl_IPAddress] a ON a.[IPId] = p.[IPId] AND a.[NodeID] = p.[NodeID] " +
+                    "JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = a.[NodeID] WHERE n.[Nodename] = @p0 ORDER BY a.[IPAddress]", name);
+                Assert.Equal(new object[] { "127.0.0.1:1433", "127.0.0.2:22" }, ports);
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_Ports] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+            }
+        }
+
+        [Fact]
+        public void Form4_AddressTypedInTheNodeDialogIsSaved()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xi");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '')", "@id", id);
+            Form4 form = new Form4();
+            List<string> unexpected = WithDialogs(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
+                DataGridViewCell edit = nodes.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["nodesNodename"].Value)).Cells["Edit"];
+                nodes.CurrentCell = edit;
+                // a click on the row's edit image opens the node dialog
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(nodes, new object[] { new DataGridViewCellEventArgs(edit.ColumnIndex, edit.RowIndex) });
+                Click(form, "btnBeenden");
+            }, f =>
+            {
+                if (!(f is FormNode))
+                    return false;
+                Type(f, "tbl_IPAddressDataGridView", 0, "ipaddressIPAddress", "127.0.0.1");
+                Click(f, "btnOK");
+                return true;
+            });
+            try
+            {
+                Assert.Empty(unexpected);
+                Assert.Equal("127.0.0.1", (string)Sql("SELECT [IPAddress] FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [NodeID] = @id", "@id", id);
+            }
+        }
+
         [Fact]
         public void FormNode_EditNodeShowsTheStoredNodeAndSavesAChange()
         {
