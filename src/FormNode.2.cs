@@ -195,12 +195,12 @@ namespace NodeWatch
             bsIPAddress.EndEdit();
             bsPorts.EndEdit();
 
-            // An empty node name only turns the field red and moves focus to it; saving and
-            // closing still go on below.
+            // An empty node name turns the field red, moves focus to it and keeps the dialog open.
             if (nodename.Text == string.Empty)
             {
                 nodename.BackColor = Color.FromArgb(255, 192, 192);
                 nodename.Focus();
+                return;
             }
 
             sNMPDataSet.EnforceConstraints = false;
@@ -220,8 +220,6 @@ namespace NodeWatch
             }
             catch
             { }
-
-            tbl_SFTPTableAdapter.Update(nodeWatchDataSet.tbl_SFTP);
 
             DialogResult = DialogResult.OK;
         }

@@ -326,6 +326,10 @@ namespace NodeWatch {
           a.Dispose();
         } catch {
         }
+        // The SFTP checks are saved after the node: a new node has its id only now (it had a temporary one).
+        foreach (System.Data.DataRow sftp in nodeWatchDataSet.tbl_SFTP.Select("NodeID = " + NodeID))
+          sftp["NodeID"] = drv["NodeID"];
+        tbl_SFTPTableAdapter.Update(nodeWatchDataSet.tbl_SFTP);
         if (frmDocument != null) {
           frmDocument.Dispose();
         }

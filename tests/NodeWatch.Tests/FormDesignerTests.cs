@@ -324,6 +324,59 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form4_SftpChecksOfANewNodeAreSavedWithItsId()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xf");
+            Form4 form = new Form4();
+            List<string> unexpected = WithDialogs(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<Button>(form, "btnAddNode").PerformClick();
+                Click(form, "btnBeenden");
+            }, f =>
+            {
+                if (f is FormSFTP)
+                {
+                    Find<TextBox>(f, "txtTitle").Text = name;
+                    Find<TextBox>(f, "txtUsername").Text = "nwsftp";
+                    Find<TextBox>(f, "txtPassword").Text = "nwsftp-Test1";
+                    Find<CheckBox>(f, "cbDownload").Checked = true;
+                    Find<TextBox>(f, "txtRemotePath").Text = "a.txt";
+                    Find<TextBox>(f, "txtLocalPath").Text = System.IO.Path.GetTempPath();
+                    Click(f, "btnOK");
+                    return true;
+                }
+                if (!(f is FormNode))
+                    return false;
+                Find<TextBox>(f, "nodename").Text = name;
+                Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabSFTP");
+                // after this tick: "Neu" opens FormSFTP modally, which the next ticks answer
+                f.BeginInvoke(new Action(() =>
+                {
+                    Click(f, "btnNew");
+                    Click(f, "btnNew");
+                    Click(f, "btnOK");
+                }));
+                return true;
+            });
+            try
+            {
+                Assert.Empty(unexpected);
+                Assert.Equal(2, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_SFTP] s JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = s.[NodeID] WHERE n.[Nodename] = @n", "@n", name));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_SFTP] WHERE [Title] = @n", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+            }
+        }
+
+        [Fact]
         public void FormNode_EditNodeShowsTheStoredNodeAndSavesAChange()
         {
             TestDatabase.Use();
