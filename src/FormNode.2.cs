@@ -107,6 +107,8 @@ namespace NodeWatch
 
             tbl_SNMPTableAdapter.ClearBeforeFill = true;
             tbl_SNMPTableAdapter.FillAllByNodeID(sNMPDataSet.tbl_SNMP, NodeID);
+            // Mono raises no DefaultValuesNeeded (evt_dgvSNMPDefaultValuesNeeded) for the new row of the bound grid.
+            sNMPDataSet.tbl_SNMP.NodeIDColumn.DefaultValue = NodeID;
 
             tbl_SNMP_ValueTableAdapter.ClearBeforeFill = true;
             tbl_SNMP_ValueTableAdapter.FillByNodeID(sNMPDataSet.tbl_SNMP_Value, NodeID);
@@ -209,6 +211,12 @@ namespace NodeWatch
             // edits are ended and the updates run.
             dgvSNMP.EndEdit();
             dgvSNMP_Value.EndEdit();
+            // Mono's grids do not end their row's edit (see above); the check and value rows typed last are ended here.
+            tbl_SNMPBindingSource.EndEdit();
+            fKtblSNMPtblSNMPValueBindingSource.EndEdit();
+            // Mono's grid adds a second, empty row when its new row is entered (CurrencyManager.AddNew re-enters it); no empty check is saved.
+            foreach (DataRow empty in sNMPDataSet.tbl_SNMP.Select("ISNULL(OID, '') = '' AND ISNULL(AREA, '') = ''", "", DataViewRowState.Added))
+                empty.Delete();
             // Check rows are written before their value rows, because each value row holds the
             // check's SNMPID in SNMPIDFK and the parent row has to exist in the database first.
             tbl_SNMPTableAdapter.Update(sNMPDataSet.tbl_SNMP);
@@ -842,7 +850,8 @@ namespace NodeWatch
             {
                 // A check that comes from a template or group shows its value grid in gray to mark
                 // those values as inherited.
-                if (((int)dgvSNMP.CurrentRow.Cells["dgTEMPID"].Value > 0) || ((int)dgvSNMP.CurrentRow.Cells["dgTEMPLATE"].Value > 0))
+                // Mono: the new row has no values until its edit begins (.NET adds its data row, TEMPID and TEMPLATE 0, when it is entered).
+                if ((((int?)dgvSNMP.CurrentRow.Cells["dgTEMPID"].Value ?? 0) > 0) || (((int?)dgvSNMP.CurrentRow.Cells["dgTEMPLATE"].Value ?? 0) > 0))
                 {
                     dgvSNMP_Value.BackgroundColor = Color.LightGray;
                 }

@@ -2861,8 +2861,9 @@ namespace NodeWatch
             // 
             // fKtblSNMPtblSNMPValueBindingSource
             // 
-            fKtblSNMPtblSNMPValueBindingSource.DataMember = "FK_tbl_SNMP_tbl_SNMP_Value";
-            fKtblSNMPtblSNMPValueBindingSource.DataSource = tbl_SNMPBindingSource;
+            // Mono drops the relation of a source bound to a source that has no list yet (tbl_SNMPBindingSource is bound
+            // below), and the value grid showed the checks themselves; so the values are the current check's child view.
+            tbl_SNMPBindingSource.CurrentChanged += (s, e) => fKtblSNMPtblSNMPValueBindingSource.DataSource = (tbl_SNMPBindingSource.Current as System.Data.DataRowView)?.CreateChildView("FK_tbl_SNMP_tbl_SNMP_Value");
             // 
             // tbl_SNMPBindingSource
             // 

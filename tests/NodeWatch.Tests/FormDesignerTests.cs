@@ -282,6 +282,31 @@ namespace NodeWatch.Tests
             }
         }
 
+        /// <summary>Form4: a click on the node's edit image opens FormNode, which inDialog fills and OKs; then "Schließen".</summary>
+        private static void EditInForm4(string name, Action<Form> inDialog)
+        {
+            Form4 form = new Form4();
+            List<string> unexpected = WithDialogs(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
+                DataGridViewCell edit = nodes.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["nodesNodename"].Value)).Cells["Edit"];
+                nodes.CurrentCell = edit;
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(nodes, new object[] { new DataGridViewCellEventArgs(edit.ColumnIndex, edit.RowIndex) });
+                Click(form, "btnBeenden");
+            }, f =>
+            {
+                if (!(f is FormNode))
+                    return false;
+                inDialog(f);
+                Click(f, "btnOK");
+                return true;
+            });
+            Assert.Empty(unexpected);
+        }
+
         [Fact]
         public void Form4_AddressTypedInTheNodeDialogIsSaved()
         {
@@ -291,33 +316,45 @@ namespace NodeWatch.Tests
             string name = Unique("xi");
             int id = InsertNode(name, "xunit");
             Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '')", "@id", id);
-            Form4 form = new Form4();
-            List<string> unexpected = WithDialogs(() =>
-            {
-                form.Show();
-                Application.DoEvents();
-                DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
-                DataGridViewCell edit = nodes.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["nodesNodename"].Value)).Cells["Edit"];
-                nodes.CurrentCell = edit;
-                // a click on the row's edit image opens the node dialog
-                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(nodes, new object[] { new DataGridViewCellEventArgs(edit.ColumnIndex, edit.RowIndex) });
-                Click(form, "btnBeenden");
-            }, f =>
-            {
-                if (!(f is FormNode))
-                    return false;
-                Type(f, "tbl_IPAddressDataGridView", 0, "ipaddressIPAddress", "127.0.0.1");
-                Click(f, "btnOK");
-                return true;
-            });
             try
             {
-                Assert.Empty(unexpected);
+                EditInForm4(name, f => Type(f, "tbl_IPAddressDataGridView", 0, "ipaddressIPAddress", "127.0.0.1"));
                 Assert.Equal("127.0.0.1", (string)Sql("SELECT [IPAddress] FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id));
             }
             finally
             {
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [NodeID] = @id", "@id", id);
+            }
+        }
+
+        [Fact]
+        public void FormNode_SnmpCheckEnteredInTheNewRowIsSaved()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xs");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            try
+            {
+                EditInForm4(name, f =>
+                {
+                    Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabSNMP");
+                    Application.DoEvents();
+                    DataGridView grid = Find<DataGridView>(f, "dgvSNMP");
+                    // a click into the new row, then the check typed into the row that is current
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["dgAREA"];
+                    Type(f, "dgvSNMP", grid.CurrentRow.Index, "dgAREA", "Laufzeit");
+                    Type(f, "dgvSNMP", grid.CurrentRow.Index, "dgOID", "1.3.6.1.2.1.1.3.0");
+                });
+                Assert.Equal(new object[] { "Laufzeit 1.3.6.1.2.1.1.3.0" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT [AREA] + ' ' + [OID] FROM [dbo].[tbl_SNMP] WHERE [NodeID] = @p0", id));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_SNMP] WHERE [NodeID] = @id", "@id", id);
                 Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
                 Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [NodeID] = @id", "@id", id);
             }
