@@ -231,16 +231,16 @@ namespace NodeWatch
         }
 
         /// <summary>
-        /// Searches for new devices in the background (the scan FormStart runs at its start: AD and
-        /// adding the devices found). The ring of lblScanNetwork shows the progress. Also called by
-        /// the daily AutoScan in timer1_Tick.
+        /// Searches for new devices in the background and adds them, with the sources the
+        /// Grundeinstellungen choose (ScanAD, ScanDNS, ScanNET with its ranges). The ring of
+        /// lblScanNetwork shows the progress. Also called by the daily AutoScan in timer1_Tick.
         /// </summary>
         private void btnSCAN_Click(object sender, EventArgs e)
         {
             if (ns.Busy) return;
             scControl.CycleCycleColor(lblScanNetwork, Color.Orange);
             ns.NewDeviceActive = true;
-            ns.StartScan_Asynchron(true, false, false, true);
+            ns.StartScan_Asynchron(scSettings.ScanAD, scSettings.ScanDNS, scSettings.ScanNET, true);
         }
 
         private void evt_NetworkScanProgress(NetScan sender)

@@ -103,6 +103,50 @@ namespace NodeWatch.Tests
                 Assert.Equal(monitor[node.NodeID], node.NodeStatus);
         }
 
+        [Fact]
+        public void Form1_Scan_WithScanNetOn_AddsTheAddressesOfTheRangeThatAnswer()
+        {
+            bool ad = scSettings.ScanAD, dns = scSettings.ScanDNS, net = scSettings.ScanNET, autoDns = scSettings.AutoDNS;
+            string dnsServer = scSettings.DNSServer;
+            // The Grundeinstellungen: only the ping sweep, from 127.0.0.250 to .255; the DNS data asks 127.0.0.1 only.
+            scSettings.ScanAD = scSettings.ScanDNS = scSettings.AutoDNS = false;
+            scSettings.ScanNET = true;
+            scSettings.DNSServer = "127.0.0.1";
+            Exec("INSERT INTO tbl_Netscan_Filter (Scanarea, Active, Caption, IPAddress_Start, IPAddress_End) VALUES ('NET', 1, 'xunit', '127.0.0.250', '127.0.0.255')");
+            string[] range = Enumerable.Range(250, 6).Select(i => "127.0.0." + i).ToArray();
+            try
+            {
+                using (Form1 form = new Form1(false))
+                using (Timer closeDialogs = new Timer { Interval = 200 })
+                {
+                    closeDialogs.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                            if (open != form && open.Modal) open.DialogResult = DialogResult.OK;
+                    };
+                    closeDialogs.Start();
+                    form.Show();
+                    Application.DoEvents();
+                    NetScan scan = (NetScan)typeof(Form1).GetField("ns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    // "Netzwerk nach neuen Geräten durchsuchen"
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Controls.Find("lblScanNetwork", true).Single(), new object[] { EventArgs.Empty });
+                    Wait(() => !scan.Busy, "SCAN");
+                    form.Close();
+                    Application.DoEvents();
+                }
+                List<string> answered = range.Where(a => new System.Net.NetworkInformation.Ping().Send(a, 1000).Status == System.Net.NetworkInformation.IPStatus.Success).ToList();
+                Assert.NotEmpty(answered);
+                foreach (string address in range)
+                    created.AddRange(Ints("SELECT NodeID FROM tbl_IPAddress WHERE IPAddress = @p0", address));
+                Assert.Equal(answered, range.Where(a => Ints("SELECT n.NodeID FROM tbl_Nodes n JOIN tbl_IPAddress i ON i.NodeID = n.NodeID WHERE i.IPAddress = @p0 AND n.Nodename = @p0", a).Count == 1));
+            }
+            finally
+            {
+                Exec("DELETE FROM tbl_Netscan_Filter WHERE Caption = 'xunit'");
+                scSettings.ScanAD = ad; scSettings.ScanDNS = dns; scSettings.ScanNET = net; scSettings.AutoDNS = autoDns; scSettings.DNSServer = dnsServer;
+            }
+        }
+
         /// <summary>
         /// Opens Form1, lets the first check cycle of Form1_Load run and returns the state of each
         /// tile's node once all expected nodes have reported. Each tile must then show its node's
