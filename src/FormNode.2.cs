@@ -202,6 +202,7 @@ namespace NodeWatch
             {
                 nodename.BackColor = Color.FromArgb(255, 192, 192);
                 nodename.Focus();
+                DialogResult = DialogResult.None;   // the button's DialogResult OK would close it
                 return;
             }
 

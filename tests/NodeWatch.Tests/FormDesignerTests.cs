@@ -17,7 +17,7 @@ namespace NodeWatch.Tests
     public class FormDesignerTests
     {
         /// <summary>FormNode asks for the document folder when none is set.</summary>
-        private static void SetDocumentPath()
+        internal static void SetDocumentPath()
         {
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nodewatch-xunit-docs") + System.IO.Path.DirectorySeparatorChar;
             System.IO.Directory.CreateDirectory(path);
@@ -220,7 +220,7 @@ namespace NodeWatch.Tests
         }
 
         /// <summary>A click as the mouse gives it: the button takes the focus (the control left is validated), then clicks.</summary>
-        private static void Click(Control form, string button)
+        internal static void Click(Control form, string button)
         {
             Button b = Find<Button>(form, button);
             b.Focus();
@@ -228,7 +228,7 @@ namespace NodeWatch.Tests
         }
 
         /// <summary>Types text into a cell of the grid as the user does: click into the cell, type.</summary>
-        private static void Type(Control form, string grid, int row, string column, string text)
+        internal static void Type(Control form, string grid, int row, string column, string text)
         {
             DataGridView g = Find<DataGridView>(form, grid);
             g.Focus();
@@ -411,6 +411,35 @@ namespace NodeWatch.Tests
                 Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
                 Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
             }
+        }
+
+        [Fact]
+        public void FormNode_OkWithoutANodeNameKeepsTheDialogOpen()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            int nodes = (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_Nodes]");
+            bool stayedOpen = false;
+            Form4 form = new Form4();
+            List<string> unexpected = WithDialogs(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<Button>(form, "btnAddNode").PerformClick();
+                Click(form, "btnBeenden");
+            }, f =>
+            {
+                if (!(f is FormNode))
+                    return false;
+                Click(f, "btnOK");
+                stayedOpen = f.Visible && f.DialogResult == DialogResult.None;
+                f.Close();
+                return true;
+            });
+            Assert.Empty(unexpected);
+            Assert.True(stayedOpen);
+            Assert.Equal(nodes, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_Nodes]"));
         }
 
         [Fact]

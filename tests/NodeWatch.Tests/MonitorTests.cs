@@ -104,6 +104,39 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form1_EditOfANode_SavesAPortAddedInTheNodeDialog()
+        {
+            int id = AddNode("MonEdit", 1, "127.0.0.1", 0);
+            FormDesignerTests.SetDocumentPath();
+            using (Form1 form = new Form1(false))
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                bool answered = false;
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                        if (open is FormNode && open.Visible && !answered)
+                        {
+                            answered = true;
+                            FormDesignerTests.Click(open, "btnAddPort");
+                            FormDesignerTests.Type(open, "tbl_PortsDataGridView", 0, "portsStartPort", "8080");
+                            FormDesignerTests.Click(open, "btnOK");
+                        }
+                        else if (open != form && open.Modal) open.DialogResult = DialogResult.OK;
+                };
+                answer.Start();
+                form.Show();
+                Application.DoEvents();
+                // EDIT of the node's tile, as Form1's menu calls it
+                nodeIcon basis = (nodeIcon)typeof(Form1).GetField("basisPanelx", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                basis.getNodes().Single(n => n.NodeID == id).editNode();
+                form.Close();
+                Application.DoEvents();
+            }
+            Assert.Equal(new object[] { "8080" }, TestDatabase.Query(ConnectionString, "SELECT StartPort FROM tbl_Ports WHERE NodeID = @p0", id));
+        }
+
+        [Fact]
         public void Form1_Scan_WithScanNetOn_AddsTheAddressesOfTheRangeThatAnswer()
         {
             bool ad = scSettings.ScanAD, dns = scSettings.ScanDNS, net = scSettings.ScanNET, autoDns = scSettings.AutoDNS;
