@@ -419,7 +419,7 @@ namespace NodeWatch.Tests
             TestDatabase.Use();
             EnsureLocation();
             SetDocumentPath();
-            int nodes = (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_Nodes]");
+            string name = Unique("xe");
             bool stayedOpen = false;
             Form4 form = new Form4();
             List<string> unexpected = WithDialogs(() =>
@@ -434,12 +434,21 @@ namespace NodeWatch.Tests
                     return false;
                 Click(f, "btnOK");
                 stayedOpen = f.Visible && f.DialogResult == DialogResult.None;
-                f.Close();
+                Find<TextBox>(f, "nodename").Text = name;
+                Click(f, "btnOK");
                 return true;
             });
-            Assert.Empty(unexpected);
-            Assert.True(stayedOpen);
-            Assert.Equal(nodes, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_Nodes]"));
+            try
+            {
+                Assert.Empty(unexpected);
+                Assert.True(stayedOpen);
+                Assert.Equal(1, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+            }
         }
 
         [Fact]
