@@ -107,6 +107,8 @@ namespace NodeWatch
 
             tbl_SNMPTableAdapter.ClearBeforeFill = true;
             tbl_SNMPTableAdapter.FillAllByNodeID(sNMPDataSet.tbl_SNMP, NodeID);
+            // Mono raises no DefaultValuesNeeded (evt_dgvSNMPDefaultValuesNeeded) for the new row of the bound grid.
+            sNMPDataSet.tbl_SNMP.NodeIDColumn.DefaultValue = NodeID;
 
             tbl_SNMP_ValueTableAdapter.ClearBeforeFill = true;
             tbl_SNMP_ValueTableAdapter.FillByNodeID(sNMPDataSet.tbl_SNMP_Value, NodeID);
@@ -188,13 +190,20 @@ namespace NodeWatch
             // The process grid is committed first so a cell still being edited becomes part of the
             // bound table.
             tbl_ProcessesDataGridView.EndEdit();
+            // .NET's grids commit the cell and end their row's edit when they are left for the button; Mono's do neither,
+            // so the typed address or port stayed uncommitted.
+            tbl_IPAddressDataGridView.EndEdit();
+            tbl_PortsDataGridView.EndEdit();
+            bsIPAddress.EndEdit();
+            bsPorts.EndEdit();
 
-            // An empty node name only turns the field red and moves focus to it; saving and
-            // closing still go on below.
+            // An empty node name turns the field red, moves focus to it and keeps the dialog open.
             if (nodename.Text == string.Empty)
             {
                 nodename.BackColor = Color.FromArgb(255, 192, 192);
                 nodename.Focus();
+                DialogResult = DialogResult.None;   // the button's DialogResult OK would close it
+                return;
             }
 
             sNMPDataSet.EnforceConstraints = false;
@@ -203,6 +212,12 @@ namespace NodeWatch
             // edits are ended and the updates run.
             dgvSNMP.EndEdit();
             dgvSNMP_Value.EndEdit();
+            // Mono's grids do not end their row's edit (see above); the check and value rows typed last are ended here.
+            tbl_SNMPBindingSource.EndEdit();
+            fKtblSNMPtblSNMPValueBindingSource.EndEdit();
+            // Mono's grid adds a second, empty row when its new row is entered (CurrencyManager.AddNew re-enters it); no empty check is saved.
+            foreach (DataRow empty in sNMPDataSet.tbl_SNMP.Select("ISNULL(OID, '') = '' AND ISNULL(AREA, '') = ''", "", DataViewRowState.Added))
+                empty.Delete();
             // Check rows are written before their value rows, because each value row holds the
             // check's SNMPID in SNMPIDFK and the parent row has to exist in the database first.
             tbl_SNMPTableAdapter.Update(sNMPDataSet.tbl_SNMP);
@@ -214,8 +229,6 @@ namespace NodeWatch
             }
             catch
             { }
-
-            tbl_SFTPTableAdapter.Update(nodeWatchDataSet.tbl_SFTP);
 
             DialogResult = DialogResult.OK;
         }
@@ -303,8 +316,9 @@ namespace NodeWatch
 
         private void btnAddIPAddress_Click(object sender, EventArgs e)
         {
-            bsIPAddress.AddNew();
-            bsIPAddress.EndEdit();
+            // Mono: AddNew leaves Current where it was, so EndEdit would end another row; the new row's own edit is ended and it is made current.
+            ((DataRowView)bsIPAddress.AddNew()).EndEdit();
+            bsIPAddress.MoveLast();
         }
 
         private void btnDeleteIPAddress_Click(object sender, EventArgs e)
@@ -330,8 +344,10 @@ namespace NodeWatch
             // selected.
             if (bsIPAddress.Position != -1)
             {
-                bsPorts.AddNew();
-                bsPorts.EndEdit();
+                // The relation gives the new port only its IPId; tbl_Ports.NodeID is NOT NULL. Mono: AddNew leaves Current where it was, so the row's own edit is ended.
+                DataRowView port = (DataRowView)bsPorts.AddNew();
+                port["NodeID"] = NodeID;
+                port.EndEdit();
             }
         }
 
@@ -835,7 +851,8 @@ namespace NodeWatch
             {
                 // A check that comes from a template or group shows its value grid in gray to mark
                 // those values as inherited.
-                if (((int)dgvSNMP.CurrentRow.Cells["dgTEMPID"].Value > 0) || ((int)dgvSNMP.CurrentRow.Cells["dgTEMPLATE"].Value > 0))
+                // Mono: the new row has no values until its edit begins (.NET adds its data row, TEMPID and TEMPLATE 0, when it is entered).
+                if ((((int?)dgvSNMP.CurrentRow.Cells["dgTEMPID"].Value ?? 0) > 0) || (((int?)dgvSNMP.CurrentRow.Cells["dgTEMPLATE"].Value ?? 0) > 0))
                 {
                     dgvSNMP_Value.BackgroundColor = Color.LightGray;
                 }

@@ -17,7 +17,7 @@ namespace NodeWatch.Tests
     public class FormDesignerTests
     {
         /// <summary>FormNode asks for the document folder when none is set.</summary>
-        private static void SetDocumentPath()
+        internal static void SetDocumentPath()
         {
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nodewatch-xunit-docs") + System.IO.Path.DirectorySeparatorChar;
             System.IO.Directory.CreateDirectory(path);
@@ -278,6 +278,238 @@ namespace NodeWatch.Tests
             {
                 Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @a OR [Nodename] = @s)", "@a", added, "@s", stored);
                 Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @a OR [Nodename] = @s", "@a", added, "@s", stored);
+            }
+        }
+
+        /// <summary>A click as the mouse gives it: the button takes the focus (the control left is validated), then clicks.</summary>
+        internal static void Click(Control form, string button)
+        {
+            Button b = Find<Button>(form, button);
+            b.Focus();
+            b.PerformClick();
+        }
+
+        /// <summary>Types text into a cell of the grid as the user does: click into the cell, type.</summary>
+        internal static void Type(Control form, string grid, int row, string column, string text)
+        {
+            DataGridView g = Find<DataGridView>(form, grid);
+            g.Focus();
+            g.CurrentCell = g.Rows[row].Cells[column];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+        }
+
+        [Fact]
+        public void Form4_NewNodeWithTwoAddressesKeepsEachPortUnderItsAddress()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xp");
+            Form4 form = new Form4();
+            List<string> unexpected = WithDialogs(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<Button>(form, "btnAddNode").PerformClick();
+                Click(form, "btnBeenden");
+            }, f =>
+            {
+                if (!(f is FormNode))
+                    return false;
+                Find<TextBox>(f, "nodename").Text = name;
+                Type(f, "tbl_IPAddressDataGridView", 0, "ipaddressIPAddress", "127.0.0.1");
+                Click(f, "btnAddPort");
+                Type(f, "tbl_PortsDataGridView", 0, "portsStartPort", "1433");
+                Click(f, "btnAddIPAddress");
+                Type(f, "tbl_IPAddressDataGridView", 1, "ipaddressIPAddress", "127.0.0.2");
+                Click(f, "btnAddPort");
+                Type(f, "tbl_PortsDataGridView", 0, "portsStartPort", "22");
+                Click(f, "btnOK");
+                return true;
+            });
+            try
+            {
+                Assert.Empty(unexpected);
+                List<object> ports = TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT a.[IPAddress] + ':' + p.[StartPort] FROM [dbo].[tbl_Ports] p JOIN [dbo].[tbl_IPAddress] a ON a.[IPId] = p.[IPId] AND a.[NodeID] = p.[NodeID] " +
+                    "JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = a.[NodeID] WHERE n.[Nodename] = @p0 ORDER BY a.[IPAddress]", name);
+                Assert.Equal(new object[] { "127.0.0.1:1433", "127.0.0.2:22" }, ports);
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_Ports] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+            }
+        }
+
+        /// <summary>Form4: a click on the node's edit image opens FormNode, which inDialog fills and OKs; then "Schließen".</summary>
+        private static void EditInForm4(string name, Action<Form> inDialog)
+        {
+            Form4 form = new Form4();
+            List<string> unexpected = WithDialogs(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
+                DataGridViewCell edit = nodes.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["nodesNodename"].Value)).Cells["Edit"];
+                nodes.CurrentCell = edit;
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(nodes, new object[] { new DataGridViewCellEventArgs(edit.ColumnIndex, edit.RowIndex) });
+                Click(form, "btnBeenden");
+            }, f =>
+            {
+                if (!(f is FormNode))
+                    return false;
+                inDialog(f);
+                Click(f, "btnOK");
+                return true;
+            });
+            Assert.Empty(unexpected);
+        }
+
+        [Fact]
+        public void Form4_AddressTypedInTheNodeDialogIsSaved()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xi");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '')", "@id", id);
+            try
+            {
+                EditInForm4(name, f => Type(f, "tbl_IPAddressDataGridView", 0, "ipaddressIPAddress", "127.0.0.1"));
+                Assert.Equal("127.0.0.1", (string)Sql("SELECT [IPAddress] FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [NodeID] = @id", "@id", id);
+            }
+        }
+
+        [Fact]
+        public void FormNode_SnmpCheckEnteredInTheNewRowIsSaved()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xs");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            try
+            {
+                EditInForm4(name, f =>
+                {
+                    Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabSNMP");
+                    Application.DoEvents();
+                    DataGridView grid = Find<DataGridView>(f, "dgvSNMP");
+                    // a click into the new row, then the check typed into the row that is current
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["dgAREA"];
+                    Type(f, "dgvSNMP", grid.CurrentRow.Index, "dgAREA", "Laufzeit");
+                    Type(f, "dgvSNMP", grid.CurrentRow.Index, "dgOID", "1.3.6.1.2.1.1.3.0");
+                });
+                Assert.Equal(new object[] { "Laufzeit 1.3.6.1.2.1.1.3.0" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT [AREA] + ' ' + [OID] FROM [dbo].[tbl_SNMP] WHERE [NodeID] = @p0", id));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_SNMP] WHERE [NodeID] = @id", "@id", id);
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [NodeID] = @id", "@id", id);
+            }
+        }
+
+        [Fact]
+        public void Form4_SftpChecksOfANewNodeAreSavedWithItsId()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xf");
+            Form4 form = new Form4();
+            List<string> unexpected = WithDialogs(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<Button>(form, "btnAddNode").PerformClick();
+                Click(form, "btnBeenden");
+            }, f =>
+            {
+                if (f is FormSFTP)
+                {
+                    Find<TextBox>(f, "txtTitle").Text = name;
+                    Find<TextBox>(f, "txtUsername").Text = "nwsftp";
+                    Find<TextBox>(f, "txtPassword").Text = "nwsftp-Test1";
+                    Find<CheckBox>(f, "cbDownload").Checked = true;
+                    Find<TextBox>(f, "txtRemotePath").Text = "a.txt";
+                    Find<TextBox>(f, "txtLocalPath").Text = System.IO.Path.GetTempPath();
+                    Click(f, "btnOK");
+                    return true;
+                }
+                if (!(f is FormNode))
+                    return false;
+                Find<TextBox>(f, "nodename").Text = name;
+                Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabSFTP");
+                // after this tick: "Neu" opens FormSFTP modally, which the next ticks answer
+                f.BeginInvoke(new Action(() =>
+                {
+                    Click(f, "btnNew");
+                    Click(f, "btnNew");
+                    Click(f, "btnOK");
+                }));
+                return true;
+            });
+            try
+            {
+                Assert.Empty(unexpected);
+                Assert.Equal(2, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_SFTP] s JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = s.[NodeID] WHERE n.[Nodename] = @n", "@n", name));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_SFTP] WHERE [Title] = @n", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+            }
+        }
+
+        [Fact]
+        public void FormNode_OkWithoutANodeNameKeepsTheDialogOpen()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xe");
+            bool stayedOpen = false;
+            Form4 form = new Form4();
+            List<string> unexpected = WithDialogs(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<Button>(form, "btnAddNode").PerformClick();
+                Click(form, "btnBeenden");
+            }, f =>
+            {
+                if (!(f is FormNode))
+                    return false;
+                Click(f, "btnOK");
+                stayedOpen = f.Visible && f.DialogResult == DialogResult.None;
+                Find<TextBox>(f, "nodename").Text = name;
+                Click(f, "btnOK");
+                return true;
+            });
+            try
+            {
+                Assert.Empty(unexpected);
+                Assert.True(stayedOpen);
+                Assert.Equal(1, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
             }
         }
 

@@ -163,6 +163,83 @@ namespace NodeWatch.Tests
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
         }
 
+        [Fact]
+        public void Form1_EditOfANode_SavesAPortAddedInTheNodeDialog()
+        {
+            int id = AddNode("MonEdit", 1, "127.0.0.1", 0);
+            FormDesignerTests.SetDocumentPath();
+            using (Form1 form = new Form1(false))
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                bool answered = false;
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                        if (open is FormNode && open.Visible && !answered)
+                        {
+                            answered = true;
+                            FormDesignerTests.Click(open, "btnAddPort");
+                            FormDesignerTests.Type(open, "tbl_PortsDataGridView", 0, "portsStartPort", "8080");
+                            FormDesignerTests.Click(open, "btnOK");
+                        }
+                        else if (open != form && open.Modal) open.DialogResult = DialogResult.OK;
+                };
+                answer.Start();
+                form.Show();
+                Application.DoEvents();
+                // EDIT of the node's tile, as Form1's menu calls it
+                nodeIcon basis = (nodeIcon)typeof(Form1).GetField("basisPanelx", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                basis.getNodes().Single(n => n.NodeID == id).editNode();
+                form.Close();
+                Application.DoEvents();
+            }
+            Assert.Equal(new object[] { "8080" }, TestDatabase.Query(ConnectionString, "SELECT StartPort FROM tbl_Ports WHERE NodeID = @p0", id));
+        }
+
+        [Fact]
+        public void Form1_Scan_WithScanNetOn_AddsTheAddressesOfTheRangeThatAnswer()
+        {
+            bool ad = scSettings.ScanAD, dns = scSettings.ScanDNS, net = scSettings.ScanNET, autoDns = scSettings.AutoDNS;
+            string dnsServer = scSettings.DNSServer;
+            // The Grundeinstellungen: only the ping sweep, from 127.0.0.250 to .255; the DNS data asks 127.0.0.1 only.
+            scSettings.ScanAD = scSettings.ScanDNS = scSettings.AutoDNS = false;
+            scSettings.ScanNET = true;
+            scSettings.DNSServer = "127.0.0.1";
+            Exec("INSERT INTO tbl_Netscan_Filter (Scanarea, Active, Caption, IPAddress_Start, IPAddress_End) VALUES ('NET', 1, 'xunit', '127.0.0.250', '127.0.0.255')");
+            string[] range = Enumerable.Range(250, 6).Select(i => "127.0.0." + i).ToArray();
+            try
+            {
+                using (Form1 form = new Form1(false))
+                using (Timer closeDialogs = new Timer { Interval = 200 })
+                {
+                    closeDialogs.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                            if (open != form && open.Modal) open.DialogResult = DialogResult.OK;
+                    };
+                    closeDialogs.Start();
+                    form.Show();
+                    Application.DoEvents();
+                    NetScan scan = (NetScan)typeof(Form1).GetField("ns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    // "Netzwerk nach neuen Geräten durchsuchen"
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Controls.Find("lblScanNetwork", true).Single(), new object[] { EventArgs.Empty });
+                    Wait(() => !scan.Busy, "SCAN");
+                    form.Close();
+                    Application.DoEvents();
+                }
+                List<string> answered = range.Where(a => new System.Net.NetworkInformation.Ping().Send(a, 1000).Status == System.Net.NetworkInformation.IPStatus.Success).ToList();
+                Assert.NotEmpty(answered);
+                foreach (string address in range)
+                    created.AddRange(Ints("SELECT NodeID FROM tbl_IPAddress WHERE IPAddress = @p0", address));
+                Assert.Equal(answered, range.Where(a => Ints("SELECT n.NodeID FROM tbl_Nodes n JOIN tbl_IPAddress i ON i.NodeID = n.NodeID WHERE i.IPAddress = @p0 AND n.Nodename = @p0", a).Count == 1));
+            }
+            finally
+            {
+                Exec("DELETE FROM tbl_Netscan_Filter WHERE Caption = 'xunit'");
+                scSettings.ScanAD = ad; scSettings.ScanDNS = dns; scSettings.ScanNET = net; scSettings.AutoDNS = autoDns; scSettings.DNSServer = dnsServer;
+            }
+        }
+
         /// <summary>
         /// Opens Form1, lets the first check cycle of Form1_Load run and returns the state of each
         /// tile's node once all expected nodes have reported. Each tile must then show its node's
