@@ -118,7 +118,6 @@ namespace NodeWatch
             string user = "", pw = "", domain = "";
             int type = 0;
             getAuthData(AuthID, ref user, ref pw, ref domain, ref type);
-            // Password statt SecurePassword: Monos System.Management kennt nur Password
             Options.Username = user;
             Options.Password = pw;
             Options.Authority = domain == "" ? "" : "ntlmdomain:" + domain;

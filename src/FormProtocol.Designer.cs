@@ -123,10 +123,7 @@ namespace NodeWatch
             if (tabControl.SelectedTab == tabSystemInfo && !blSystemInfoLoaded)
             {
                 loadSystemInfo();
-                bool connected;
-                // Where WMI is missing (Mono) IsConnected throws instead of answering false.
-                try { connected = Scope != null && Scope.IsConnected; } catch (Exception) { connected = false; }
-                if (connected && !bgwCPU.IsBusy) bgwCPU.RunWorkerAsync();
+                if (Scope != null && Scope.IsConnected && !bgwCPU.IsBusy) bgwCPU.RunWorkerAsync();
             }
             else if (tabControl.SelectedTab == tabContract && !blEmergencyLoaded)
             {

@@ -358,13 +358,13 @@ namespace NodeWatch
                                                         mo["TimeGenerated"].ToString().Substring(0, 4) + " " +
                                                         mo["TimeGenerated"].ToString().Substring(8, 2) + ":" +
                                                         mo["TimeGenerated"].ToString().Substring(10, 2) + ":" +
-                                                        mo["TimeGenerated"].ToString().Substring(12, 2)).AddHours((DateTime.Now - DateTime.UtcNow).TotalHours),
+                                                        mo["TimeGenerated"].ToString().Substring(12, 2), System.Globalization.CultureInfo.GetCultureInfo("de-DE")).AddHours((DateTime.Now - DateTime.UtcNow).TotalHours), // the German date text in any culture (under C/en it failed or swapped day and month)
                                                         DateTime.Parse(mo["TimeWritten"].ToString().Substring(6, 2) + "." + 
                                                         mo["TimeWritten"].ToString().Substring(4, 2) + "." +
                                                         mo["TimeWritten"].ToString().Substring(0, 4) + " " +
                                                         mo["TimeWritten"].ToString().Substring(8, 2) + ":" +
                                                         mo["TimeWritten"].ToString().Substring(10, 2) + ":" +
-                                                        mo["TimeWritten"].ToString().Substring(12, 2)).AddHours((DateTime.Now - DateTime.UtcNow).TotalHours),
+                                                        mo["TimeWritten"].ToString().Substring(12, 2), System.Globalization.CultureInfo.GetCultureInfo("de-DE")).AddHours((DateTime.Now - DateTime.UtcNow).TotalHours), // the German date text in any culture (under C/en it failed or swapped day and month)
                                                         mo["Type"] == null ? "" : (string)mo["Type"],
                                                         mo["User"] == null ? "" : (string)mo["User"],
                                                         Value1s,
@@ -393,13 +393,13 @@ namespace NodeWatch
                                                                         mo["TimeGenerated"].ToString().Substring(0, 4) + " " +
                                                                         mo["TimeGenerated"].ToString().Substring(8, 2) + ":" +
                                                                         mo["TimeGenerated"].ToString().Substring(10, 2) + ":" +
-                                                                        mo["TimeGenerated"].ToString().Substring(12, 2)).AddHours((DateTime.Now - DateTime.UtcNow).TotalHours),
+                                                                        mo["TimeGenerated"].ToString().Substring(12, 2), System.Globalization.CultureInfo.GetCultureInfo("de-DE")).AddHours((DateTime.Now - DateTime.UtcNow).TotalHours), // the German date text in any culture (under C/en it failed or swapped day and month)
                                                                         DateTime.Parse(mo["TimeWritten"].ToString().Substring(6, 2) + "." + 
                                                                         mo["TimeWritten"].ToString().Substring(4, 2) + "." + 
                                                                         mo["TimeWritten"].ToString().Substring(0, 4) + " " +
                                                                         mo["TimeWritten"].ToString().Substring(8, 2) + ":" +
                                                                         mo["TimeWritten"].ToString().Substring(10, 2) + ":" +
-                                                                        mo["TimeWritten"].ToString().Substring(12, 2)).AddHours((DateTime.Now - DateTime.UtcNow).TotalHours),
+                                                                        mo["TimeWritten"].ToString().Substring(12, 2), System.Globalization.CultureInfo.GetCultureInfo("de-DE")).AddHours((DateTime.Now - DateTime.UtcNow).TotalHours), // the German date text in any culture (under C/en it failed or swapped day and month)
                                                                         mo["Type"] == null ? "" : (string)mo["Type"],
                                                                         mo["User"] == null ? "" : (string)mo["User"],
                                                                         Value1s,

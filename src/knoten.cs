@@ -1486,8 +1486,7 @@ namespace NodeWatch
             Authority.getAuthDataSecString(intAuthId, ref strConnectionUser, ref strConnectionPassword, ref strAuthority, ref intIC);
             SetConn(strConnectionUser, strConnectionPassword, strAuthority);
 
-            // Mono's System.Management has no SecurePassword and no working setters; WMI stays unset there.
-            try { connectionParameter(ref connection); } catch (Exception ex) when (ex is NotImplementedException || ex is MissingMethodException) { }
+            connectionParameter(ref connection);
 
             if (initialisation) { NodeProtocol.add_Workstation(NodeProtocolName); NodeProtocol.tbl_EventLogsBindingSource.Sort = "TimeGenerated ASC"; NodeProtocol.WriteLog = writeProtocol; }
 

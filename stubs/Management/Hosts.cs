@@ -40,6 +40,14 @@ namespace System.Management
             p.Value = value;
         }
 
+        /// <summary>A copy, as WMI hands out: later changes of the host do not show in it.</summary>
+        public Instance Copy()
+        {
+            Instance c = new Instance { Namespace = Namespace, ClassName = ClassName };
+            foreach (Property p in Properties) c.Properties.Add(new Property { Name = p.Name, Type = p.Type, IsArray = p.IsArray, Value = p.Value is Array a ? a.Clone() : p.Value });
+            return c;
+        }
+
         public string Text(string name) { return Convert.ToString(Find(name)?.Value, CultureInfo.InvariantCulture) ?? ""; }
     }
 
@@ -167,6 +175,15 @@ namespace System.Management
                         .Select(n => n.Substring(ns.Length + 1).Split('\\')[0]).Distinct(StringComparer.OrdinalIgnoreCase)
                         .Select(n => { Instance i = new Instance { Namespace = ns, ClassName = "__NAMESPACE" }; i.Set("Name", n); return i; }).ToList();
                 return instances.Where(i => i.Namespace.Equals(ns, StringComparison.OrdinalIgnoreCase) && i.ClassName.Equals(className, StringComparison.OrdinalIgnoreCase)).ToList();
+            }
+        }
+
+        /// <summary>Copies of the instances for which the query's WHERE holds.</summary>
+        public List<KeyValuePair<Instance, Instance>> Select(string ns, Wql query)
+        {
+            lock (this)
+            {
+                return Instances(ns, query.ClassName).Where(query.Matches).Select(i => new KeyValuePair<Instance, Instance>(i, i.Copy())).ToList();
             }
         }
 

@@ -64,8 +64,10 @@ namespace System.Management
     public class ManagementObject : ManagementBaseObject
     {
         private readonly ManagementPath path;
+        /// <summary>The host's instance this object is a copy of: the one the methods act on.</summary>
+        private Instance origin;
 
-        internal ManagementObject(Instance instance, ManagementScope scope) : base(instance) { Scope = scope; }
+        internal ManagementObject(Instance origin, Instance copy, ManagementScope scope) : base(copy) { this.origin = origin; Scope = scope; }
 
         /// <summary>\\host\namespace:Class=@, the single instance of a class.</summary>
         public ManagementObject(string path) : base(null)
@@ -78,13 +80,14 @@ namespace System.Management
 
         private Instance bound()
         {
-            if (instance == null)
+            if (origin == null)
             {
-                if (!path.Path.EndsWith("=@")) throw new ManagementException("Ungültiger Objektpfad ");
-                instance = Scope.Host.Instances(Scope.Namespace, path.ClassName).FirstOrDefault();
-                if (instance == null) throw new ManagementException("Nicht gefunden ");
+                if (path == null || !path.Path.EndsWith("=@")) throw new ManagementException("Ungültiger Objektpfad ");
+                origin = Scope.Host.Instances(Scope.Namespace, path.ClassName).FirstOrDefault();
+                if (origin == null) throw new ManagementException("Nicht gefunden ");
+                instance = origin.Copy();
             }
-            return instance;
+            return origin;
         }
 
         public ManagementBaseObject GetMethodParameters(string methodName)
@@ -113,7 +116,7 @@ namespace System.Management
 
         public ManagementClass(string path) : this(new ManagementScope(new ManagementPath(path).NamespacePath == "" ? @"root\cimv2" : path), new ManagementPath(path), null) { }
         public ManagementClass(string scope, string path, ObjectGetOptions options) : this(new ManagementScope(scope), new ManagementPath(path), options) { }
-        public ManagementClass(ManagementScope scope, ManagementPath path, ObjectGetOptions options) : base(null, scope)
+        public ManagementClass(ManagementScope scope, ManagementPath path, ObjectGetOptions options) : base(null, null, scope)
         {
             className = path.ClassName;
             Options = options ?? new ObjectGetOptions();
@@ -136,7 +139,7 @@ namespace System.Management
 
         public ManagementObjectCollection GetInstances()
         {
-            return new ManagementObjectCollection(Scope.Host.Instances(Scope.Namespace, className).Select(i => new ManagementObject(i, Scope)).ToList());
+            return new ManagementObjectCollection(Scope.Host.Instances(Scope.Namespace, className).Select(i => new ManagementObject(i, i.Copy(), Scope)).ToList());
         }
     }
 
@@ -184,9 +187,8 @@ namespace System.Management
         public ManagementObjectCollection Get()
         {
             Wql q = Wql.Parse(Query.QueryString);
-            Host host = Scope.Host;
-            return new ManagementObjectCollection(host.Instances(Scope.Namespace, q.ClassName).Where(q.Matches)
-                .Select(i => new ManagementObject(i, Scope) { selected = q.Select }).ToList());
+            return new ManagementObjectCollection(Scope.Host.Select(Scope.Namespace, q)
+                .Select(p => new ManagementObject(p.Key, p.Value, Scope) { selected = q.Select }).ToList());
         }
 
         public void Dispose() { }
