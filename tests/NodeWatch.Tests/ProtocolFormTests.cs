@@ -145,5 +145,86 @@ namespace NodeWatch.Tests
                 }
             });
         }
+        [Fact]
+        public void SystemInfo_ShowsTheValuesOfTheNodesWindowsHost()
+        {
+            TestDatabase.Use();
+            string boot = ManagementDateTimeConverter.ToDmtfDateTime(new DateTime(2026, 12, 1, 8, 30, 0));
+            string now = ManagementDateTimeConverter.ToDmtfDateTime(new DateTime(2026, 12, 3, 10, 45, 0));
+            WmiTests.Host("127.0.0.25", @"
+[Win32_ComputerSystem]
+UserName=FIRMA\meier
+[Win32_ComputerSystemProduct]
+IdentifyingNumber=CZC1234XYZ
+Vendor=HP
+UUID=4C4C4544-0042-3510-8051-B4C04F4B4E31
+Name=ProDesk 600 G6
+[Win32_Processor]
+Name=Intel(R) Core(TM) i5-10500 CPU @ 3.10GHz
+[Win32_PhysicalMemoryArray]
+MemoryDevices:uint16=2
+[Win32_PhysicalMemory]
+Capacity:uint64=8589934592
+Tag=Physical Memory 0
+[Win32_PhysicalMemory]
+Capacity:uint64=8589934592
+Tag=Physical Memory 1
+[Win32_BIOS]
+Caption=S07 Ver. 02.10.00
+[Win32_OperatingSystem]
+Caption=Microsoft Windows 10 Pro
+BuildNumber=19045
+NumberOfProcesses:uint32=143
+NumberOfUsers:uint32=1
+OSArchitecture=64-Bit
+SystemDrive=C:
+LastBootUpTime=" + boot + @"
+LocalDateTime=" + now + @"
+FreePhysicalMemory:uint64=4194304
+[Win32_LogicalDisk]
+DeviceID=C:
+DriveType:uint32=3
+Description=Lokale Festplatte
+FileSystem=NTFS
+Size:uint64=256060514304
+FreeSpace:uint64=128030257152
+[Win32_LogicalDisk]
+DeviceID=Z:
+DriveType:uint32=4
+Description=Netzlaufwerk
+[Win32_NetworkAdapterConfiguration]
+IPEnabled:boolean=true
+MACAddress=00:1A:2B:3C:4D:5E
+IPAddress:string[]=127.0.0.25,fe80::1
+[Win32_PerfFormattedData_PerfOS_Processor]
+Name=_Total
+PercentUserTime:uint64=12
+");
+            NodeWatchDataSet dataSet = new NodeWatchDataSet();
+            string name = "PRTW" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            StatusProtocol protocol = new StatusProtocol();
+            protocol.add_Workstation(name);
+            WithForm(new FormProtocol(protocol, dataSet, NewNode(dataSet, 1, name), name, new ConnectionOptions(), "127.0.0.25"), form =>
+            {
+                TabControl tabs = Find<TabControl>(form, "tabControl");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "Systeminformation");
+                Application.DoEvents();
+                Assert.Equal(@"FIRMA\meier", Find<TextBox>(form, "txtUser").Text);
+                Assert.Equal("- aktiv -", Find<TextBox>(form, "txtWorkstate").Text);
+                Assert.Equal("HP", Find<TextBox>(form, "txtVendor").Text);
+                Assert.Equal("ProDesk 600 G6", Find<TextBox>(form, "txtName").Text);
+                Assert.Equal("16 GB", Find<TextBox>(form, "txtRAM").Text);
+                Assert.StartsWith("Tage: 2 \t\t Stunden: 2 \t\t Minuten: 15", Find<TextBox>(form, "txtRunTime").Text);
+                Assert.Equal("Microsoft Windows 10 Pro (64-Bit) -  (19045)", Find<TextBox>(form, "txtOS").Text);
+                // the local disk, not the network drive; one row per address of the adapter
+                Assert.Equal(new[] { "C:" }, Find<DataGridView>(form, "dgvDisks").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value).ToArray());
+                Assert.Equal(new[] { "127.0.0.25", "fe80::1" }, Find<DataGridView>(form, "dgvNetwork").Rows.Cast<DataGridViewRow>()
+                    .Where(r => !r.IsNewRow && (r.Cells[1].Value ?? "").ToString() == "00:1A:2B:3C:4D:5E").Select(r => r.Cells[2].Value).ToArray());
+                // the CPU display polls the host's processor load
+                DateTime until = DateTime.Now.AddSeconds(20);
+                while (Find<TextBox>(form, "txtCPUpercent").Text != "12 %" && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Equal("12 %", Find<TextBox>(form, "txtCPUpercent").Text);
+            });
+        }
     }
 }
