@@ -159,5 +159,33 @@ namespace NodeWatch.Tests
                 scSettings.AutoDNS = savedAutoDNS;
             }
         }
+        [Fact]
+        public void NetScan_DnsScan_TakesTheARecordsOfTheFilteredZone()
+        {
+            string cs = TestDatabase.Use();
+            string savedDNS = scSettings.DNSServer;
+            bool savedAutoDNS = scSettings.AutoDNS;
+            // The DNS server is a Windows host of the WMI stand-in: its A records in root\MicrosoftDNS.
+            WmiTests.Host("127.0.0.53", string.Concat(new[] { "srv1.firma.test|127.0.0.31|firma.test", "srv2.firma.test|127.0.0.32|firma.test", "pc9.andere.test|127.0.0.33|andere.test" }
+                .Select(r => r.Split('|')).Select(r => "[root\\MicrosoftDNS:MicrosoftDNS_AType]\nOwnerName=" + r[0] + "\nIPAddress=" + r[1] + "\nDomainName=" + r[2] + "\nContainerName=" + r[2] + "\n")));
+            string zone = "firma.test";
+            TestDatabase.Exec(cs, "INSERT INTO tbl_Netscan_Filter (Scanarea, Active, Caption, Zone, LCID, GPID, PGID) VALUES ('DNS', 1, 'xunit DNS', @p0, 0, 0, 0)", zone);
+            try
+            {
+                scSettings.DNSServer = "127.0.0.53";
+                scSettings.AutoDNS = false;
+                NetScan scan = new NetScan();
+                scan.StartScan(AD: false, DNS: true, Net: false);
+                Assert.True(scan.getDNSStatus);
+                Assert.Equal(new[] { "DNS|srv1|srv1.firma.test|127.0.0.31", "DNS|srv2|srv2.firma.test|127.0.0.32" },
+                    scan.tbl_NetworkDevices.Rows.Cast<DataRow>().Select(r => r["ScanSource"] + "|" + r["Hostname"] + "|" + r["FQDN"].ToString().ToLower() + "|" + r["IPV4Address"]).OrderBy(r => r).ToArray());
+            }
+            finally
+            {
+                TestDatabase.Exec(cs, "DELETE FROM tbl_Netscan_Filter WHERE Caption = 'xunit DNS'");
+                scSettings.DNSServer = savedDNS;
+                scSettings.AutoDNS = savedAutoDNS;
+            }
+        }
     }
 }
