@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 using static NodeWatch.Tests.UiThread;
@@ -289,6 +290,73 @@ namespace NodeWatch.Tests
                     form.Close();
                 }, f => false);
                 Assert.Empty(unexpected);
+            }
+        }
+        [Fact]
+        public void FormNode_ServiceSelectionListsTheServicesOfTheNodesHost()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xs");
+            int id = InsertNode(name, "Dienste");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress], [Active], [CheckICMP]) VALUES (@id, '127.0.0.26', 1, 1)", "@id", id);
+            WmiTests.Host("127.0.0.26", "[Win32_Service]\nName=Spooler\nDisplayName=Druckwarteschlange\nStarted:boolean=true\nState=Running\nStartName=LocalSystem\n" +
+                                         "[Win32_Service]\nName=W32Time\nDisplayName=Windows-Zeitgeber\nStarted:boolean=false\nState=Stopped\nStartName=NT AUTHORITY\\LocalService\n");
+            // the WMI port that cl_WMISelect tries before it connects
+            TcpListener wmiPort = new TcpListener(System.Net.IPAddress.Parse("127.0.0.26"), 135);
+            wmiPort.Start();
+            try
+            {
+                NodeWatchDataSet ds = new NodeWatchDataSet();
+                new NodeWatchDataSetTableAdapters.tbl_NodesTableAdapter().Fill(ds.tbl_Nodes);
+                new NodeWatchDataSetTableAdapters.tbl_IPAddressTableAdapter().Fill(ds.tbl_IPAddress);
+                new NodeWatchDataSetTableAdapters.tbl_ServicesTableAdapter().Fill(ds.tbl_Services);
+                DataRow row = ds.tbl_Nodes.Select("NodeID = " + id).Single();
+                Func<string, BindingSource> source = table => new BindingSource(ds, table);
+                string[][] listed = null;
+                using (FormNode form = new FormNode())
+                {
+                    List<string> unexpected = WithDialogs(() =>
+                    {
+                        form.editNode(ds, row, source("tbl_IPAddress"), source("tbl_Ports"), source("tbl_Disks"), source("tbl_Services"),
+                            source("tbl_EventLogProtocol"), source("tbl_EventLog"), source("tbl_Processes"));
+                    }, f =>
+                    {
+                        if (f is frmSelectServices)
+                        {
+                            ListView list = Find<ListView>(f, "lvSelectObject");
+                            listed = list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
+                            list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "W32Time").Checked = true;
+                            Find<Button>(f, "btnOK").PerformClick();
+                            return true;
+                        }
+                        if (f != form)
+                            return false;
+                        DataGridView addresses = Find<DataGridView>(f, "tbl_IPAddressDataGridView");
+                        addresses.CurrentCell = addresses.Rows[0].Cells["ipaddressIPAddress"];
+                        TabPage wmi = Find<TabPage>(f, "tabWMI");
+                        ((TabControl)wmi.Parent).SelectedTab = wmi;
+                        // after this tick: the selection dialog is answered by a later one
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Find<Button>(f, "btnServiceChoose").PerformClick();
+                            Find<Button>(f, "btnOK").PerformClick();
+                        }));
+                        return true;
+                    });
+                    Assert.Empty(unexpected);
+                }
+                Assert.Equal(new[] { "True|Spooler|Druckwarteschlange|LocalSystem", @"False|W32Time|Windows-Zeitgeber|NT AUTHORITY\LocalService" },
+                    listed.Select(i => string.Join("|", i)).ToArray());
+                Assert.Equal(new[] { "W32Time" }, ds.tbl_Services.Select("NodeID = " + id).Select(r => r["ServiceName"]).ToArray());
+            }
+            finally
+            {
+                wmiPort.Stop();
+                Sql("DELETE FROM [dbo].[tbl_Services] WHERE [NodeID] = @id", "@id", id);
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [NodeID] = @id", "@id", id);
             }
         }
     }
