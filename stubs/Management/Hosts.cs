@@ -1,6 +1,6 @@
 // Stand-in for System.Management (WMI): the Windows hosts. Each host is a plain text file that the
 // user writes, <address>.wmi in the folder NODEWATCH_WMI_HOSTS (default ~/.local/share/nodewatch-wmi;
-// the local machine is localhost.wmi). The file holds the host's WMI instances:
+// the local machine is localhost.wmi, without it a machine with no instances). The file holds the host's WMI instances:
 //     [root\cimv2:Win32_LogicalDisk]     one section per instance (namespace optional: root\cimv2)
 //     DeviceID=C:                        a property as text
 //     Size:uint64=107374182400           a property with its CIM type; arrays: IPAddress:string[]=a,b
@@ -68,15 +68,20 @@ namespace System.Management
             }
         }
 
-        /// <summary>The host's data; a host without a file (or shut down in this run) is unreachable.</summary>
+        /// <summary>
+        /// The host's data; a host without a file (or shut down in this run) is unreachable. The local
+        /// machine is always reachable: without localhost.wmi it has no instances.
+        /// </summary>
         public static Host Open(string server)
         {
-            if (string.IsNullOrEmpty(server) || server == ".") server = "localhost";
+            bool local = string.IsNullOrEmpty(server) || server == "." || server.Equals("localhost", StringComparison.OrdinalIgnoreCase);
+            if (local) server = "localhost";
             string file = Path.Combine(Folder, server + ".wmi");
             lock (hosts)
             {
                 Host h;
                 bool exists = server.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 && File.Exists(file);
+                if (!exists && local) return new Host();
                 if (!exists) hosts.Remove(file);
                 else if (!hosts.TryGetValue(file, out h) || h.written != File.GetLastWriteTimeUtc(file)) hosts[file] = Read(file);
                 if (!exists || hosts[file].down)
