@@ -10,13 +10,16 @@ namespace System.Management
     {
         private ManagementDateTimeConverter() { }
 
-        /// <summary>The time in local time, with the offset of the local time zone at that time (as WMI).</summary>
+        /// <summary>
+        /// The time's own digits with the offset that the local time zone gives it (a UTC time: +000),
+        /// as .NET writes it; an offset beyond 999 minutes is written as UTC.
+        /// </summary>
         public static string ToDmtfDateTime(DateTime date)
         {
-            DateTime local = date.Kind == DateTimeKind.Utc ? date.ToLocalTime() : date;
-            int offset = (int)TimeZone.CurrentTimeZone.GetUtcOffset(local).TotalMinutes;
-            long micro = (local.Ticks % TimeSpan.TicksPerSecond) / 10;
-            return local.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture) + "." + micro.ToString("D6", CultureInfo.InvariantCulture)
+            int offset = (int)TimeZone.CurrentTimeZone.GetUtcOffset(date).TotalMinutes;
+            if (Math.Abs(offset) > 999) { date = date.ToUniversalTime(); offset = 0; }
+            long micro = (date.Ticks % TimeSpan.TicksPerSecond) / 10;
+            return date.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture) + "." + micro.ToString("D6", CultureInfo.InvariantCulture)
                 + (offset < 0 ? "-" : "+") + Math.Abs(offset).ToString("D3", CultureInfo.InvariantCulture);
         }
 

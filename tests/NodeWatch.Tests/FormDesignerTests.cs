@@ -313,7 +313,8 @@ namespace NodeWatch.Tests
                 new NodeWatchDataSetTableAdapters.tbl_IPAddressTableAdapter().Fill(ds.tbl_IPAddress);
                 new NodeWatchDataSetTableAdapters.tbl_ServicesTableAdapter().Fill(ds.tbl_Services);
                 DataRow row = ds.tbl_Nodes.Select("NodeID = " + id).Single();
-                Func<string, BindingSource> source = table => new BindingSource(ds, table);
+                // the node's rows, as Form4 hands them over (child rows of the node)
+                Func<string, BindingSource> source = table => new BindingSource(ds, table) { Filter = "NodeID = " + id };
                 string[][] listed = null;
                 using (FormNode form = new FormNode())
                 {
