@@ -1,9 +1,8 @@
 // Stand-in for System.Management (WMI): connection options, paths and scopes, written from the
 // program's callers (knoten, the clWMICheck* classes, cl_WMISelect, Form4, FormProtocol, NetScan).
 // A scope's host is a data file (Hosts.cs); connecting to a host without one fails as an
-// unreachable Windows host does.
+// unreachable Windows host does. Credentials are taken but not checked (a host file has none).
 using System;
-using System.Runtime.InteropServices;
 using System.Security;
 
 namespace System.Management
@@ -25,14 +24,12 @@ namespace System.Management
         public string Authority { get; set; }
         public ImpersonationLevel Impersonation { get; set; } = ImpersonationLevel.Impersonate;
         public bool EnablePrivileges { get; set; }
-        public TimeSpan Timeout { get; set; } = TimeSpan.MaxValue;
     }
 
     public class ObjectGetOptions
     {
         public ObjectGetOptions() { }
-        public ObjectGetOptions(object context, TimeSpan timeout, bool useAmendedQualifiers) { Timeout = timeout; UseAmendedQualifiers = useAmendedQualifiers; }
-        public TimeSpan Timeout { get; set; } = TimeSpan.MaxValue;
+        public ObjectGetOptions(object context, TimeSpan timeout, bool useAmendedQualifiers) { UseAmendedQualifiers = useAmendedQualifiers; }
         public bool UseAmendedQualifiers { get; set; }
     }
 
@@ -98,8 +95,6 @@ namespace System.Management
             int end = p.IndexOfAny(new[] { '\\', '/' }, 2);
             return end < 0 ? "" : p.Substring(end);
         }
-
-        public override string ToString() { return Path; }
     }
 
     public class ManagementScope

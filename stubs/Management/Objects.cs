@@ -13,7 +13,7 @@ namespace System.Management
         private readonly Property p;
         internal PropertyData(Property p) { this.p = p; }
         public string Name { get { return p.Name; } }
-        public object Value { get { return p.Value; } set { p.Value = value; } }
+        public object Value { get { return p.Value; } }
         public CimType Type { get { return p.Type; } }
         public bool IsArray { get { return p.IsArray; } }
     }
@@ -42,8 +42,6 @@ namespace System.Management
         }
 
         public PropertyDataCollection Properties { get { return new PropertyDataCollection(this); } }
-
-        public object GetPropertyValue(string propertyName) { return this[propertyName]; }
 
         /// <summary>A property the file does not give is null; one outside the query's select list is WMI's "Not found".</summary>
         internal Property property(string name)
@@ -148,7 +146,6 @@ namespace System.Management
         public ObjectQuery() { }
         public ObjectQuery(string query) { QueryString = query; }
         public string QueryString { get; set; }
-        public string QueryLanguage { get { return "WQL"; } }
     }
 
     public class ManagementObjectCollection : IEnumerable, IDisposable
