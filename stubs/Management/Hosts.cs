@@ -1,6 +1,6 @@
 // Stand-in for System.Management (WMI): the Windows hosts. Each host is a plain text file that the
 // user writes, <address>.wmi in the folder NODEWATCH_WMI_HOSTS (default ~/.local/share/nodewatch-wmi;
-// the local machine is localhost.wmi). The file holds the host's WMI instances:
+// the local machine is localhost.wmi, without it a machine with no instances). The file holds the host's WMI instances:
 //     [root\cimv2:Win32_LogicalDisk]     one section per instance (namespace optional: root\cimv2)
 //     DeviceID=C:                        a property as text
 //     Size:uint64=107374182400           a property with its CIM type; arrays: IPAddress:string[]=a,b
@@ -40,6 +40,14 @@ namespace System.Management
             p.Value = value;
         }
 
+        /// <summary>A copy, as WMI hands out: later changes of the host do not show in it.</summary>
+        public Instance Copy()
+        {
+            Instance c = new Instance { Namespace = Namespace, ClassName = ClassName };
+            foreach (Property p in Properties) c.Properties.Add(new Property { Name = p.Name, Type = p.Type, IsArray = p.IsArray, Value = p.Value is Array a ? a.Clone() : p.Value });
+            return c;
+        }
+
         public string Text(string name) { return Convert.ToString(Find(name)?.Value, CultureInfo.InvariantCulture) ?? ""; }
     }
 
@@ -60,15 +68,20 @@ namespace System.Management
             }
         }
 
-        /// <summary>The host's data; a host without a file (or shut down in this run) is unreachable.</summary>
+        /// <summary>
+        /// The host's data; a host without a file (or shut down in this run) is unreachable. The local
+        /// machine is always reachable: without localhost.wmi it has no instances.
+        /// </summary>
         public static Host Open(string server)
         {
-            if (string.IsNullOrEmpty(server) || server == ".") server = "localhost";
+            bool local = string.IsNullOrEmpty(server) || server == "." || server.Equals("localhost", StringComparison.OrdinalIgnoreCase);
+            if (local) server = "localhost";
             string file = Path.Combine(Folder, server + ".wmi");
             lock (hosts)
             {
                 Host h;
                 bool exists = server.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 && File.Exists(file);
+                if (!exists && local) return new Host();
                 if (!exists) hosts.Remove(file);
                 else if (!hosts.TryGetValue(file, out h) || h.written != File.GetLastWriteTimeUtc(file)) hosts[file] = Read(file);
                 if (!exists || hosts[file].down)
@@ -167,6 +180,15 @@ namespace System.Management
                         .Select(n => n.Substring(ns.Length + 1).Split('\\')[0]).Distinct(StringComparer.OrdinalIgnoreCase)
                         .Select(n => { Instance i = new Instance { Namespace = ns, ClassName = "__NAMESPACE" }; i.Set("Name", n); return i; }).ToList();
                 return instances.Where(i => i.Namespace.Equals(ns, StringComparison.OrdinalIgnoreCase) && i.ClassName.Equals(className, StringComparison.OrdinalIgnoreCase)).ToList();
+            }
+        }
+
+        /// <summary>Copies of the instances for which the query's WHERE holds.</summary>
+        public List<KeyValuePair<Instance, Instance>> Select(string ns, Wql query)
+        {
+            lock (this)
+            {
+                return Instances(ns, query.ClassName).Where(query.Matches).Select(i => new KeyValuePair<Instance, Instance>(i, i.Copy())).ToList();
             }
         }
 
