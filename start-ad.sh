@@ -3,7 +3,8 @@
 # (tests/samba/start.sh: users alice, bob in Staff, the disabled carol, computers WS01, SRV01; Administrator's
 # password Admin-Pass1) in a temporary folder, its DC on 127.0.0.1:389 only, in a network and mount namespace
 # of its own, where the domain's names resolve to 127.0.0.1. The program finds the domain through the
-# variables a Windows logon sets: USERDNSDOMAIN=nodewatch.test, USERDOMAIN=NODEWATCH, LOGONSERVER=\\DC1.
+# variables a Windows logon sets: USERDNSDOMAIN=nodewatch.test, USERDOMAIN=NODEWATCH, LOGONSERVER=\\DC1, and
+# USERNAME=Administrator: the domain's administrator is the user the program runs as (stubs/AccountManagement).
 # As root, after the build of README.md; with a screen, e.g. xvfb-run -a ./start-ad.sh
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -13,5 +14,5 @@ D=$(mktemp -d)
 samba=$(sh tests/samba/start.sh "$D/samba")
 trap 'kill $samba 2>/dev/null || true; rm -rf "$D"' EXIT
 cat /etc/hosts "$D/samba/hosts" > "$D/hosts" && mount --bind "$D/hosts" /etc/hosts
-export USERDNSDOMAIN=nodewatch.test USERDOMAIN=NODEWATCH LOGONSERVER='\\DC1'
+export USERDNSDOMAIN=nodewatch.test USERDOMAIN=NODEWATCH LOGONSERVER='\\DC1' USERNAME=Administrator
 ./start.sh "$@"

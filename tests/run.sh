@@ -46,7 +46,7 @@ for i in $(seq 1 50); do grep -q "SMTP sink on" "$DATA/smtp.log" && break; sleep
 # its names resolve to 127.0.0.1, and the tests run as a user of that domain (the variables a Windows logon sets).
 pids+=($(sh tests/samba/start.sh "$DATA/samba"))
 cat /etc/hosts "$DATA/samba/hosts" > "$DATA/hosts" && mount --bind "$DATA/hosts" /etc/hosts
-export USERDNSDOMAIN=nodewatch.test USERDOMAIN=NODEWATCH LOGONSERVER='\\DC1'
+export USERDNSDOMAIN=nodewatch.test USERDOMAIN=NODEWATCH LOGONSERVER='\\DC1' USERNAME=Administrator
 
 XUNIT=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -n 1)
 OUT=tests/NodeWatch.Tests/bin/Debug/net48

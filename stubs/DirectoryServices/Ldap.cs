@@ -49,8 +49,11 @@ namespace System.DirectoryServices
             return p;
         }
 
-        /// <summary>The server of this path: the named one, or a domain controller of the user's domain.</summary>
-        public string Server { get { return Host ?? Ldap.DomainController(); } }
+        /// <summary>
+        /// The server of this path: the named one, or a domain controller of the user's domain (also for the
+        /// domain's NetBIOS name, USERDOMAIN, which Windows resolves to a domain controller as well).
+        /// </summary>
+        public string Server { get { return Host == null || Host.Equals(Environment.GetEnvironmentVariable("USERDOMAIN"), StringComparison.OrdinalIgnoreCase) ? Ldap.DomainController() : Host; } }
 
         public string Format(string dn)
         {
@@ -90,6 +93,9 @@ namespace System.DirectoryServices
                 try
                 {
                     c.Connect(host, port);
+                    // a bare account name is one of the user's domain, as ADSI's secure bind takes it
+                    if (!string.IsNullOrEmpty(user) && user.IndexOfAny(new[] { '\\', '@', '=' }) < 0 && !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("USERDOMAIN")))
+                        user = Environment.GetEnvironmentVariable("USERDOMAIN") + "\\" + user;
                     // no credentials: on Windows the logged-on user's; here there is no domain logon, so anonymous
                     if (!string.IsNullOrEmpty(user)) c.Bind(3, user, password ?? "");
                 }

@@ -429,5 +429,181 @@ namespace NodeWatch.Tests
                 }
             });
         }
+    
+
+        // ---- against the test domain ----
+
+        /// <summary>Answers every message box that shows with the given result and records its text.</summary>
+        private static List<string> AnswerBoxes(Func<string, DialogResult> answer)
+        {
+            List<string> texts = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    string text = box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    texts.Add(text);
+                    box.DialogResult = answer(text);
+                }
+            };
+            timer.Start();
+            return texts;
+        }
+
+        [Fact]
+        public void AdGroupsFindsStaffAndItsCheckListsTheMembersAndThenTheRemovedOne()
+        {
+            TestDatabase.Use();
+            UiThread.Run(() =>
+            {
+                List<string> boxes = AnswerBoxes(t => DialogResult.OK);
+                using (FormADGroups form = new FormADGroups(null))
+                {
+                    form.Show();
+                    UiThread.Find<TextBox>(form, "txtSearch").Text = "Sta";
+                    UiThread.Find<Button>(form, "btnSearch").PerformClick();
+                    ListBox found = UiThread.Find<ListBox>(form, "lbFound");
+                    found.SelectedItem = found.Items.Cast<KeyValuePair<string, string>>().Single(i => i.Value == "Staff");
+                    UiThread.Find<Button>(form, "btnAddGroup").PerformClick();
+                    UiThread.Find<Button>(form, "btnCheck").PerformClick();
+                    DataGridView groups = UiThread.Find<DataGridView>(form, "dgvGroups"), users = UiThread.Find<DataGridView>(form, "dgvUsers");
+                    groups.CurrentCell = groups.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["DisplayName"] == "Staff").Cells[0];
+                    Func<string> members = () => string.Join(",", users.Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).Select(r => r["DisplayName"] + ":" + r["IsActive"]).OrderBy(m => m));
+                    Assert.Equal("Alice Adler:True,Bob Berg:True", members());
+                    Assert.Empty(boxes);
+
+                    TestDomain.Tool("group", "removemembers", "Staff", "bob");
+                    try
+                    {
+                        UiThread.Find<Button>(form, "btnCheck").PerformClick();
+                        Assert.Equal("Alice Adler:True,Bob Berg:False", members());
+                    }
+                    finally { TestDomain.Tool("group", "addmembers", "Staff", "bob"); }
+                    form.Close();
+                }
+                Assert.Empty(boxes);
+            });
+        }
+
+        [Fact]
+        public void AdUserWatchReadsTheUsersWatchesAliceAndShowsHerChangedExpiry()
+        {
+            TestDatabase.Use();
+            UiThread.Run(() =>
+            {
+                List<string> boxes = AnswerBoxes(t => DialogResult.Yes);
+                using (FormADUserWatch form = new FormADUserWatch())
+                {
+                    form.Show();
+                    Button refresh = UiThread.Find<Button>(form, "btnRefresh");
+                    refresh.PerformClick();
+                    ComboBox user = UiThread.Find<ComboBox>(form, "cbUser");
+                    List<string> names = user.Items.Cast<DataRowView>().Select(r => (string)r["DisplayName"]).ToList();
+                    Assert.Contains("Bob Berg", names);
+                    user.SelectedIndex = names.IndexOf("Alice Adler");
+                    UiThread.Find<Button>(form, "btnWatch").PerformClick();
+                    DataGridView watch = UiThread.Find<DataGridView>(form, "dgvWatch");
+                    DataGridViewRow alice = watch.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["DisplayName"] == "Alice Adler");
+                    try
+                    {
+                        TestDomain.Tool("user", "setexpiry", "alice", "--days=30");
+                        refresh.PerformClick();
+                        watch.CurrentCell = alice.Cells[0];
+                        Assert.Equal("Ablaufdatum", watch.Rows[alice.Index].Cells["colChanges"].FormattedValue);
+                        Assert.Equal("Geänderte Merkmale sind rot markiert.", UiThread.Find<Label>(form, "lblState").Text);
+                    }
+                    finally
+                    {
+                        TestDomain.Tool("user", "setexpiry", "alice", "--noexpiry");
+                        watch.CurrentCell = alice.Cells[0];
+                        UiThread.Find<Button>(form, "btnUnwatch").PerformClick();
+                    }
+                    form.Close();
+                }
+                Assert.Empty(boxes.Where(b => !b.Contains("beenden?")));
+            });
+        }
+
+        [Fact]
+        public void AdminAccountAcceptsTheDomainAdministratorAndRefusesAWrongPassword()
+        {
+            TestDatabase.Use();
+            int authentication = scSettings.Authentication, authenticationAD = scSettings.AuthenticationAD;
+            UiThread.Run(() =>
+            {
+                List<string> boxes = AnswerBoxes(t => DialogResult.No);
+                using (FormAdminAccount form = new FormAdminAccount())
+                {
+                    form.Show();
+                    Assert.Equal("NODEWATCH", UiThread.Find<TextBox>(form, "txtDomain").Text);
+                    UiThread.Find<TextBox>(form, "txtUser").Text = "Administrator";
+                    UiThread.Find<TextBox>(form, "txtPassword").Text = TestDomain.AdminPassword + "x";
+                    UiThread.Find<Button>(form, "btnSave").PerformClick();
+                    Assert.Contains(boxes, b => b.Contains("Die Anmeldung mit diesem Konto ist fehlgeschlagen."));
+                    Assert.Equal(DialogResult.None, form.DialogResult);
+                    boxes.Clear();
+                    UiThread.Find<TextBox>(form, "txtPassword").Text = TestDomain.AdminPassword;
+                    UiThread.Find<Button>(form, "btnSave").PerformClick();
+                    Assert.Empty(boxes);
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+            });
+            try
+            {
+                Assert.Equal("Administrator", Authority.getUsername(scSettings.Authentication));
+                Assert.True(Authority.checkAUthority(scSettings.Authentication));
+            }
+            finally
+            {
+                Authority.deleteAuth(scSettings.Authentication);
+                scSettings.Authentication = authentication;
+                scSettings.AuthenticationAD = authenticationAD;
+            }
+        }
+
+        /// <summary>Runs the test on a database of its own (no locations, no nodes), as on a first start.</summary>
+        private static void OnNewDatabase(Action<string> test)
+        {
+            string own = TestDatabase.Use();
+            string db = TestDatabase.Create("NWAD" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Properties.Settings.Default["NodeWatchConnectionString"] = db;
+            try { test(db); }
+            finally { Properties.Settings.Default["NodeWatchConnectionString"] = own; }
+        }
+
+        [Fact]
+        public void Form4WithoutLocationsFindsTheSiteOfTheDomain()
+        {
+            OnNewDatabase(db => UiThread.Run(() =>
+            {
+                List<string> boxes = AnswerBoxes(t => t.StartsWith("Automatische Standortermittlung") ? DialogResult.Yes : DialogResult.OK);
+                using (Form4 form = new Form4())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    form.Close();
+                }
+                Assert.Equal("Automatische Standortermittlung", boxes.Single().Split(':')[0]);
+                Assert.Contains("Default-First-Site-Name", TestDatabase.Query(db, "SELECT LocationName FROM DIM_Location"));
+            }));
+        }
+
+        [Fact]
+        public void AdScanAddsTheComputersOfTheDomainAsNewNodes()
+        {
+            OnNewDatabase(db =>
+            {
+                // an active AD filter, as Grundeinstellungen stores it
+                TestDatabase.Exec(db, "INSERT INTO tbl_Netscan_Filter (Scanarea, Active, Caption, Filter) VALUES ('AD', 1, 'Computer', '(objectClass=computer)')");
+                NetScan scan = new NetScan { NewDeviceActive = true };
+                scan.StartScan(true, false, false, true);
+                List<object> nodes = TestDatabase.Query(db, "SELECT Nodename FROM tbl_Nodes");
+                Assert.Contains("WS01", nodes);
+                Assert.Contains("SRV01", nodes);
+                foreach (string address in TestDatabase.Query(db, "SELECT a.IPAddress FROM tbl_IPAddress a JOIN tbl_Nodes n ON n.NodeID = a.NodeID WHERE n.Nodename IN ('WS01', 'SRV01')"))
+                    Assert.True(address.EndsWith(".nodewatch.test", StringComparison.OrdinalIgnoreCase) || address.StartsWith("127."), address);
+            });
+        }
     }
 }
