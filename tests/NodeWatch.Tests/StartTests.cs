@@ -11,8 +11,8 @@ namespace NodeWatch.Tests
     /// <summary>
     /// FormStart as Main runs it (Application.Run on an STA thread), on the SQL Server stand-in with
     /// a database that does not exist yet. A timer answers the modal boxes as a user would: Yes to
-    /// creating the database, Cancel to everything else (the activation key box of the first run,
-    /// and each window a button opens).
+    /// creating the database, OK to the domain name the first run proposes (the test domain's), Cancel
+    /// to everything else (the activation key box of the first run, and each window a button opens).
     /// </summary>
     public class StartTests : IClassFixture<StartTests.Started>
     {
@@ -47,7 +47,7 @@ namespace NodeWatch.Tests
                         {
                             if (open == form || !open.Visible || !open.Modal) continue;
                             lock (dialogs) dialogs.Add(open.GetType().Name + ": " + open.Text);
-                            open.DialogResult = open.Text == "Datenbank erstellen" ? DialogResult.Yes : DialogResult.Cancel;
+                            open.DialogResult = open.Text == "Datenbank erstellen" ? DialogResult.Yes : open.Text == "Domain Name" ? DialogResult.OK : DialogResult.Cancel;
                         }
                     };
                     answer.Start();
@@ -157,6 +157,20 @@ namespace NodeWatch.Tests
             List<string> opened;
             lock (dialogs) opened = dialogs.Skip(before).ToList();
             Assert.True(shownModeless == window || opened.Any(d => d.StartsWith(window + ":")), window + " not opened; dialogs: " + string.Join("; ", opened));
+        }
+    
+
+        [Fact]
+        public void The_first_start_in_the_domain_detects_its_administrator_reads_the_domain_SID_and_finds_the_site()
+        {
+            // tests/run.sh runs the tests as the test domain's Administrator (USERDNSDOMAIN, USERNAME)
+            FormStart form = start;
+            form.Invoke((Action)(() => Assert.Equal("Admin", form.Controls.Find("lblSID", true).Single().Text)));
+            Assert.True(scSettings.isDomainAdmin);
+            Assert.Equal("nodewatch.test", scSettings.DOMAIN);
+            Assert.Contains(dialogs, d => d.EndsWith(": Domain Name"));
+            Assert.Contains("objectSid: " + environmentInfo.DomainSID + "-", TestDomain.Tool("user", "show", "alice", "--attributes=objectSid"));
+            Assert.Contains("Default-First-Site-Name", TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString, "SELECT LocationName FROM DIM_Location"));
         }
     }
 }
