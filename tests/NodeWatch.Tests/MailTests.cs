@@ -139,7 +139,7 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void CommandMailInThePop3Mailbox_IsReadAndActedOnByMailactions()
+        public void CommandMailInThePop3Mailbox_ActsOnTheWatchedUserInTheDirectory()
         {
             int admin = AddRecipient("AD-Admin", "ad-admin@nodewatch.test", "");
             scSettings.EWS = false;
@@ -149,53 +149,68 @@ namespace NodeWatch.Tests
             scSettings.POP3Username = "nwtest";
             scSettings.POP3Password = clEncryption.EncryptString("nwtest", "ENCRYPTION_KEY_PLACEHOLDER");
             scSettings.POP3Intervall = 1;
-            scSettings.ADAllowMailCommand = true;
+            scSettings.ADAllowMailCommand = scSettings.ADCommandDisable = true;
             scSettings.ADNotificationRecipient = admin;
-
-            using (Mailactions actions = new Mailactions())
+            // the test domain's Administrator, stored as FormAdminAccount stores it: the commands act with it
+            int auth = scSettings.Authentication = Authority.saveAuth(0, "Domänen-Administrator", "Administrator", TestDomain.AdminPassword, "NODEWATCH", (int)scLogonType.LogonType.Windows, null, null);
+            cleanup.Add(() => Authority.deleteAuth(auth));
+            string guid = null;
+            Run(() =>
             {
-                // A watched user's action code, as AddUserAction registers it (it reads the user
-                // from the directory, which CI does not have).
-                string guid = Guid.NewGuid().ToString(), code = DateTime.UtcNow.ToFileTimeUtc() + actions.GetActionCode();
-                actions.dictAction.Add(code, new Mailactions.MailActionInfo { objectGUID = guid, sAMAccountName = "emuster", Name = "Erika Muster" });
-                actions.dictUser.Add(guid, code);
-                actions.mailcheckOn = true;
+                // the watch's tiles on a window, as Form1 draws them (a done command updates them)
+                Form monitor = new Form();
+                monitor.Show();
+                DCADEntries watch = new DCADEntries();
+                watch.Draw(monitor, "AD", 0, 0);
                 bool ended = false;
-                actions.evt_CommandEnd += a => ended = true;
-
-                // The reply to the mail of AddUserAction: its mailto link's subject "<code>?U" unlocks.
-                MimeMessage command = new MimeMessage();
-                command.From.Add(MailboxAddress.Parse("admin@nodewatch.test"));
-                command.To.Add(MailboxAddress.Parse("nwtest@nodewatch.test"));
-                command.Subject = code + "?U";
-                command.Body = new TextPart("plain") { Text = "AD Konto entsperren" };
-                using (ImapClient imap = new ImapClient())
+                watch.emailActions.evt_CommandEnd += a => ended = true;
+                try
                 {
-                    imap.Connect("127.0.0.1", Port("NW_IMAP_PORT"), SecureSocketOptions.None);
-                    imap.Authenticate("nwtest", "nwtest");
-                    imap.Inbox.Append(new MailKit.AppendRequest(command));
-                    imap.Disconnect(true);
-                }
+                    // alice is watched (as FormADUserWatch does it), then her expiry is changed in the directory
+                    watch.startCheck(false, true);
+                    NodeWatchDataSet.tbl_ADObjectRow alice = watch.dsNodeWatch.tbl_ADObject.Cast<NodeWatchDataSet.tbl_ADObjectRow>().Single(r => r.sAMAccountName == "alice");
+                    guid = alice.objectGUID;
+                    watch.setADObjectWatch(alice);
+                    TestDomain.Tool("user", "setexpiry", "alice", "--days=30");
+                    // the watch's check mails the change to the AD recipient, with the command links
+                    watch.startCheck();
+                    MimeMessage notice = WaitForMails(1, 60).Single();
+                    Assert.Equal("Am überwachten Benutzerkonto alice (CN=Alice Adler) wurden Änderungen vorgenommen!", notice.Subject);
+                    string disable = System.Text.RegularExpressions.Regex.Match(notice.HtmlBody, "subject=([^\"&]+\\?D)&").Groups[1].Value;
+                    Assert.NotEqual("", disable);
 
-                // Without a directory the unlock itself fails: ADAction's "Zugriff verweigert!" box
-                // is answered; the command counts as done, as the code has it.
-                List<string> boxes = new List<string>();
-                MimeMessage answer = WaitForMails(1, 60, () =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Zugriff verweigert!").ToList())
+                    // the reply with the subject of the link "Konto deaktivieren" arrives in the POP3 box
+                    MimeMessage command = new MimeMessage();
+                    command.From.Add(MailboxAddress.Parse("admin@nodewatch.test"));
+                    command.To.Add(MailboxAddress.Parse("nwtest@nodewatch.test"));
+                    command.Subject = disable;
+                    command.Body = new TextPart("plain") { Text = "Konto deaktivieren" };
+                    using (ImapClient imap = new ImapClient())
                     {
-                        boxes.Add(box.Text);
-                        box.BeginInvoke((Action)box.Close);
+                        imap.Connect("127.0.0.1", Port("NW_IMAP_PORT"), SecureSocketOptions.None);
+                        imap.Authenticate("nwtest", "nwtest");
+                        imap.Inbox.Append(new MailKit.AppendRequest(command));
+                        imap.Disconnect(true);
                     }
-                }).Single();
-                Assert.Contains("<ad-admin@nodewatch.test>", answer.Headers["X-Sink-Rcpt-To"]);
-                Assert.Equal("Commando für AD-Benutzer wurde durchgeführt!", answer.Subject);
-                Assert.Equal("<!DOCTYPE html> <html> <head> </head> <body><font face=Arial size=4>Benutzerkonto: emuster (Erika Muster) wurde entsperrt<br>\n</body></html>", answer.HtmlBody.Replace("\r\n", "\n").TrimEnd());
-                Assert.NotEmpty(boxes);
-                for (int i = 0; i < 50 && !ended; i++) Thread.Sleep(100);
-                Assert.True(ended, "evt_CommandEnd");
-            }
-            // The command mail was deleted from the mailbox.
+                    MimeMessage answer = WaitForMails(2, 60, Application.DoEvents)[1];
+                    Assert.Equal("Commando für AD-Benutzer wurde durchgeführt!", answer.Subject);
+                    Assert.Contains("Benutzerkonto: alice (Alice Adler) wurde deaktiviert", answer.HtmlBody);
+                    Assert.Contains("userAccountControl: 514", TestDomain.Tool("user", "show", "alice", "--attributes=userAccountControl"));
+                    // the end of the command updates the tiles on this window's thread
+                    for (int i = 0; i < 100 && !ended; i++) { Application.DoEvents(); Thread.Sleep(100); }
+                    Assert.True(ended, "evt_CommandEnd");
+                }
+                finally
+                {
+                    watch.emailActions.evt_CommandEnd -= watch.evt_checkADUserLocked;
+                    watch.Dispose();
+                    monitor.Close();
+                    TestDomain.Tool("user", "enable", "alice");
+                    TestDomain.Tool("user", "setexpiry", "alice", "--noexpiry");
+                    if (guid != null) Exec("DELETE FROM tbl_ADObjectToWatch WHERE objectGUID = @p0", guid);
+                }
+            });
+            // the command mail was deleted from the mailbox
             using (Pop3Client pop3 = new Pop3Client())
             {
                 pop3.Connect("127.0.0.1", Port("NW_POP3_PORT"), SecureSocketOptions.None);
