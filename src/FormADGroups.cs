@@ -187,6 +187,12 @@ namespace NodeWatch
             g["MemberCount"] = 0;
             g["unconfirmedCount"] = 0;
             ds.tbl_ADGroups.Rows.Add(g);
+            // Mono: the members' BindingSource, made while no group was current, keeps the groups' columns, so
+            // the grid would show empty rows; bound again now that a group is there, it takes the members' columns
+            bsUsers.DataMember = "";
+            bsUsers.DataMember = "FK_tbl_ADGroups_tbl_ADUsers";
+            dgvUsers.DataSource = null;
+            dgvUsers.DataSource = bsUsers;
             lblStatus.Text = "Mitglieder werden bei der nächsten Prüfung eingelesen.";
         }
 

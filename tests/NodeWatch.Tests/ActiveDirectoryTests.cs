@@ -472,7 +472,7 @@ namespace NodeWatch.Tests
                     UiThread.Find<Button>(form, "btnCheck").PerformClick();
                     DataGridView groups = UiThread.Find<DataGridView>(form, "dgvGroups"), users = UiThread.Find<DataGridView>(form, "dgvUsers");
                     groups.CurrentCell = groups.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["DisplayName"] == "Staff").Cells[0];
-                    Func<string> members = () => string.Join(",", users.Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).Select(r => r["DisplayName"] + ":" + r["IsActive"]).OrderBy(m => m));
+                    Func<string> members = () => string.Join(",", users.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colUserName"].Value + ":" + r.Cells["colIsActive"].Value).OrderBy(m => m));
                     Assert.Equal("Alice Adler:True,Bob Berg:True", members());
                     Assert.Empty(boxes);
 
