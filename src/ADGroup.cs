@@ -79,6 +79,9 @@ namespace NodeWatch
         private static bool aborted = false;
         private static bool blBackground = true;
         #endregion
+        // Mono: without a static constructor its JIT runs the field initializers (which bind to the domain) when
+        // it compiles a method that names a field, e.g. Form1.timerADWatch_Tick, even where the AD group watch is off.
+        static ADGroup() { }
         public static string getPath { get { return path; } }
         public static void initialisation(NodeWatchDataSet nodeWatchDataSet1)
         {
