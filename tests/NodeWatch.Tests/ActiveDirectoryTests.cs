@@ -496,6 +496,8 @@ namespace NodeWatch.Tests
             UiThread.Run(() =>
             {
                 List<string> boxes = AnswerBoxes(t => DialogResult.Yes);
+                // A known start whatever ran before: samba-tool's setexpiry --noexpiry also sets "Kennwort läuft nie ab", --days clears it.
+                TestDomain.Tool("user", "setexpiry", "alice", "--days=3650");
                 using (FormADUserWatch form = new FormADUserWatch())
                 {
                     form.Show();
