@@ -71,14 +71,14 @@ namespace NodeWatch
             this.NetName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.chkImportant = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.chkWMI = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.nodesAuthFK = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.nodesAuthFK = new NodeWatch.scComboBoxColumn();
             this.tbl_AuthBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.ServiceTag = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Notification = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.Notification = new NodeWatch.scComboBoxColumn();
             this.tbl_NotificationBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.Description = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.nodesEmergency = new System.Windows.Forms.DataGridViewButtonColumn();
-            this.Nodetype = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.Nodetype = new NodeWatch.scComboBoxColumn();
             this.bsNodeType = new System.Windows.Forms.BindingSource(this.components);
             this.CheckICMP = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.CheckPort = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -88,7 +88,7 @@ namespace NodeWatch
             this.CheckSQLTasks = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.nodesNSort = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Error = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dgvTTIDFK = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.dgvTTIDFK = new NodeWatch.scComboBoxColumn();
             this.tbl_TimeTableBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.locationÄndernToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -131,7 +131,7 @@ namespace NodeWatch
             this.portsNodeID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.portsIPId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.portsActive = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.portsGroup = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.portsGroup = new NodeWatch.scComboBoxColumn();
             this.dIMPortgroupBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.portsProtocol = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.portsExclude = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -192,7 +192,7 @@ namespace NodeWatch
             this.evtIPId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.evtActive = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.evtProtocolName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.evtWAId = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.evtWAId = new NodeWatch.scComboBoxColumn();
             this.dIMEventLogWatchBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.evtRecLastRead = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.evtEvents = new System.Windows.Forms.DataGridViewButtonColumn();

@@ -240,6 +240,9 @@ namespace NodeWatch
             this.tbl_EventLogTableAdapter.Fill(dsNodeWatch.tbl_EventLog);
             this.tbl_ProcessesTableAdapter.ClearBeforeFill = true;
             this.tbl_ProcessesTableAdapter.Fill(dsNodeWatch.tbl_Processes);
+            // Mono bound the address grid's columns when its handle was made, before the fill; bound again, it shows the addresses.
+            this.tbl_IPAddressDataGridView.DataSource = null;
+            this.tbl_IPAddressDataGridView.DataSource = this.tbl_IPAddressBindingSource;
 
 
             if (tbl_NodesDataGridView.SelectedCells.Count > 0)

@@ -242,7 +242,8 @@ namespace NodeWatch.Tests
             string stored = Unique("xs");
             string added = Unique("xa");
             SetDocumentPath();
-            InsertNode(stored, "xunit");
+            int storedId = InsertNode(stored, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.9')", "@id", storedId);
             try
             {
                 Form4 form = new Form4();
@@ -252,7 +253,8 @@ namespace NodeWatch.Tests
                     form.Show();
                     Application.DoEvents();
                     DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
-                    Assert.Contains(stored, nodes.Rows.Cast<DataGridViewRow>().Select(r => (r.Cells["nodesNodename"].Value ?? "").ToString()));
+                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => stored.Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    Assert.Equal("127.0.0.9", Find<DataGridView>(form, "tbl_IPAddressDataGridView").Rows[0].Cells["ipaddressIPAddress"].Value);
 
                     // "+" opens the node dialog (FormNode.editNode) for a new row; OK takes it over
                     Find<Button>(form, "btnAddNode").PerformClick();
