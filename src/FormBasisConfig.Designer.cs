@@ -304,8 +304,8 @@ namespace NodeWatch
             this.FILL = new DataGridViewTextBoxColumn();
             this.dgvNETvonIP = new DataGridViewTextBoxColumn();
             this.dgvNETbisIP = new DataGridViewTextBoxColumn();
-            this.dgvNETGPID = new DataGridViewComboBoxColumn();
-            this.dgvNETLCID = new DataGridViewComboBoxColumn();
+            this.dgvNETGPID = new scComboBoxColumn();
+            this.dgvNETLCID = new scComboBoxColumn();
             this.dataGridViewButtonColumn2 = new DataGridViewButtonColumn();
             this.dgvNETScanarea = new DataGridViewTextBoxColumn();
             this.dgvNETFilter = new DataGridViewTextBoxColumn();
@@ -317,8 +317,8 @@ namespace NodeWatch
             this.dgvDNSHostname = new DataGridViewTextBoxColumn();
             this.dgvDNSIPRange = new DataGridViewTextBoxColumn();
             this.dgvDNSIPAddress_END = new DataGridViewTextBoxColumn();
-            this.dgvDNSGPID = new DataGridViewComboBoxColumn();
-            this.dgvDNSLCID = new DataGridViewComboBoxColumn();
+            this.dgvDNSGPID = new scComboBoxColumn();
+            this.dgvDNSLCID = new scComboBoxColumn();
             this.dataGridViewButtonColumn1 = new DataGridViewButtonColumn();
             this.dgvDNSScanarea = new DataGridViewTextBoxColumn();
             this.dgvDNSFilter = new DataGridViewTextBoxColumn();
@@ -336,8 +336,8 @@ namespace NodeWatch
             this.dataGridViewTextBoxColumn8 = new DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn9 = new DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn10 = new DataGridViewTextBoxColumn();
-            this.dgvADGPID = new DataGridViewComboBoxColumn();
-            this.dgvADLCID = new DataGridViewComboBoxColumn();
+            this.dgvADGPID = new scComboBoxColumn();
+            this.dgvADLCID = new scComboBoxColumn();
             this.dataGridViewTextBoxColumn13 = new DataGridViewTextBoxColumn();
             this.dgvADDelete = new DataGridViewButtonColumn();
             this.dtScanTime = new DateTimePicker();

@@ -29,7 +29,7 @@ namespace NodeWatch
             this.dgvDocumentList = new DataGridView();
             this.dgvDOCID = new DataGridViewTextBoxColumn();
             this.dgvCaption = new DataGridViewTextBoxColumn();
-            this.dgvCategory = new DataGridViewComboBoxColumn();
+            this.dgvCategory = new scComboBoxColumn();
             this.dgvVersion = new DataGridViewTextBoxColumn();
             this.dgvFiletype = new DataGridViewTextBoxColumn();
             this.dgvKeyword1 = new DataGridViewTextBoxColumn();

@@ -53,11 +53,11 @@ namespace NodeWatch
             this.dgvDisplay = new DataGridView();
             this.tabValues = new TabPage();
             this.dgvValues = new DataGridView();
-            this.colCompare = new DataGridViewComboBoxColumn();
+            this.colCompare = new scComboBoxColumn();
             this.colFrom = new DataGridViewTextBoxColumn();
             this.colTo = new DataGridViewTextBoxColumn();
             this.colDesc = new DataGridViewTextBoxColumn();
-            this.colState = new DataGridViewComboBoxColumn();
+            this.colState = new scComboBoxColumn();
             this.tabOutput = new TabPage();
             this.txtOutput = new TextBox();
             this.btnTakeValues = new Button();

@@ -29,7 +29,7 @@ namespace NodeWatch
             this.dgvSQLServer = new DataGridView();
             this.colServername = new DataGridViewTextBoxColumn();
             this.colActive = new DataGridViewCheckBoxColumn();
-            this.colAuth = new DataGridViewComboBoxColumn();
+            this.colAuth = new scComboBoxColumn();
             this.colDescription = new DataGridViewTextBoxColumn();
             this.lblState = new Label();
             this.btnClose = new Button();

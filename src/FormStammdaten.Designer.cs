@@ -93,7 +93,7 @@ namespace NodeWatch
             this.dgvPage = new System.Windows.Forms.DataGridView();
             this.PGId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Page = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.VisNodeCount = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.VisNodeCount = new NodeWatch.scComboBoxColumn();
             this.PSort = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewButtonColumn9 = new System.Windows.Forms.DataGridViewButtonColumn();
             this.dataGridViewButtonColumn10 = new System.Windows.Forms.DataGridViewButtonColumn();
@@ -117,7 +117,7 @@ namespace NodeWatch
             this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.prtPrtGPId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.prtActive = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.prtProtocol = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.prtProtocol = new NodeWatch.scComboBoxColumn();
             this.prtExclude = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.prtStartPort = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.prtEndPort = new System.Windows.Forms.DataGridViewTextBoxColumn();
