@@ -330,6 +330,10 @@ namespace NodeWatch {
         foreach (System.Data.DataRow sftp in nodeWatchDataSet.tbl_SFTP.Select("NodeID = " + NodeID))
           sftp["NodeID"] = drv["NodeID"];
         tbl_SFTPTableAdapter.Update(nodeWatchDataSet.tbl_SFTP);
+        // The SNMP checks that OK saved under a new node's temporary id get its id too.
+        foreach (System.Data.DataRow snmp in sNMPDataSet.tbl_SNMP.Select("NodeID = " + NodeID))
+          snmp["NodeID"] = drv["NodeID"];
+        tbl_SNMPTableAdapter.Update(sNMPDataSet.tbl_SNMP);
         if (frmDocument != null) {
           frmDocument.Dispose();
         }

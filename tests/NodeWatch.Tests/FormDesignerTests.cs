@@ -426,7 +426,7 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void Form4_SftpChecksOfANewNodeAreSavedWithItsId()
+        public void Form4_SftpAndSnmpChecksOfANewNodeAreSavedWithItsId()
         {
             TestDatabase.Use();
             EnsureLocation();
@@ -455,6 +455,12 @@ namespace NodeWatch.Tests
                 if (!(f is FormNode))
                     return false;
                 Find<TextBox>(f, "nodename").Text = name;
+                Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabSNMP");
+                Application.DoEvents();
+                DataGridView snmp = Find<DataGridView>(f, "dgvSNMP");
+                snmp.CurrentCell = snmp.Rows[snmp.NewRowIndex].Cells["dgAREA"];
+                Type(f, "dgvSNMP", snmp.CurrentRow.Index, "dgAREA", name);
+                Type(f, "dgvSNMP", snmp.CurrentRow.Index, "dgOID", "1.3.6.1.2.1.1.3.0");
                 Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabSFTP");
                 // after this tick: "Neu" opens FormSFTP modally, which the next ticks answer
                 f.BeginInvoke(new Action(() =>
@@ -469,10 +475,12 @@ namespace NodeWatch.Tests
             {
                 Assert.Empty(unexpected);
                 Assert.Equal(2, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_SFTP] s JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = s.[NodeID] WHERE n.[Nodename] = @n", "@n", name));
+                Assert.Equal(1, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_SNMP] s JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = s.[NodeID] WHERE n.[Nodename] = @n", "@n", name));
             }
             finally
             {
                 Sql("DELETE FROM [dbo].[tbl_SFTP] WHERE [Title] = @n", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_SNMP] WHERE [AREA] = @n", "@n", name);
                 Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
                 Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
             }
