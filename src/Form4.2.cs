@@ -677,7 +677,8 @@ namespace NodeWatch
         {
             evtWMISelectionChanged(sender, e);
 
-            if (tbl_EventLogProtocolDataGridView.SelectedCells.Count > 0)
+            // Mono: the fill selects a row before its cells have values
+            if (tbl_EventLogProtocolDataGridView.SelectedCells.Count > 0 && this.tbl_EventLogProtocolDataGridView.Rows[this.tbl_EventLogProtocolDataGridView.SelectedCells[0].RowIndex].Cells["evtELPId"].Value != null)
             {
                 ELPId = int.Parse(this.tbl_EventLogProtocolDataGridView.Rows[this.tbl_EventLogProtocolDataGridView.SelectedCells[0].RowIndex].Cells["evtELPId"].Value.ToString());
             }

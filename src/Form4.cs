@@ -240,9 +240,13 @@ namespace NodeWatch
             this.tbl_EventLogTableAdapter.Fill(dsNodeWatch.tbl_EventLog);
             this.tbl_ProcessesTableAdapter.ClearBeforeFill = true;
             this.tbl_ProcessesTableAdapter.Fill(dsNodeWatch.tbl_Processes);
-            // Mono bound the address grid's columns when its handle was made, before the fill; bound again, it shows the addresses.
-            this.tbl_IPAddressDataGridView.DataSource = null;
-            this.tbl_IPAddressDataGridView.DataSource = this.tbl_IPAddressBindingSource;
+            // Mono bound these grids' columns when their handles were made, before the fills; bound again, they show the values.
+            foreach (DataGridView grid in new[] { tbl_IPAddressDataGridView, tbl_DisksDataGridView, tbl_ServicesDataGridView, tbl_ProcessesDataGridView, tbl_EventLogProtocolDataGridView })
+            {
+                object source = grid.DataSource;
+                grid.DataSource = null;
+                grid.DataSource = source;
+            }
 
 
             if (tbl_NodesDataGridView.SelectedCells.Count > 0)
