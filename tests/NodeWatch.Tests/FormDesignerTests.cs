@@ -373,6 +373,38 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form4_OpensWithAStoredEventLogCheckAndShowsTheNodesDisk()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xw");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            Sql("INSERT INTO [dbo].[tbl_EventLogProtocol] ([NodeID], [IPId], [Active], [ProtocolName], [WAId], [RecLastRead]) VALUES (@id, 0, 1, 'System', 1, 0)", "@id", id);
+            Sql("INSERT INTO [dbo].[tbl_Disks] ([NodeID], [IPId], [DriveLetter], [ThresholdPercent1], [Active]) VALUES (@id, 0, 'C:', 10, 1)", "@id", id);
+            try
+            {
+                Form4 form = new Form4();
+                List<string> unexpected = WithDialogs(() =>
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
+                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    Assert.Equal("C:", Find<DataGridView>(form, "tbl_DisksDataGridView").Rows[0].Cells["diskDriveLetter"].Value);
+                    Click(form, "btnBeenden");
+                }, f => false);
+                Assert.Empty(unexpected);
+            }
+            finally
+            {
+                foreach (string table in new[] { "tbl_Disks", "tbl_EventLogProtocol", "tbl_IPAddress", "tbl_Nodes" })
+                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+            }
+        }
+
+        [Fact]
         public void Form4_AddressTypedInTheNodeDialogIsSaved()
         {
             TestDatabase.Use();
