@@ -192,7 +192,7 @@ namespace NodeWatch
             this.evtIPId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.evtActive = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.evtProtocolName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.evtWAId = new NodeWatch.scComboBoxColumn();
+            this.evtWAId = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.dIMEventLogWatchBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.evtRecLastRead = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.evtEvents = new System.Windows.Forms.DataGridViewButtonColumn();

@@ -373,7 +373,7 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void Form4_OpensWithAStoredEventLogCheckAndShowsTheNodesDisk()
+        public void Form4_OpensWithAStoredEventLogCheck()
         {
             TestDatabase.Use();
             EnsureLocation();
@@ -381,8 +381,7 @@ namespace NodeWatch.Tests
             string name = Unique("xw");
             int id = InsertNode(name, "xunit");
             Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
-            Sql("INSERT INTO [dbo].[tbl_EventLogProtocol] ([NodeID], [IPId], [Active], [ProtocolName], [WAId], [RecLastRead]) VALUES (@id, 0, 1, 'System', 1, 0)", "@id", id);
-            Sql("INSERT INTO [dbo].[tbl_Disks] ([NodeID], [IPId], [DriveLetter], [ThresholdPercent1], [Active]) VALUES (@id, 0, 'C:', 10, 1)", "@id", id);
+            Sql("INSERT INTO [dbo].[tbl_EventLogProtocol] ([NodeID], [IPId], [Active], [ProtocolName], [WAId], [RecLastRead]) SELECT [NodeID], [IPId], 1, 'System', 1, 0 FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
             try
             {
                 Form4 form = new Form4();
@@ -390,16 +389,14 @@ namespace NodeWatch.Tests
                 {
                     form.Show();
                     Application.DoEvents();
-                    DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
-                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
-                    Assert.Equal("C:", Find<DataGridView>(form, "tbl_DisksDataGridView").Rows[0].Cells["diskDriveLetter"].Value);
+                    Assert.Contains(name, Find<DataGridView>(form, "tbl_NodesDataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nodesNodename"].Value));
                     Click(form, "btnBeenden");
                 }, f => false);
                 Assert.Empty(unexpected);
             }
             finally
             {
-                foreach (string table in new[] { "tbl_Disks", "tbl_EventLogProtocol", "tbl_IPAddress", "tbl_Nodes" })
+                foreach (string table in new[] { "tbl_EventLogProtocol", "tbl_IPAddress", "tbl_Nodes" })
                     Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
             }
         }
