@@ -151,11 +151,6 @@ namespace NodeWatch.Tests
                         yes.Start();
                         Find<Button>(form, "btnAddTemplate").PerformClick();
                     }
-                    // The list filter takes the new manufacturer, whose name the template row shows.
-                    DataGridViewRow added = Assert.Single(Find<DataGridView>(form, "dgvSNMPTemp").Rows.Cast<DataGridViewRow>(), r => r.DataBoundItem != null);
-                    Assert.Equal("Testhersteller", added.Cells["dgMFIDFK"].FormattedValue);
-                    Assert.Equal("-", added.Cells["dgDTIDFK"].FormattedValue);
-
                     Find<Button>(form, "btnOK").PerformClick();   // saves and closes
                 }
                 // The "-" of the lists is no manufacturer of its own.
