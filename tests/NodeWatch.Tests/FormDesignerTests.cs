@@ -309,14 +309,7 @@ namespace NodeWatch.Tests
             EnsureLocation();
             SetDocumentPath();
             string name = Unique("xp");
-            Form4 form = new Form4();
-            List<string> unexpected = WithDialogs(() =>
-            {
-                form.Show();
-                Application.DoEvents();
-                Find<Button>(form, "btnAddNode").PerformClick();
-                Click(form, "btnBeenden");
-            }, f =>
+            List<string> unexpected = AddInForm4(f =>
             {
                 if (!(f is FormNode))
                     return false;
@@ -348,6 +341,19 @@ namespace NodeWatch.Tests
         }
 
         /// <summary>Form4: a click on the node's edit image opens FormNode, which inDialog fills and OKs; then "Schließen".</summary>
+        /// <summary>Form4's "Neu" with the dialogs answered by answer, then "Schließen"; returns the dialogs nobody answered.</summary>
+        private static List<string> AddInForm4(Func<Form, bool> answer)
+        {
+            Form4 form = new Form4();
+            return WithDialogs(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<Button>(form, "btnAddNode").PerformClick();
+                Click(form, "btnBeenden");
+            }, answer);
+        }
+
         private static void EditInForm4(string name, Action<Form> inDialog)
         {
             Form4 form = new Form4();
@@ -461,14 +467,7 @@ namespace NodeWatch.Tests
             EnsureLocation();
             SetDocumentPath();
             string name = Unique("xf");
-            Form4 form = new Form4();
-            List<string> unexpected = WithDialogs(() =>
-            {
-                form.Show();
-                Application.DoEvents();
-                Find<Button>(form, "btnAddNode").PerformClick();
-                Click(form, "btnBeenden");
-            }, f =>
+            List<string> unexpected = AddInForm4(f =>
             {
                 if (f is FormSFTP)
                 {
@@ -523,14 +522,7 @@ namespace NodeWatch.Tests
             SetDocumentPath();
             string name = Unique("xe");
             bool stayedOpen = false;
-            Form4 form = new Form4();
-            List<string> unexpected = WithDialogs(() =>
-            {
-                form.Show();
-                Application.DoEvents();
-                Find<Button>(form, "btnAddNode").PerformClick();
-                Click(form, "btnBeenden");
-            }, f =>
+            List<string> unexpected = AddInForm4(f =>
             {
                 if (!(f is FormNode))
                     return false;
