@@ -118,10 +118,7 @@ namespace NodeWatch.Tests
                     form.Show();
                     Application.DoEvents();
 
-                    Find<TextBox>(form, "txtTarget").Text = "127.0.0.1";
-                    Find<NumericUpDown>(form, "numPort").Value = AgentPort;
-                    Find<ComboBox>(form, "cbSNMPVersion").SelectedValue = (int)SnmpSharpNet.SnmpVersion.Ver2;
-                    Find<TextBox>(form, "txtCommunity").Text = "public";
+                    TargetTheAgent(form);
                     Find<ComboBox>(form, "cbOID").Text = SysDescr;
                     Button get = Find<Button>(form, "btnGet");
                     Assert.Equal("GET", get.Tag);
@@ -191,10 +188,7 @@ namespace NodeWatch.Tests
                 {
                     form.Show();
                     Application.DoEvents();
-                    Find<TextBox>(form, "txtTarget").Text = "127.0.0.1";
-                    Find<NumericUpDown>(form, "numPort").Value = AgentPort;
-                    Find<ComboBox>(form, "cbSNMPVersion").SelectedValue = (int)SnmpSharpNet.SnmpVersion.Ver2;
-                    Find<TextBox>(form, "txtCommunity").Text = "public";
+                    TargetTheAgent(form);
                     timer.Tick += delegate
                     {
                         FormSNMPInfo info = Application.OpenForms.OfType<FormSNMPInfo>().FirstOrDefault(f => f.Visible);
@@ -288,6 +282,15 @@ namespace NodeWatch.Tests
         /// Runs the test with a new database as the settings' database, for the adapters and for
         /// scSettings' own adapter, and restores both afterwards.
         /// </summary>
+        /// <summary>FormSNMP's query fields set to the test agent (snmpd on 127.0.0.1, v2c, community public).</summary>
+        private static void TargetTheAgent(Form form)
+        {
+            Find<TextBox>(form, "txtTarget").Text = "127.0.0.1";
+            Find<NumericUpDown>(form, "numPort").Value = AgentPort;
+            Find<ComboBox>(form, "cbSNMPVersion").SelectedValue = (int)SnmpSharpNet.SnmpVersion.Ver2;
+            Find<TextBox>(form, "txtCommunity").Text = "public";
+        }
+
         private static void WithDatabase(string prefix, Action<string> test)
         {
             string saved = Properties.Settings.Default.NodeWatchConnectionString;
