@@ -143,7 +143,7 @@ namespace NodeWatch.Tests
                         {
                             // Mono shows the question as a form of its own.
                             foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                                box.Controls.OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+                                box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes")?.PerformClick();   // a box still being built has no buttons yet: the next tick answers it
                         };
                         yes.Start();
                         Find<Button>(form, "btnAddTemplate").PerformClick();
