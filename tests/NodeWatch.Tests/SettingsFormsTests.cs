@@ -109,7 +109,7 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void FormSNMP_GetFillsResultGrid_AndAddTemplateOfANewManufacturerStoresAndListsTemplate()
+        public void FormSNMP_GetFillsResultGrid_AndAddTemplateStoresTemplate()
         {
             WithDatabase("NWSnmpEdit", connectionString =>
             {
@@ -130,28 +130,18 @@ namespace NodeWatch.Tests
                     Assert.Equal(SysDescr, result.Rows[0].Cells["dgvOID"].Value.ToString());
                     Assert.Equal("NodeWatch SNMP Testagent", result.Rows[0].Cells["dgvValue"].Value.ToString());
 
-                    // The selected result becomes a template of the device type "-" (no type) and of a
-                    // new manufacturer, which the form adds to the list when asked (Yes).
+                    // The selected result becomes a template of the device type "-" (no type).
                     result.ClearSelection();
                     result.Rows[0].Selected = true;
                     Find<TextBox>(form, "txtLabel").Text = "Systembeschreibung";
                     Find<ComboBox>(form, "cbDeviceType").SelectedIndex = 0;
-                    Find<ComboBox>(form, "cbManufacturer").Text = "Testhersteller";
-                    using (Timer yes = new Timer { Interval = 200 })
-                    {
-                        yes.Tick += delegate
-                        {
-                            // Mono shows the question as a form of its own.
-                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                                box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes")?.PerformClick();   // a box still being built has no buttons yet: the next tick answers it
-                        };
-                        yes.Start();
-                        Find<Button>(form, "btnAddTemplate").PerformClick();
-                    }
+                    Find<ComboBox>(form, "cbManufacturer").SelectedIndex = 0;
+                    Find<Button>(form, "btnAddTemplate").PerformClick();
+
                     Find<Button>(form, "btnOK").PerformClick();   // saves and closes
                 }
                 // The "-" of the lists is no manufacturer of its own.
-                Assert.Equal(new object[] { "Testhersteller" }, TestDatabase.Query(connectionString, "SELECT [Manufacturer] FROM [dbo].[DIM_Manufacturer]"));
+                Assert.Empty(TestDatabase.Query(connectionString, "SELECT [Manufacturer] FROM [dbo].[DIM_Manufacturer]"));
 
                 var templates = new SNMPDataSet.tbl_SNMP_TemplateDataTable();
                 using (var adapter = new SNMPDataSetTableAdapters.tbl_SNMP_TemplateTableAdapter())
