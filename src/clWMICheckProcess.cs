@@ -22,6 +22,8 @@ namespace NodeWatch
         public void clearProcess()
         {
             WinProcess.Clear();
+            WinProcessInvert.Clear();
+            WinProcessTerminate.Clear();
         }
 
         protocol ProtocolResult = new protocol();

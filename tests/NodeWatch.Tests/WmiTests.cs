@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Management;
+using System.Windows.Forms;
 using Xunit;
 
 namespace NodeWatch.Tests
@@ -159,6 +160,56 @@ CreationDate=" + started + @"
             Assert.Contains("gameclient.exe", Subjects(node.getNodeInfo().Check.Process.tblResult));
             // terminated by the first run: the second finds only notepad.exe
             Assert.Equal(NodeState.OK, Cycle(node, true).Check.Process.Status.GetState);
+        }
+
+        [Fact]
+        public void ProcessCheck_AfterAnEditThatForbidsARunningProcess_TerminatesIt()
+        {
+            string started = Dmtf(DateTime.Now.AddHours(-2));
+            Host("127.0.0.25", "[Win32_Process]\nName=notepad.exe\nHandle=4721\nCreationDate=" + started +
+                "\n[Win32_Process]\nName=sqlservr.exe\nHandle=4722\nCreationDate=" + started + "\n");
+            knoten node = Node("127.0.0.25",
+                "INSERT INTO tbl_Processes (NodeID, Active, ProcessName, ProcCActive, KillPRC) VALUES (@p0, 1, 'notepad.exe', 0, 0)",
+                "INSERT INTO tbl_Processes (NodeID, Active, ProcessName, ProcCActive, KillPRC) VALUES (@p0, 1, 'sqlservr.exe', 0, 0)");
+            Assert.Equal(NodeState.OK, Cycle(node).Check.Process.Status.GetState);
+
+            // Form1's EDIT: in the node dialog notepad.exe is ticked "terminate" and "Proz.Aktiv" (forbidden), OK reloads the checks
+            FormDesignerTests.SetDocumentPath();
+            bool answered = false;
+            UiThread.Run(() =>
+            {
+                using (Timer answer = new Timer { Interval = 200 })
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        FormNode dialog = Application.OpenForms.OfType<FormNode>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null || answered) return;
+                        answered = true;
+                        DataGridView grid = UiThread.Find<DataGridView>(dialog, "tbl_ProcessesDataGridView");
+                        int row = grid.Rows.Cast<DataGridViewRow>().Single(r => "notepad.exe".Equals(r.Cells["prcProcessName"].Value)).Index;
+                        Tick(grid, row, "prcKillPRC");
+                        Tick(grid, row, "prcProcCActive");
+                        FormDesignerTests.Click(dialog, "btnOK");
+                    };
+                    answer.Start();
+                    node.editNode();
+                }
+            });
+            Assert.True(answered);
+            Assert.Equal(NodeState.Error, Cycle(node, true).Check.Process.Status.GetState);
+            Assert.Contains("notepad.exe", Subjects(node.getNodeInfo().Check.Process.tblResult));
+            // terminated by that run: the next finds only sqlservr.exe
+            Assert.Equal(NodeState.OK, Cycle(node, true).Check.Process.Status.GetState);
+        }
+
+        /// <summary>Ticks a check box cell of the grid as the user's click does.</summary>
+        private static void Tick(DataGridView grid, int row, string column)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
+            grid.NotifyCurrentCellDirty(true);
         }
 
         [Fact]
