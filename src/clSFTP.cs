@@ -129,7 +129,8 @@ namespace NodeWatch
                             this.LocalPath = this.LocalPath.ReplaceVar("<hostname>", this.Host.Replace(".", "-").Replace(":", "-"));
                             this.LocalPath = this.LocalPath.ReplaceVar("<nodeIP>", this.NodeAddress.Replace(".", "-").Replace(":", "-"));
                             this.LocalPath = this.LocalPath.ReplaceVar("<nodeName>", this.NodeName.Replace(".", "-").Replace(":", "-"));
-                            this.LocalPath = this.LocalPath.ToPathFilename();
+                            // <filename> is replaced per file below: it is kept from the cleaning, which removes '<' and '>'
+                            this.LocalPath = this.LocalPath.ReplaceVar("<filename>", "\0").ToPathFilename().Replace("\0", "<filename>");
                         }
                         if (this.RemotePath.Contains("<"))
                         // ACHTUNG GROSS- und klein-Schreibweise wird unterschieden

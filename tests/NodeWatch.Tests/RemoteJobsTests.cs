@@ -114,6 +114,37 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void SftpDownloadToTheFilenamePlaceholderWritesEachFileUnderItsOwnName()
+        {
+            string id = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string dir = Path.Combine(Path.GetTempPath(), "nw-sftp-" + id);
+            string up = Path.Combine(dir, "up"), down = Path.Combine(dir, "down");
+            Directory.CreateDirectory(up);
+            Directory.CreateDirectory(down);
+            File.WriteAllText(Path.Combine(up, "a-" + id + ".txt"), "Bericht A " + id);
+            File.WriteAllText(Path.Combine(up, "b-" + id + ".txt"), "Bericht B " + id);
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    NodeWatchDataSet ds = new NodeWatchDataSet();
+                    // a folder (path ending in /) puts each of its files into the test user's folder
+                    Assert.Equal(NodeState.OK, RunCheck(NewSftpCheck(ds, "Berichte hochladen", "./", up + "/", true)).GetState);
+                    // the download writes each remote file to the local path with <nodeName> and <filename> replaced
+                    DataRow fetch = NewSftpCheck(ds, "Berichte holen", "./", Path.Combine(down, "<nodeName>_<filename>"), false);
+                    Assert.Equal(NodeState.OK, RunCheck(fetch).GetState);
+                });
+                Assert.Equal("Bericht A " + id, File.ReadAllText(Path.Combine(down, "xunit-sftp_a-" + id + ".txt")));
+                Assert.Equal("Bericht B " + id, File.ReadAllText(Path.Combine(down, "xunit-sftp_b-" + id + ".txt")));
+                Assert.False(File.Exists(Path.Combine(down, "xunit-sftp_filename")));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void SqlTasksReadsAFailedAndASucceededJobIntoItsProtocol()
         {
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(TestDatabase.Use());
