@@ -545,6 +545,7 @@ namespace NodeWatch
         {
             FormAuth form = new FormAuth();
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -557,6 +558,7 @@ namespace NodeWatch
             {
                 FormContractSelect form = new FormContractSelect(0);
                 form.ShowDialog();
+                form.Dispose();
             }
         }
 
