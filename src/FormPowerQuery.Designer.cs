@@ -61,6 +61,7 @@ namespace NodeWatch
             this.tabOutput = new TabPage();
             this.txtOutput = new TextBox();
             this.btnTakeValues = new Button();
+            this.btnAddRule = new Button();
             this.btnSave = new Button();
             this.btnClose = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.bsQueries)).BeginInit();
@@ -156,6 +157,7 @@ namespace NodeWatch
             this.pnlQuery.Controls.Add(this.cbDefaultState);
             this.pnlQuery.Controls.Add(this.tabControl1);
             this.pnlQuery.Controls.Add(this.btnTakeValues);
+            this.pnlQuery.Controls.Add(this.btnAddRule);
             this.pnlQuery.Location = new Point(320, 0);
             this.pnlQuery.Name = "pnlQuery";
             this.pnlQuery.Size = new Size(860, 684);
@@ -357,6 +359,7 @@ namespace NodeWatch
             //
             // dgvValues
             //
+            this.dgvValues.AllowUserToAddRows = false;
             this.dgvValues.AutoGenerateColumns = false;
             this.dgvValues.Columns.AddRange(new DataGridViewColumn[] { this.colCompare, this.colFrom, this.colTo, this.colDesc, this.colState });
             this.dgvValues.Dock = DockStyle.Fill;
@@ -422,6 +425,16 @@ namespace NodeWatch
             this.btnTakeValues.TabIndex = 11;
             this.btnTakeValues.Text = "Werte übernehmen";
             this.btnTakeValues.Click += new EventHandler(this.btnTakeValues_Click);
+            //
+            // btnAddRule
+            //
+            this.btnAddRule.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btnAddRule.Location = new Point(160, 652);
+            this.btnAddRule.Name = "btnAddRule";
+            this.btnAddRule.Size = new Size(150, 30);
+            this.btnAddRule.TabIndex = 12;
+            this.btnAddRule.Text = "Regel hinzufügen";
+            this.btnAddRule.Click += new EventHandler(this.btnAddRule_Click);
             //
             // btnSave
             //
@@ -514,6 +527,7 @@ namespace NodeWatch
         private TabPage tabOutput;
         private TextBox txtOutput;
         private Button btnTakeValues;
+        private Button btnAddRule;
         private Button btnSave;
         private Button btnClose;
     }

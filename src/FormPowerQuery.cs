@@ -238,6 +238,13 @@ namespace NodeWatch
             tabControl1.SelectedTab = tabValues;
         }
 
+        /// <summary>Eine leere Regel zum Ausfüllen (das Raster hat keine Eingabezeile: Monos DataGridView legt dort leere Zeilen an).</summary>
+        private void btnAddRule_Click(object sender, EventArgs e)
+        {
+            ps.tblValues.Rows.Add(ps.tblValues.NewRow());
+            tabControl1.SelectedTab = tabValues;
+        }
+
         /// <summary>
         /// Speichert die Abfragen, bei einer Analyse die neue Spaltenstruktur (die alte wird ersetzt)
         /// und die Regeln der angezeigten Abfrage.
@@ -262,7 +269,7 @@ namespace NodeWatch
                 foreach (DataRow r in ps.tblColumns.Rows) r.SetAdded();
                 daColumns.Update(ps.tblColumns);
             }
-            // Monos DataGridView legt in seiner Eingabezeile leere Zeilen an (AddNew zweimal); ohne Vergleich und Wert sind sie keine Regel.
+            // Leer gelassene Zeilen von "Regel hinzufügen" sind ohne Vergleich und Wert keine Regel.
             foreach (DataRow r in ps.tblValues.Select("ISNULL([COMPARE], '') = '' AND ISNULL([FROM], '') = ''")) r.Delete();
             foreach (DataRow r in ps.tblValues.Rows)
                 if (r.RowState != DataRowState.Deleted && (int)r["QSID"] != qsid) r["QSID"] = qsid;

@@ -61,6 +61,14 @@ namespace NodeWatch.Tests
             return qsid;
         }
 
+        /// <summary>Clicks the query into view in the list of queries.</summary>
+        private static void SelectQuery(FormPowerQuery form, int qsid)
+        {
+            DataGridView queries = Find<DataGridView>(form, "dgvQueries");
+            queries.CurrentCell = queries.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["QSID"] == qsid).Cells[0];
+            Application.DoEvents();
+        }
+
         [Fact]
         public void A_stored_query_run_against_a_node_takes_the_values_pwsh_computed_into_tbl_PowerQueryValues()
         {
@@ -74,9 +82,7 @@ namespace NodeWatch.Tests
                 {
                     form.Show();
                     Application.DoEvents();
-                    DataGridView queries = Find<DataGridView>(form, "dgvQueries");
-                    queries.CurrentCell = queries.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["QSID"] == qsid).Cells[0];
-                    Application.DoEvents();
+                    SelectQuery(form, qsid);
                     Assert.Equal(Script, Find<TextBox>(form, "txtScript").Text);
                     ComboBox node = Find<ComboBox>(form, "cbNode");
                     node.SelectedIndex = Enumerable.Range(0, node.Items.Count).Single(i => node.GetItemText(node.Items[i]) == "PQ" + id + " (127.0.0.1)");
@@ -88,7 +94,7 @@ namespace NodeWatch.Tests
                     Assert.Equal(new[] { "Wert1", "Wert2", "Wert3" }, result.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
 
                     // "Werte übernehmen" gives the rules the default state chosen now; a click on a rule
-                    // leaves no blank rule from the grid's input row.
+                    // leaves no blank rule.
                     Find<ComboBox>(form, "cbDefaultState").SelectedValue = ProtocolStatus.Warning;
                     Click(form, "btnTakeValues");
                     DataGridView rules = Find<DataGridView>(form, "dgvValues");
@@ -98,6 +104,45 @@ namespace NodeWatch.Tests
                 Assert.Equal(new object[] { "7", "28", "63" }, Query("SELECT [FROM] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0 ORDER BY [ID]", qsid));
                 Assert.Equal(new object[] { scCompare.Equal }, Query("SELECT DISTINCT [COMPARE] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0", qsid));
                 Assert.Equal(new object[] { ProtocolStatus.Warning }, Query("SELECT DISTINCT [STATE] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0", qsid));
+            });
+        }
+
+        [Fact]
+        public void A_rule_typed_into_the_rules_grid_after_Regel_hinzufuegen_is_saved_and_rates_the_rows_of_Ausfuehren()
+        {
+            TestDatabase.Use();
+            string id = Guid.NewGuid().ToString("N").Substring(0, 8);
+            UiThread.Run(() =>
+            {
+                int qsid = NewQuery("Regel " + id);
+                using (FormPowerQuery form = new FormPowerQuery())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    SelectQuery(form, qsid);
+                    // The rule "> 50 is Error", typed as the user does, the value typed into its cell twice.
+                    Click(form, "btnAddRule");
+                    FormDesignerTests.Type(form, "dgvValues", 0, "colFrom", "50");
+                    FormDesignerTests.Type(form, "dgvValues", 0, "colCompare", ">");
+                    FormDesignerTests.Type(form, "dgvValues", 0, "colState", "Error");
+                    FormDesignerTests.Type(form, "dgvValues", 0, "colFrom", "50");
+                    Click(form, "btnSave");
+                }
+                Assert.Equal(new object[] { scCompare.GreaterThan }, Query("SELECT [COMPARE] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0", qsid));
+                Assert.Equal(new object[] { "50" }, Query("SELECT [FROM] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0", qsid));
+                Assert.Equal(new object[] { ProtocolStatus.Error }, Query("SELECT [STATE] FROM [dbo].[tbl_PowerQueryValues] WHERE [QSID] = @p0", qsid));
+
+                // Reopened, "Ausführen" rates 63 Error by the rule, 7 and 28 by the default state OK.
+                using (FormPowerQuery form = new FormPowerQuery())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    SelectQuery(form, qsid);
+                    Click(form, "btnRun");
+                    Assert.Equal("Error", Find<Label>(form, "lblState").Text);
+                    DataTable result = (DataTable)Find<DataGridView>(form, "dgvResult").DataSource;
+                    Assert.Equal(new[] { ProtocolStatus.OK, ProtocolStatus.OK, ProtocolStatus.Error }, result.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["NWResultState"])));
+                }
             });
         }
 
