@@ -81,6 +81,7 @@ namespace NodeWatch {
         private global::System.Data.DataRelation relationFK_tbl_SNMP_tbl_SNMP_Value;
         private global::System.Data.DataRelation relationFK_DIM_WatchGroup_tbl_ADGroups;
         private global::System.Data.DataRelation relationFK_tbl_ADGroups_tbl_ADUsers;
+        private global::System.Data.DataRelation relationFK_DIM_Portgroup_tbl_PortGroup;
         private global::System.Data.DataRelation relationFK_tbl_Nodes_tbl_Ports;
         private global::System.Data.DataRelation relationFK_tbl_Nodes_tbl_EventLog;
 
@@ -392,6 +393,7 @@ namespace NodeWatch {
             this.relationFK_tbl_SNMP_tbl_SNMP_Value = this.Relations["FK_tbl_SNMP_tbl_SNMP_Value"];
             this.relationFK_DIM_WatchGroup_tbl_ADGroups = this.Relations["FK_DIM_WatchGroup_tbl_ADGroups"];
             this.relationFK_tbl_ADGroups_tbl_ADUsers = this.Relations["FK_tbl_ADGroups_tbl_ADUsers"];
+            this.relationFK_DIM_Portgroup_tbl_PortGroup = this.Relations["FK_DIM_Portgroup_tbl_PortGroup"];
             this.relationFK_tbl_Nodes_tbl_Ports = this.Relations["FK_tbl_Nodes_tbl_Ports"];
             this.relationFK_tbl_Nodes_tbl_EventLog = this.Relations["FK_tbl_Nodes_tbl_EventLog"];
         }
@@ -585,6 +587,13 @@ namespace NodeWatch {
             fkc.UpdateRule = global::System.Data.Rule.Cascade;
             this.relationFK_tbl_ADGroups_tbl_ADUsers = new global::System.Data.DataRelation("FK_tbl_ADGroups_tbl_ADUsers", new global::System.Data.DataColumn[] { this.tabletbl_ADGroups.GroupIDColumn }, new global::System.Data.DataColumn[] { this.tabletbl_ADUsers.GroupFKColumn }, false);
             this.Relations.Add(this.relationFK_tbl_ADGroups_tbl_ADUsers);
+            fkc = new global::System.Data.ForeignKeyConstraint("FK_DIM_Portgroup_tbl_PortGroup", new global::System.Data.DataColumn[] { this.tableDIM_Portgroup.PrtGPIdColumn }, new global::System.Data.DataColumn[] { this.tabletbl_PortGroup.PrtGPIdColumn });
+            this.tabletbl_PortGroup.Constraints.Add(fkc);
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.Cascade;
+            this.relationFK_DIM_Portgroup_tbl_PortGroup = new global::System.Data.DataRelation("FK_DIM_Portgroup_tbl_PortGroup", new global::System.Data.DataColumn[] { this.tableDIM_Portgroup.PrtGPIdColumn }, new global::System.Data.DataColumn[] { this.tabletbl_PortGroup.PrtGPIdColumn }, false);
+            this.Relations.Add(this.relationFK_DIM_Portgroup_tbl_PortGroup);
             fkc = new global::System.Data.ForeignKeyConstraint("FK_tbl_Nodes_tbl_Ports", new global::System.Data.DataColumn[] { this.tabletbl_Nodes.NodeIDColumn }, new global::System.Data.DataColumn[] { this.tabletbl_Ports.NodeIDColumn });
             this.tabletbl_Ports.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;

@@ -202,6 +202,7 @@ NW_RELATIONS = [  # (name, parent table, parent columns, child table, child colu
     ('FK_tbl_SNMP_tbl_SNMP_Value', 'tbl_SNMP', 'SNMPID', 'tbl_SNMP_Value', 'SNMPIDFK'),
     ('FK_DIM_WatchGroup_tbl_ADGroups', 'DIM_WatchGroup', 'WGGID', 'tbl_ADGroups', 'WGGIDFK'),
     ('FK_tbl_ADGroups_tbl_ADUsers', 'tbl_ADGroups', 'GroupID', 'tbl_ADUsers', 'GroupFK'),
+    ('FK_DIM_Portgroup_tbl_PortGroup', 'DIM_Portgroup', 'PrtGPId', 'tbl_PortGroup', 'PrtGPId'),  # FormStammdaten: the ports of the selected port group
     # not named by the callers: they carry the key of a new node into its ports and event log
     # entries when TableAdapterManager.UpdateAll writes it
     ('FK_tbl_Nodes_tbl_Ports', 'tbl_Nodes', 'NodeID', 'tbl_Ports', 'NodeID'),
