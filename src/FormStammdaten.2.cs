@@ -108,6 +108,7 @@ namespace NodeWatch
                 view[ColumnName] = Value;
             }
             view.EndEdit(); // Mono: AddNew leaves Position on row 0, so dataSource.EndEdit() alone ends another row's edit
+            dataSource.Position = dataSource.IndexOf(view); // Mono: the new row is made current, as .NET's AddNew does
             dataSource.EndEdit();
             // Mono's DataGridView keeps an empty extra row when the first row is added to an empty
             // list; rebinding shows the list as it is.

@@ -271,8 +271,11 @@ namespace NodeWatch
             // 
             // tbl_PortGroupBindingSource
             // 
-            this.tbl_PortGroupBindingSource.DataMember = "tbl_PortGroup";
-            this.tbl_PortGroupBindingSource.DataSource = this.nodeWatchDataSet;
+            // The ports of the selected port group. Mono drops the relation of a source chained to a source whose list is
+            // still empty (and then shows the groups), so the ports are the current group's child view, made anew as it
+            // changes; until there is one the table stands, so that the grid's columns find their fields.
+            this.tbl_PortGroupBindingSource.DataSource = this.nodeWatchDataSet.tbl_PortGroup;
+            this.dIM_PortgroupBindingSource.CurrentChanged += (s, e) => { if (this.dIM_PortgroupBindingSource.Current != null) this.tbl_PortGroupBindingSource.DataSource = ((System.Data.DataRowView)this.dIM_PortgroupBindingSource.Current).CreateChildView("FK_DIM_Portgroup_tbl_PortGroup"); };
             // 
             // dIM_ManufacturerBindingSource
             // 
@@ -1121,6 +1124,9 @@ namespace NodeWatch
             this.prtExclude,
             this.prtStartPort,
             this.prtEndPort});
+            // Mono: the grid's new row, which it enters itself when its list is reset, stays behind as a pending row when
+            // the list becomes another group's ports, and the switch throws; ports are added with their "Hinzufügen".
+            this.dgvPorts.AllowUserToAddRows = false;
             this.dgvPorts.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
             this.dgvPorts.AutoGenerateColumns = false;
             this.dgvPorts.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;

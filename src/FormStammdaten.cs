@@ -425,7 +425,8 @@ namespace NodeWatch
         {
             // As with locations, a negative PrtGPId marks a port group that has not been stored
             // yet. It is written immediately so that port rows can refer to its database key.
-            if (int.Parse(dgvPortGroup.Rows[dgvPortGroup.SelectedCells[0].RowIndex].Cells[dgvPortGroup.Columns["pgPrtGPId"].Index].Value.ToString()) < 0)
+            // Mono: the grid also raises RowLeave while it clears its rows for a reset of the list, with no cell selected.
+            if (dgvPortGroup.SelectedCells.Count > 0 && int.Parse(dgvPortGroup.Rows[dgvPortGroup.SelectedCells[0].RowIndex].Cells[dgvPortGroup.Columns["pgPrtGPId"].Index].Value.ToString()) < 0)
             {
                 this.Validate();
                 dIM_PortgroupBindingSource.EndEdit();

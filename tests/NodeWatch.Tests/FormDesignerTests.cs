@@ -234,6 +234,74 @@ namespace NodeWatch.Tests
             Sql("DELETE FROM [dbo].[DIM_Location] WHERE [LSort] >= 100");
         }
 
+        /// <summary>Selects the port group of the row; returns its PrtGPId, then the PrtGPId of each port the ports grid shows.</summary>
+        private static List<object> SelectPortGroup(Form form, int row)
+        {
+            DataGridView groups = Find<DataGridView>(form, "dgvPortGroup");
+            groups.CurrentCell = groups.Rows[row].Cells[1];
+            Application.DoEvents();
+            return new[] { ((DataRowView)groups.Rows[row].DataBoundItem)["PrtGPId"] }
+                .Concat(Find<DataGridView>(form, "dgvPorts").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["PrtGPId"])).ToList();
+        }
+
+        [Fact]
+        public void FormStammdaten_KeepsEachPortUnderItsPortGroup()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            string[] groups = { Unique("Portgruppe "), Unique("Portgruppe ") };
+            try
+            {
+                List<string> unexpected = WithDialogs(() =>
+                {
+                    FormStammdaten form = new FormStammdaten();
+                    form.Show();
+                    Find<TabControl>(form, "tabControl1").SelectedIndex = 3;
+                    Application.DoEvents();
+                    DataGridView groupGrid = Find<DataGridView>(form, "dgvPortGroup");
+                    int first = groupGrid.Rows.Count;
+                    for (int i = 0; i < 2; i++)
+                    {
+                        // the groups' "Hinzufügen" adds one row, and a port of that group; the name is typed into the row
+                        Click(form, "btnAddPortGroup");
+                        Application.DoEvents();
+                        Assert.Equal(first + i + 1, groupGrid.Rows.Count);
+                        Type(form, "dgvPortGroup", first + i, "dataGridViewTextBoxColumn6", groups[i]);
+                    }
+                    // each group shows one port, its own
+                    for (int i = 0; i < 2; i++)
+                    {
+                        List<object> ids = SelectPortGroup(form, first + i);
+                        Assert.Equal(new[] { ids[0], ids[0] }, ids);
+                    }
+                    Click(form, "btnClose");
+
+                    using (form = new FormStammdaten())
+                    {
+                        form.Show();
+                        Find<TabControl>(form, "tabControl1").SelectedIndex = 3;
+                        Application.DoEvents();
+                        foreach (string group in groups)
+                        {
+                            List<object> ids = SelectPortGroup(form, GridTexts(form, "dgvPortGroup", 1).IndexOf(group));
+                            Assert.Equal(new[] { ids[0], ids[0] }, ids);
+                        }
+                    }
+                }, f => false);
+                Assert.Empty(unexpected);
+                foreach (string group in groups)
+                    Assert.Equal(1, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_PortGroup] WHERE [PrtGPId] = (SELECT [PrtGPId] FROM [dbo].[DIM_Portgroup] WHERE [Gruppe] = @n)", "@n", group));
+            }
+            finally
+            {
+                foreach (string group in groups)
+                {
+                    Sql("DELETE FROM [dbo].[tbl_PortGroup] WHERE [PrtGPId] IN (SELECT [PrtGPId] FROM [dbo].[DIM_Portgroup] WHERE [Gruppe] = @n)", "@n", group);
+                    Sql("DELETE FROM [dbo].[DIM_Portgroup] WHERE [Gruppe] = @n", "@n", group);
+                }
+            }
+        }
+
         [Fact]
         public void Form4_ShowsStoredNodesAndSavesANodeAddedThroughTheNodeDialog()
         {
