@@ -202,7 +202,6 @@ namespace NodeWatch
             {
                 nodename.BackColor = Color.FromArgb(255, 192, 192);
                 nodename.Focus();
-                DialogResult = DialogResult.None;   // the button's DialogResult OK would close it
                 return;
             }
 

@@ -824,7 +824,7 @@ namespace NodeWatch
             // 
             btnOK.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             btnOK.BackColor = Color.LightGreen;
-            btnOK.DialogResult = DialogResult.OK;
+            btnOK.DialogResult = DialogResult.None;   // Mono: the button's OK closes the dialog before btnOK_Click can keep it open; btnOK_Click sets OK itself
             btnOK.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             btnOK.Location = new Point(872, 7);
             btnOK.Name = "btnOK";

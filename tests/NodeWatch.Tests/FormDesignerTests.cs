@@ -515,31 +515,40 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void FormNode_OkWithoutANodeNameKeepsTheDialogOpen()
+        public void FormNode_OkWithoutANodeNameKeepsTheDialogOpenWithTheInput()
         {
             TestDatabase.Use();
             EnsureLocation();
             SetDocumentPath();
             string name = Unique("xe");
-            bool stayedOpen = false;
+            string kept = null;
+            // Mono's dialog loop ends the dialog only after the next message it handles, so the dialog is looked at on a later tick
+            Timer later = new Timer { Interval = 500 };
             List<string> unexpected = AddInForm4(f =>
             {
                 if (!(f is FormNode))
                     return false;
+                Find<TextBox>(f, "description").Text = "xunit ohne Namen";
                 Click(f, "btnOK");
-                stayedOpen = f.Visible && f.DialogResult == DialogResult.None;
-                Find<TextBox>(f, "nodename").Text = name;
-                Click(f, "btnOK");
+                later.Tick += (s, e) =>
+                {
+                    later.Stop();
+                    kept = f.Visible ? Find<TextBox>(f, "description").Text : "closed";
+                    Find<TextBox>(f, "nodename").Text = name;
+                    Click(f, "btnOK");
+                };
+                later.Start();
                 return true;
             });
             try
             {
                 Assert.Empty(unexpected);
-                Assert.True(stayedOpen);
-                Assert.Equal(1, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name));
+                Assert.Equal("xunit ohne Namen", kept);
+                Assert.Equal(1, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n AND [Description] = 'xunit ohne Namen'", "@n", name));
             }
             finally
             {
+                later.Dispose();
                 Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
                 Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
             }
