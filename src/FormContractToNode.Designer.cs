@@ -79,8 +79,9 @@ namespace NodeWatch {
             this.dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn8 = new DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn9 = new DataGridViewTextBoxColumn();
-            this.dgvLocation = new DataGridViewComboBoxColumn();
-            this.dgvGroup = new DataGridViewComboBoxColumn();
+            // scComboBoxColumn: Mono's combo cells show the stored id, not the name (scComboBoxColumn.cs).
+            this.dgvLocation = new scComboBoxColumn();
+            this.dgvGroup = new scComboBoxColumn();
             this.dgvImportant = new DataGridViewCheckBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.nodeWatchDataSet)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbl_NodeToEmergencyBindingSource)).BeginInit();

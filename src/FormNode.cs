@@ -584,7 +584,8 @@ namespace NodeWatch
             DataGridViewTextBoxColumn evtIPIdDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
             DataGridViewCheckBoxColumn evtActiveDataGridViewCheckBoxColumn = new DataGridViewCheckBoxColumn();
             DataGridViewTextBoxColumn evtProtocolNameDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            DataGridViewComboBoxColumn evtWAIdDataGridViewComboBoxColumn = new DataGridViewComboBoxColumn();
+            // scComboBoxColumn: Mono's combo cells show the stored id, not the name (scComboBoxColumn.cs).
+            DataGridViewComboBoxColumn evtWAIdDataGridViewComboBoxColumn = new scComboBoxColumn();
             BindingSource BindingWA = new BindingSource(components);
             DataGridViewTextBoxColumn evtRecLastReadDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
             DataGridViewButtonColumn evtEventsDataGridViewTextBoxColumn = new DataGridViewButtonColumn();
@@ -791,7 +792,7 @@ namespace NodeWatch
             DataGridViewTextBoxColumn portsNNodeIDDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn portsIPIdDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
             DataGridViewCheckBoxColumn portsActiveDataGridViewCheckBoxColumn = new DataGridViewCheckBoxColumn();
-            DataGridViewComboBoxColumn portsGroupDataGridViewComboBoxColumn = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn portsGroupDataGridViewComboBoxColumn = new scComboBoxColumn();
             BindingSource bindingPrtGp = new BindingSource(components);
             DataGridViewComboBoxColumn portsProtocolDataGridViewComboBoxColumn = new DataGridViewComboBoxColumn();
             DataGridViewCheckBoxColumn portsExcludeDataGridViewCheckBoxColumn = new DataGridViewCheckBoxColumn();

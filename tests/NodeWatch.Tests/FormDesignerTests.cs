@@ -555,6 +555,32 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void FormNode_PortsGridShowsThePortGroupsName()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xg");
+            string group = Unique("xunit Gruppe ");
+            int id = InsertNode(name, "xunit");
+            int groupId = Convert.ToInt32(Sql("INSERT INTO [dbo].[DIM_Portgroup] ([Gruppe]) VALUES (@g); SELECT CAST(SCOPE_IDENTITY() AS int)", "@g", group));
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            Sql("INSERT INTO [dbo].[tbl_Ports] ([NodeID], [IPId], [Group], [StartPort]) SELECT [NodeID], [IPId], @g, '22' FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@g", groupId, "@id", id);
+            object shown = null;
+            try
+            {
+                EditInForm4(name, f => shown = Find<DataGridView>(f, "tbl_PortsDataGridView").Rows[0].Cells["portsGroup"].FormattedValue);
+                Assert.Equal(group, shown);
+            }
+            finally
+            {
+                foreach (string table in new[] { "tbl_Ports", "tbl_IPAddress", "tbl_Nodes" })
+                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                Sql("DELETE FROM [dbo].[DIM_Portgroup] WHERE [PrtGPId] = @g", "@g", groupId);
+            }
+        }
+
+        [Fact]
         public void FormNode_EditNodeShowsTheStoredNodeAndSavesAChange()
         {
             TestDatabase.Use();
