@@ -192,7 +192,7 @@ namespace NodeWatch
             this.evtIPId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.evtActive = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.evtProtocolName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.evtWAId = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.evtWAId = new NodeWatch.scComboBoxColumn(); // Mono: shows the name, not the id, as the columns above
             this.dIMEventLogWatchBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.evtRecLastRead = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.evtEvents = new System.Windows.Forms.DataGridViewButtonColumn();
@@ -1079,8 +1079,10 @@ namespace NodeWatch
             // 
             // tbl_EventLogBindingSource
             // 
-            this.tbl_EventLogBindingSource.DataMember = "FK_tbl_EventLogProtocol_tbl_EventLog";
-            this.tbl_EventLogBindingSource.DataSource = this.tbl_EventLogProtocolBindingSource;
+            // Mono: chained to the relation-bound protocol source, its list was that source itself (DataMember read back ""), so the
+            // ELPId filter of evtEventLogSelectionChanged filtered the protocols; bound to the table, that filter picks the protocol's events.
+            this.tbl_EventLogBindingSource.DataMember = "tbl_EventLog";
+            this.tbl_EventLogBindingSource.DataSource = this.dsNodeWatch;
             // 
             // tbl_EventLogProtocolBindingSource
             // 

@@ -241,7 +241,7 @@ namespace NodeWatch
             this.tbl_ProcessesTableAdapter.ClearBeforeFill = true;
             this.tbl_ProcessesTableAdapter.Fill(dsNodeWatch.tbl_Processes);
             // Mono bound these grids' columns when their handles were made, before the fills; bound again, they show the values.
-            foreach (DataGridView grid in new[] { tbl_IPAddressDataGridView, tbl_DisksDataGridView, tbl_ServicesDataGridView, tbl_ProcessesDataGridView })
+            foreach (DataGridView grid in new[] { tbl_IPAddressDataGridView, tbl_DisksDataGridView, tbl_ServicesDataGridView, tbl_EventLogProtocolDataGridView, tbl_ProcessesDataGridView })
             {
                 object source = grid.DataSource;
                 grid.DataSource = null;

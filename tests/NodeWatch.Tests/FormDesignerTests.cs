@@ -340,7 +340,6 @@ namespace NodeWatch.Tests
             }
         }
 
-        /// <summary>Form4: a click on the node's edit image opens FormNode, which inDialog fills and OKs; then "Schließen".</summary>
         /// <summary>Form4's "Neu" with the dialogs answered by answer, then "Schließen"; returns the dialogs nobody answered.</summary>
         private static List<string> AddInForm4(Func<Form, bool> answer)
         {
@@ -354,6 +353,7 @@ namespace NodeWatch.Tests
             }, answer);
         }
 
+        /// <summary>Form4: a click on the node's edit image opens FormNode, which inDialog fills and OKs; then "Schließen".</summary>
         private static void EditInForm4(string name, Action<Form> inDialog)
         {
             Form4 form = new Form4();
@@ -379,31 +379,47 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void Form4_OpensWithAStoredEventLogCheck()
+        public void Form4_ShowsEachNodesEventLogCheckWhenMovingBetweenTheNodes()
         {
             TestDatabase.Use();
             EnsureLocation();
             SetDocumentPath();
-            string name = Unique("xw");
-            int id = InsertNode(name, "xunit");
-            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
-            Sql("INSERT INTO [dbo].[tbl_EventLogProtocol] ([NodeID], [IPId], [Active], [ProtocolName], [WAId], [RecLastRead]) SELECT [NodeID], [IPId], 1, 'System', 1, 0 FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
+            string[] names = { Unique("xw"), Unique("xw") }, logs = { "System", "Application" };
+            int[] ids = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                ids[i] = InsertNode(names[i], "xunit");
+                Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, @ip)", "@id", ids[i], "@ip", "127.0.0." + (i + 1));
+                Sql("INSERT INTO [dbo].[tbl_EventLogProtocol] ([NodeID], [IPId], [Active], [ProtocolName], [WAId], [RecLastRead]) SELECT [NodeID], [IPId], 1, @log, 1, 0 FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id",
+                    "@id", ids[i], "@log", logs[i]);
+            }
             try
             {
                 Form4 form = new Form4();
+                List<string> shown = new List<string>();
                 List<string> unexpected = WithDialogs(() =>
                 {
                     form.Show();
                     Application.DoEvents();
-                    Assert.Contains(name, Find<DataGridView>(form, "tbl_NodesDataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nodesNodename"].Value));
+                    DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
+                    foreach (int i in new[] { 0, 1, 0 })
+                    {
+                        nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => names[i].Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                        Application.DoEvents();
+                        // the check's log and its watch (WAId 1) by name
+                        shown.AddRange(Find<DataGridView>(form, "tbl_EventLogProtocolDataGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => r.Cells["evtProtocolName"].Value + " " + r.Cells["evtWAId"].FormattedValue));
+                    }
                     Click(form, "btnBeenden");
                 }, f => false);
                 Assert.Empty(unexpected);
+                Assert.Equal(new[] { "System Fehler", "Application Fehler", "System Fehler" }, shown);
             }
             finally
             {
-                foreach (string table in new[] { "tbl_EventLogProtocol", "tbl_IPAddress", "tbl_Nodes" })
-                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                foreach (int id in ids)
+                    foreach (string table in new[] { "tbl_EventLogProtocol", "tbl_IPAddress", "tbl_Nodes" })
+                        Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
             }
         }
 
