@@ -136,6 +136,10 @@ namespace NodeWatch
             tbl_NodesBindingSource.Filter = mystr; // Filter wieder zurücksetzen
             // necessary to force a workaround of a bug in .net DataGridView.
             this.tbl_NodesDataGridView.ResumeLayout();
+            // Mono: the node's lists still follow its id from before FormNode saved it; reset, they follow the node, and the grids,
+            // bound again, show them (also where the form opened without nodes).
+            tbl_NodesBindingSource.ResetBindings(false);
+            bindGridsAgain();
         }
 
         private void btnDeleteNode_Click(object sender, System.EventArgs e)

@@ -240,13 +240,7 @@ namespace NodeWatch
             this.tbl_EventLogTableAdapter.Fill(dsNodeWatch.tbl_EventLog);
             this.tbl_ProcessesTableAdapter.ClearBeforeFill = true;
             this.tbl_ProcessesTableAdapter.Fill(dsNodeWatch.tbl_Processes);
-            // Mono bound these grids' columns when their handles were made, before the fills; bound again, they show the values.
-            foreach (DataGridView grid in new[] { tbl_IPAddressDataGridView, tbl_DisksDataGridView, tbl_ServicesDataGridView, tbl_EventLogProtocolDataGridView, tbl_ProcessesDataGridView })
-            {
-                object source = grid.DataSource;
-                grid.DataSource = null;
-                grid.DataSource = source;
-            }
+            bindGridsAgain();
 
 
             if (tbl_NodesDataGridView.SelectedCells.Count > 0)
@@ -269,6 +263,20 @@ namespace NodeWatch
             cbc.DisplayMember = scSettings.Language;
 
         }
+        /// <summary>
+        /// Mono binds a grid's columns only when the grid's source is set, to the list it then has: these grids were bound when their
+        /// handles were made, before the fills (with no node, to untyped empty lists); bound again, they show the values.
+        /// </summary>
+        private void bindGridsAgain()
+        {
+            foreach (DataGridView grid in new[] { tbl_IPAddressDataGridView, tbl_PortsDataGridView, tbl_DisksDataGridView, tbl_ServicesDataGridView, tbl_EventLogProtocolDataGridView, tbl_ProcessesDataGridView })
+            {
+                object source = grid.DataSource;
+                grid.DataSource = null;
+                grid.DataSource = source;
+            }
+        }
+
         private void evtIPAddressDefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
         {
 
