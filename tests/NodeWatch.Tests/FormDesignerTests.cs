@@ -424,6 +424,57 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form4_NewNodeWithAPickedProcessIsStoredAndTheMonitorLoads()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xq");
+            WmiTests.Host("127.0.0.27", "[Win32_Process]\nName=notepad.exe\nHandle=4711\nExecutablePath=C:\\Windows\\notepad.exe\n");
+            // the WMI port that cl_WMISelect tries before it connects
+            TcpListener wmiPort = new TcpListener(System.Net.IPAddress.Parse("127.0.0.27"), 135);
+            wmiPort.Start();
+            try
+            {
+                List<string> unexpected = AddInForm4(f =>
+                {
+                    if (f is frmSelectServices)
+                    {
+                        Find<ListView>(f, "lvSelectObject").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "notepad.exe").Checked = true;
+                        Find<Button>(f, "btnOK").PerformClick();
+                        return true;
+                    }
+                    if (!(f is FormNode))
+                        return false;
+                    Find<TextBox>(f, "nodename").Text = name;
+                    Type(f, "tbl_IPAddressDataGridView", 0, "ipaddressIPAddress", "127.0.0.27");
+                    TabPage wmi = Find<TabPage>(f, "tabWMI");
+                    ((TabControl)wmi.Parent).SelectedTab = wmi;
+                    // after this tick: the selection dialog is answered by a later one
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Click(f, "btnProcessChoose");
+                        Click(f, "btnOK");
+                    }));
+                    return true;
+                });
+                Assert.Empty(unexpected);
+                Assert.Equal(new object[] { "notepad.exe" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT p.[ProcessName] FROM [dbo].[tbl_Processes] p JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = p.[NodeID] WHERE n.[Nodename] = @p0", name));
+                // "Überwachung starten": the monitor loads the stored checks. Its background is set here: Mono writes colour settings
+                // empty into user.config, so after a FormStart run of the suite the settings hold a transparent one, which forms refuse.
+                scSettings.colBackground = System.Drawing.Color.White;
+                Assert.Empty(WithDialogs(() => new Form1(false).Dispose(), f => false));
+            }
+            finally
+            {
+                wmiPort.Stop();
+                foreach (string table in new[] { "tbl_Processes", "tbl_IPAddress", "tbl_Nodes" })
+                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+            }
+        }
+
+        [Fact]
         public void Form4_AddressTypedInTheNodeDialogIsSaved()
         {
             TestDatabase.Use();
