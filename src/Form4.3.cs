@@ -106,6 +106,8 @@ namespace NodeWatch
             // EndEdit commits the new row into tbl_Nodes. Without this, Rows.Find below cannot
             // locate it by its NodeID.
             currentRow.EndEdit();
+            // Mono: the DataView reports the committed row as added once more, and the grid adds a blank row for it; reset, it shows the list.
+            tbl_NodesBindingSource.ResetBindings(false);
             int myposition = this.tbl_NodesBindingSource.IndexOf(currentRow);
             // The new node is made current before the address is added, so the address is created
             // while the new node is selected.
@@ -146,7 +148,11 @@ namespace NodeWatch
         {
             // Löschen eines Hosts
             if (this.tbl_NodesBindingSource.Position != -1) {
+                // Mono: the grid moves its current cell off the removed row onto a row whose node has already left the list; without one,
+                // it does not, and reset, it takes the node that is current now.
+                tbl_NodesDataGridView.CurrentCell = null;
                 this.tbl_NodesBindingSource.RemoveCurrent();
+                tbl_NodesBindingSource.ResetBindings(false);
             }
         }
 
