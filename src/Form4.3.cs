@@ -106,6 +106,8 @@ namespace NodeWatch
             // EndEdit commits the new row into tbl_Nodes. Without this, Rows.Find below cannot
             // locate it by its NodeID.
             currentRow.EndEdit();
+            // Mono: the DataView reports the committed row as added once more, and the grid adds a blank row for it; reset, it shows the list.
+            tbl_NodesBindingSource.ResetBindings(false);
             int myposition = this.tbl_NodesBindingSource.IndexOf(currentRow);
             // The new node is made current before the address is added, so the address is created
             // while the new node is selected.
@@ -136,13 +138,21 @@ namespace NodeWatch
             tbl_NodesBindingSource.Filter = mystr; // Filter wieder zurücksetzen
             // necessary to force a workaround of a bug in .net DataGridView.
             this.tbl_NodesDataGridView.ResumeLayout();
+            // Mono: the node's lists still follow its id from before FormNode saved it; reset, they follow the node, and the grids,
+            // bound again, show them (also where the form opened without nodes).
+            tbl_NodesBindingSource.ResetBindings(false);
+            bindGridsAgain();
         }
 
         private void btnDeleteNode_Click(object sender, System.EventArgs e)
         {
             // Löschen eines Hosts
             if (this.tbl_NodesBindingSource.Position != -1) {
+                // Mono: the grid moves its current cell off the removed row onto a row whose node has already left the list; without one,
+                // it does not, and reset, it takes the node that is current now.
+                tbl_NodesDataGridView.CurrentCell = null;
                 this.tbl_NodesBindingSource.RemoveCurrent();
+                tbl_NodesBindingSource.ResetBindings(false);
             }
         }
 

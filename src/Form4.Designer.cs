@@ -192,7 +192,7 @@ namespace NodeWatch
             this.evtIPId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.evtActive = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.evtProtocolName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.evtWAId = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.evtWAId = new NodeWatch.scComboBoxColumn(); // Mono: shows the name, not the id, as the columns above
             this.dIMEventLogWatchBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.evtRecLastRead = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.evtEvents = new System.Windows.Forms.DataGridViewButtonColumn();
@@ -1079,8 +1079,10 @@ namespace NodeWatch
             // 
             // tbl_EventLogBindingSource
             // 
-            this.tbl_EventLogBindingSource.DataMember = "FK_tbl_EventLogProtocol_tbl_EventLog";
-            this.tbl_EventLogBindingSource.DataSource = this.tbl_EventLogProtocolBindingSource;
+            // Mono: chained to the relation-bound protocol source, its list was that source itself (DataMember read back ""), so the
+            // ELPId filter of evtEventLogSelectionChanged filtered the protocols; bound to the table, that filter picks the protocol's events.
+            this.tbl_EventLogBindingSource.DataMember = "tbl_EventLog";
+            this.tbl_EventLogBindingSource.DataSource = this.dsNodeWatch;
             // 
             // tbl_EventLogProtocolBindingSource
             // 
@@ -1647,7 +1649,9 @@ namespace NodeWatch
             // 
             // tbl_ProcessesBindingSource
             // 
-            this.tbl_ProcessesBindingSource.AllowNew = true;
+            // Mono: the process grids' new row starts a pending row whenever the list changes (their current cell moves onto it before
+            // they see the change), stored empty or under a replaced node id; without AllowNew, as the other WMI lists, no new row.
+            this.tbl_ProcessesBindingSource.AllowNew = false;
             this.tbl_ProcessesBindingSource.DataMember = "FK_tbl_Nodes_tbl_Processes";
             this.tbl_ProcessesBindingSource.DataSource = this.tbl_NodesBindingSource;
             // 

@@ -408,7 +408,6 @@ namespace NodeWatch.Tests
             }
         }
 
-        /// <summary>Form4: a click on the node's edit image opens FormNode, which inDialog fills and OKs; then "Schließen".</summary>
         /// <summary>Form4's "Neu" with the dialogs answered by answer, then "Schließen"; returns the dialogs nobody answered.</summary>
         private static List<string> AddInForm4(Func<Form, bool> answer)
         {
@@ -422,6 +421,7 @@ namespace NodeWatch.Tests
             }, answer);
         }
 
+        /// <summary>Form4: a click on the node's edit image opens FormNode, which inDialog fills and OKs; then "Schließen".</summary>
         private static void EditInForm4(string name, Action<Form> inDialog)
         {
             Form4 form = new Form4();
@@ -447,31 +447,98 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void Form4_OpensWithAStoredEventLogCheck()
+        public void Form4_ShowsEachNodesEventLogCheckWhenMovingBetweenTheNodes()
         {
             TestDatabase.Use();
             EnsureLocation();
             SetDocumentPath();
-            string name = Unique("xw");
-            int id = InsertNode(name, "xunit");
-            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
-            Sql("INSERT INTO [dbo].[tbl_EventLogProtocol] ([NodeID], [IPId], [Active], [ProtocolName], [WAId], [RecLastRead]) SELECT [NodeID], [IPId], 1, 'System', 1, 0 FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
+            string[] names = { Unique("xw"), Unique("xw") }, logs = { "System", "Application" };
+            int[] ids = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                ids[i] = InsertNode(names[i], "xunit");
+                Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, @ip)", "@id", ids[i], "@ip", "127.0.0." + (i + 1));
+                Sql("INSERT INTO [dbo].[tbl_EventLogProtocol] ([NodeID], [IPId], [Active], [ProtocolName], [WAId], [RecLastRead]) SELECT [NodeID], [IPId], 1, @log, 1, 0 FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id",
+                    "@id", ids[i], "@log", logs[i]);
+            }
             try
             {
                 Form4 form = new Form4();
+                List<string> shown = new List<string>();
                 List<string> unexpected = WithDialogs(() =>
                 {
                     form.Show();
                     Application.DoEvents();
-                    Assert.Contains(name, Find<DataGridView>(form, "tbl_NodesDataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nodesNodename"].Value));
+                    DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
+                    foreach (int i in new[] { 0, 1, 0 })
+                    {
+                        nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => names[i].Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                        Application.DoEvents();
+                        // the check's log and its watch (WAId 1) by name
+                        shown.AddRange(Find<DataGridView>(form, "tbl_EventLogProtocolDataGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => r.Cells["evtProtocolName"].Value + " " + r.Cells["evtWAId"].FormattedValue));
+                    }
                     Click(form, "btnBeenden");
                 }, f => false);
                 Assert.Empty(unexpected);
+                Assert.Equal(new[] { "System Fehler", "Application Fehler", "System Fehler" }, shown);
             }
             finally
             {
-                foreach (string table in new[] { "tbl_EventLogProtocol", "tbl_IPAddress", "tbl_Nodes" })
-                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                foreach (int id in ids)
+                    foreach (string table in new[] { "tbl_EventLogProtocol", "tbl_IPAddress", "tbl_Nodes" })
+                        Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+            }
+        }
+
+        [Fact]
+        public void Form4_NewNodeWithAPickedProcessIsStoredAndTheMonitorLoads()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xq");
+            WmiTests.Host("127.0.0.27", "[Win32_Process]\nName=notepad.exe\nHandle=4711\nExecutablePath=C:\\Windows\\notepad.exe\n");
+            // the WMI port that cl_WMISelect tries before it connects
+            TcpListener wmiPort = new TcpListener(System.Net.IPAddress.Parse("127.0.0.27"), 135);
+            wmiPort.Start();
+            try
+            {
+                List<string> unexpected = AddInForm4(f =>
+                {
+                    if (f is frmSelectServices)
+                    {
+                        Find<ListView>(f, "lvSelectObject").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "notepad.exe").Checked = true;
+                        Find<Button>(f, "btnOK").PerformClick();
+                        return true;
+                    }
+                    if (!(f is FormNode))
+                        return false;
+                    Find<TextBox>(f, "nodename").Text = name;
+                    Type(f, "tbl_IPAddressDataGridView", 0, "ipaddressIPAddress", "127.0.0.27");
+                    TabPage wmi = Find<TabPage>(f, "tabWMI");
+                    ((TabControl)wmi.Parent).SelectedTab = wmi;
+                    // after this tick: the selection dialog is answered by a later one
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Click(f, "btnProcessChoose");
+                        Click(f, "btnOK");
+                    }));
+                    return true;
+                });
+                Assert.Empty(unexpected);
+                Assert.Equal(new object[] { "notepad.exe" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT p.[ProcessName] FROM [dbo].[tbl_Processes] p JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = p.[NodeID] WHERE n.[Nodename] = @p0", name));
+                // "Überwachung starten": the monitor loads the stored checks. Its background is set here: Mono writes colour settings
+                // empty into user.config, so after a FormStart run of the suite the settings hold a transparent one, which forms refuse.
+                scSettings.colBackground = System.Drawing.Color.White;
+                Assert.Empty(WithDialogs(() => new Form1(false).Dispose(), f => false));
+            }
+            finally
+            {
+                wmiPort.Stop();
+                foreach (string table in new[] { "tbl_Processes", "tbl_IPAddress", "tbl_Nodes" })
+                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
             }
         }
 
