@@ -6,7 +6,7 @@
 // ItemTemplate: its child controls are copied with their properties and their event handlers, and
 // their data bindings to the DataSource are re-bound to that item's row. The items are built when
 // the control's handle is created, and again whenever the list changes; ItemCloned is raised for
-// each new item once it shows its row. Clicking or focusing an item makes it the current item and
+// each new item before it shows its row. Clicking or focusing an item makes it the current item and
 // moves the data source's position to its row. A bool column bound to a check box's CheckState is
 // converted here, as Mono's Binding does not. Adding or deleting items by keyboard is not offered.
 using System;
@@ -169,9 +169,11 @@ namespace Microsoft.VisualBasic.PowerPacks
                 item.BindingContext = new BindingContext();
                 items.Add(item);
                 Controls.Add(item);
+                // as the real control: ItemCloned comes before the item shows its row's values, so
+                // the handlers it attaches see them arrive
+                ItemCloned?.Invoke(this, new DataRepeaterItemEventArgs(item));
                 Bind(itemTemplate, item, row);
                 Track(item, item);
-                ItemCloned?.Invoke(this, new DataRepeaterItemEventArgs(item));
             }
             currentIndex = -1;
             SetCurrent(count == 0 ? -1 : manager.Position);

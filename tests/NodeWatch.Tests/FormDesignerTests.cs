@@ -716,6 +716,36 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void FormNode_SftpListShowsEachJobsOwnInterval()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xs");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            foreach (int interval in new[] { 3600, 300 })
+                Sql("INSERT INTO [dbo].[tbl_SFTP] ([NodeID], [Title], [Interval]) VALUES (@id, @t, @i)", "@id", id, "@t", name, "@i", interval);
+            string[] shown = null;
+            try
+            {
+                EditInForm4(name, f =>
+                {
+                    Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabSFTP");
+                    Application.DoEvents();
+                    shown = Find<Microsoft.VisualBasic.PowerPacks.DataRepeater>(f, "dataRepeater1").Controls
+                        .OfType<Microsoft.VisualBasic.PowerPacks.DataRepeaterItem>().Select(i => i.Controls["txtInterval"].Text).ToArray();
+                });
+                Assert.Equal(new[] { "1 Stunde", "5 Minuten" }, shown);
+            }
+            finally
+            {
+                foreach (string table in new[] { "tbl_SFTP", "tbl_IPAddress", "tbl_Nodes" })
+                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+            }
+        }
+
+        [Fact]
         public void FormNode_EditNodeShowsTheStoredNodeAndSavesAChange()
         {
             TestDatabase.Use();
