@@ -529,9 +529,7 @@ namespace NodeWatch.Tests
                 Assert.Empty(unexpected);
                 Assert.Equal(new object[] { "notepad.exe" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
                     "SELECT p.[ProcessName] FROM [dbo].[tbl_Processes] p JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = p.[NodeID] WHERE n.[Nodename] = @p0", name));
-                // "Überwachung starten": the monitor loads the stored checks. Its background is set here: Mono writes colour settings
-                // empty into user.config, so after a FormStart run of the suite the settings hold a transparent one, which forms refuse.
-                scSettings.colBackground = System.Drawing.Color.White;
+                // "Überwachung starten": the monitor loads the stored checks.
                 Assert.Empty(WithDialogs(() => new Form1(false).Dispose(), f => false));
             }
             finally

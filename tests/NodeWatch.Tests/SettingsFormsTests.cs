@@ -63,6 +63,25 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void FormBasisConfig_OK_KeepsTheColoursInUserConfig()
+        {
+            WithDatabase("NWBasisColours", connectionString =>
+            {
+                using (FormBasisConfig form = new FormBasisConfig())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Find<Button>(form, "btnOK").PerformClick();
+                }
+                // The next start reads the colours from user.config.
+                Properties.Settings next = new Properties.Settings();
+                string[] colours = { "colAbort", "colBackground", "colError", "colGood", "colNotification", "colUnknown", "colWarning" };
+                Assert.Equal(colours.Select(c => Properties.Settings.Default[c]), colours.Select(c => next[c]));
+                Assert.DoesNotContain(System.Drawing.Color.Empty, colours.Select(c => (System.Drawing.Color)next[c]));
+            });
+        }
+
+        [Fact]
         public void FormBasisConfig_TabsPaintAfterTheDocumentPathIsChanged()
         {
             WithDatabase("NWBasisDoc", connectionString =>
