@@ -383,8 +383,6 @@ namespace NodeWatch
                 int GPID = 0;
                 int LCID = 0;
 
-                // When no AD filter is active, a default computer filter row is built, but it is
-                // never added to the table. z stays 0 and the loop does nothing.
                 if (this.tbl_NetscanFilter.Rows.Count == 0)
                 {
                     ADSearchFilter = "(objectClass=Computer)";
@@ -393,7 +391,7 @@ namespace NodeWatch
                     newDataRow["Filter"] = "(objectClass=Computer)";
                     newDataRow["GPID"] = 0;
                     newDataRow["LCID"] = 0;
-
+                    this.tbl_NetscanFilter.Rows.Add(newDataRow);
                 }
                 int i = 0;
                 int z = this.tbl_NetscanFilter.Rows.Count;

@@ -610,5 +610,18 @@ namespace NodeWatch.Tests
                     Assert.True(address.EndsWith(".nodewatch.test", StringComparison.OrdinalIgnoreCase) || address.StartsWith("127."), address);
             });
         }
+
+        [Fact]
+        public void AdScanWithoutAFilterAddsTheComputersOfTheDomain()
+        {
+            // no AD filter in Grundeinstellungen: the scan takes its default filter (objectClass=Computer)
+            OnNewDatabase(db =>
+            {
+                new NetScan { NewDeviceActive = true }.StartScan(true, false, false, true);
+                List<object> nodes = TestDatabase.Query(db, "SELECT Nodename FROM tbl_Nodes");
+                Assert.Contains("WS01", nodes);
+                Assert.Contains("SRV01", nodes);
+            });
+        }
     }
 }
