@@ -1253,11 +1253,11 @@ namespace NodeWatch.Properties {
         }
 
         // Mono writes a setting that was not assigned (still its default) as an empty value into user.config, and the next start
-        // reads a colour from it as Color.Empty; a colour assigned before the save is written, so each colour is assigned to itself
-        // here, in the one hook every save passes rather than in each of the seven properties.
+        // reads a colour from it as Color.Empty and a text as ""; a setting assigned before the save is written, so each setting is
+        // assigned to itself here, in the one hook every save passes.
         protected override void OnSettingsSaving(object sender, global::System.ComponentModel.CancelEventArgs e) {
             foreach (global::System.Configuration.SettingsPropertyValue setting in this.PropertyValues)
-                if (setting.Property.PropertyType == typeof(global::System.Drawing.Color)) setting.PropertyValue = setting.PropertyValue;
+                setting.PropertyValue = setting.PropertyValue;
             base.OnSettingsSaving(sender, e);
         }
     }

@@ -63,7 +63,7 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
-        public void FormBasisConfig_OK_KeepsTheColoursInUserConfig()
+        public void FormBasisConfig_OK_KeepsTheSettingsInUserConfig()
         {
             WithDatabase("NWBasisColours", connectionString =>
             {
@@ -73,10 +73,11 @@ namespace NodeWatch.Tests
                     Application.DoEvents();
                     Find<Button>(form, "btnOK").PerformClick();
                 }
-                // The next start reads the colours from user.config.
+                // The next start reads the settings from user.config.
                 Properties.Settings next = new Properties.Settings();
                 string[] colours = { "colAbort", "colBackground", "colError", "colGood", "colNotification", "colUnknown", "colWarning" };
-                Assert.Equal(colours.Select(c => Properties.Settings.Default[c]), colours.Select(c => next[c]));
+                string[] names = colours.Concat(new[] { "ErrorProtocol", "ErrorSource", "SNMPCommunityRead", "SNMPCommunityWrite" }).ToArray();
+                Assert.Equal(names.Select(n => Properties.Settings.Default[n]), names.Select(n => next[n]));
                 Assert.DoesNotContain(System.Drawing.Color.Empty, colours.Select(c => (System.Drawing.Color)next[c]));
             });
         }
