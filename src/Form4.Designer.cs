@@ -1235,7 +1235,9 @@ namespace NodeWatch
             // 
             // Mono: a source chained to a chained source drops its relation while the middle list is still empty and
             // throws when that list is reset; so the ports are the current address's child view, made anew as .NET's chain follows it.
-            this.tbl_IPAddressBindingSource.CurrentChanged += (s, e) => this.tbl_PortsBindingSource.DataSource = (this.tbl_IPAddressBindingSource.Current as System.Data.DataRowView)?.CreateChildView("FK_tbl_IPAddress_tbl_Ports");
+            // Mono's source reports the new list's columns as changed before its reset, and the grids rebuild their rows for it at the position
+            // in the old list (out of range where the new list is shorter: the node change threw and the save failed); so it starts at the first row.
+            this.tbl_IPAddressBindingSource.CurrentChanged += (s, e) => { this.tbl_PortsBindingSource.Position = 0; this.tbl_PortsBindingSource.DataSource = (this.tbl_IPAddressBindingSource.Current as System.Data.DataRowView)?.CreateChildView("FK_tbl_IPAddress_tbl_Ports"); };
             // 
             // tbl_IPAddressBindingSource
             // 

@@ -347,6 +347,8 @@ namespace NodeWatch
                 DataRowView port = (DataRowView)bsPorts.AddNew();
                 port["NodeID"] = NodeID;
                 port.EndEdit();
+                // Mono's grids add a row for each ItemAdded, and the DataView reports the new row again as it is committed; reset, they show the list.
+                bsPorts.ResetBindings(false);
             }
         }
 

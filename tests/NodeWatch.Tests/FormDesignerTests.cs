@@ -421,8 +421,8 @@ namespace NodeWatch.Tests
             }, answer);
         }
 
-        /// <summary>Form4: a click on the node's edit image opens FormNode, which inDialog fills and OKs; then "Schließen".</summary>
-        private static void EditInForm4(string name, Action<Form> inDialog)
+        /// <summary>Form4: a click on the node's edit image opens FormNode, which inDialog fills and OKs; then (after, with the nodes grid) "Schließen".</summary>
+        private static void EditInForm4(string name, Action<Form> inDialog, Action<DataGridView> after = null)
         {
             Form4 form = new Form4();
             List<string> unexpected = WithDialogs(() =>
@@ -434,6 +434,7 @@ namespace NodeWatch.Tests
                 nodes.CurrentCell = edit;
                 typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(nodes, new object[] { new DataGridViewCellEventArgs(edit.ColumnIndex, edit.RowIndex) });
+                after?.Invoke(nodes);
                 Click(form, "btnBeenden");
             }, f =>
             {
@@ -444,6 +445,44 @@ namespace NodeWatch.Tests
                 return true;
             });
             Assert.Empty(unexpected);
+        }
+
+        [Fact]
+        public void Form4_PortAddedThroughEditLeavesForm4AbleToChangeNodeAndSave()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string[] names = { Unique("xt"), Unique("xt") };
+            int[] ids = names.Select(n => InsertNode(n, "xunit")).ToArray();
+            foreach (int id in ids)
+            {
+                Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+                Sql("INSERT INTO [dbo].[tbl_Ports] ([NodeID], [IPId], [StartPort], [EndPort]) SELECT [NodeID], [IPId], '22', '22' FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
+            }
+            try
+            {
+                // the port added is typed into the node's second row, so the ports' position is beyond the other node's one port
+                EditInForm4(names[0], f =>
+                {
+                    Click(f, "btnAddPort");
+                    Type(f, "tbl_PortsDataGridView", 1, "portsStartPort", "5985");
+                    Type(f, "tbl_PortsDataGridView", 1, "portsEndPort", "5986");
+                }, nodes =>
+                {
+                    // Form4's ports grid shows the node's two ports and no blank row, then the other node is selected
+                    Assert.Equal(2, Find<DataGridView>(nodes.FindForm(), "tbl_PortsDataGridView").Rows.Count);
+                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => names[1].Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                });
+                Assert.Equal(new object[] { "22-22", "5985-5986" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT [StartPort] + '-' + [EndPort] FROM [dbo].[tbl_Ports] WHERE [NodeID] = @p0 ORDER BY [StartPort]", ids[0]));
+            }
+            finally
+            {
+                foreach (int id in ids)
+                    foreach (string table in new[] { "tbl_Ports", "tbl_IPAddress", "tbl_Nodes" })
+                        Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+            }
         }
 
         [Fact]
