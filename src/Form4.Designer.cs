@@ -318,6 +318,10 @@ namespace NodeWatch
             // 
             this.tbl_NodesBindingSource.DataMember = "tbl_Nodes";
             this.tbl_NodesBindingSource.DataSource = this.dsNodeWatch;
+            // Mono: the sources chained to the nodes report the next node's list's columns as changed before its reset, and their grids rebuild
+            // their rows at the position in the last node's list (out of range where the next node has fewer: the node change threw and the save
+            // failed); so, as the current node changes and before they follow it, they start at the first row.
+            this.tbl_NodesBindingSource.CurrentChanged += (s, e) => { foreach (System.Windows.Forms.BindingSource child in new[] { this.tbl_IPAddressBindingSource, this.tbl_DisksBindingSource, this.tbl_ServicesBindingSource, this.tbl_EventLogProtocolBindingSource, this.tbl_ProcessesBindingSource }) child.Position = 0; };
             // 
             // dsNodeWatch
             // 

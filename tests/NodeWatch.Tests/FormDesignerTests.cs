@@ -486,6 +486,41 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form4_ChangeToANodeWithFewerAddressesThanTheCurrentRowKeepsTheSave()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            string[] names = { Unique("xf"), Unique("xf") };
+            int[] ids = names.Select(n => InsertNode(n, "xunit")).ToArray();
+            foreach (string address in new[] { "127.0.0.1", "127.0.0.2", "127.0.0.3" })
+                Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, @ip)", "@id", ids[address == "127.0.0.3" ? 1 : 0], "@ip", address);
+            try
+            {
+                Form4 form = new Form4();
+                Assert.Empty(WithDialogs(() =>
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
+                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => names[0].Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    // the first node's second address is changed, then the node with one address is selected
+                    Type(form, "tbl_IPAddressDataGridView", 1, "ipaddressIPAddress", "127.0.0.9");
+                    nodes.Focus();
+                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => names[1].Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    Click(form, "btnBeenden");
+                }, f => false));
+                Assert.Equal(new object[] { "127.0.0.1", "127.0.0.9" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT [IPAddress] FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @p0 ORDER BY [IPAddress]", ids[0]));
+            }
+            finally
+            {
+                foreach (int id in ids)
+                    foreach (string table in new[] { "tbl_IPAddress", "tbl_Nodes" })
+                        Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+            }
+        }
+
+        [Fact]
         public void Form4_ShowsEachNodesEventLogCheckWhenMovingBetweenTheNodes()
         {
             TestDatabase.Use();
