@@ -196,6 +196,12 @@ namespace NodeWatch
             tbl_PortsDataGridView.EndEdit();
             bsIPAddress.EndEdit();
             bsPorts.EndEdit();
+            // The same for the WMI lists: Mono's binding keeps their first row in its edit, so flags ticked there were not saved.
+            foreach (DataGridView grid in new[] { tbl_ProcessesDataGridView, tbl_DisksDataGridView, tbl_ServicesDataGridView, tbl_EventLogProtocolDataGridView })
+            {
+                grid.EndEdit();
+                ((BindingSource)grid.DataSource).EndEdit();
+            }
 
             // An empty node name turns the field red, moves focus to it and keeps the dialog open.
             if (nodename.Text == string.Empty)

@@ -174,6 +174,16 @@ CreationDate=" + started + @"
             Assert.Equal(NodeState.OK, Cycle(node).Check.Process.Status.GetState);
 
             // Form1's EDIT: in the node dialog notepad.exe is ticked "terminate" and "Proz.Aktiv" (forbidden), OK reloads the checks
+            Forbid(node, "notepad.exe");
+            Assert.Equal(NodeState.Error, Cycle(node, true).Check.Process.Status.GetState);
+            Assert.Contains("notepad.exe", Subjects(node.getNodeInfo().Check.Process.tblResult));
+            // terminated by that run: the next finds only sqlservr.exe
+            Assert.Equal(NodeState.OK, Cycle(node, true).Check.Process.Status.GetState);
+        }
+
+        /// <summary>Form1's EDIT of the node: in the node dialog the process is ticked "terminate" and "Proz.Aktiv" (forbidden), then OK.</summary>
+        private static void Forbid(knoten node, string process)
+        {
             FormDesignerTests.SetDocumentPath();
             bool answered = false;
             UiThread.Run(() =>
@@ -186,7 +196,7 @@ CreationDate=" + started + @"
                         if (dialog == null || answered) return;
                         answered = true;
                         DataGridView grid = UiThread.Find<DataGridView>(dialog, "tbl_ProcessesDataGridView");
-                        int row = grid.Rows.Cast<DataGridViewRow>().Single(r => "notepad.exe".Equals(r.Cells["prcProcessName"].Value)).Index;
+                        int row = grid.Rows.Cast<DataGridViewRow>().Single(r => process.Equals(r.Cells["prcProcessName"].Value)).Index;
                         Tick(grid, row, "prcKillPRC");
                         Tick(grid, row, "prcProcCActive");
                         FormDesignerTests.Click(dialog, "btnOK");
@@ -196,10 +206,16 @@ CreationDate=" + started + @"
                 }
             });
             Assert.True(answered);
-            Assert.Equal(NodeState.Error, Cycle(node, true).Check.Process.Status.GetState);
-            Assert.Contains("notepad.exe", Subjects(node.getNodeInfo().Check.Process.tblResult));
-            // terminated by that run: the next finds only sqlservr.exe
-            Assert.Equal(NodeState.OK, Cycle(node, true).Check.Process.Status.GetState);
+        }
+
+        [Fact]
+        public void ProcessCheck_FlagsTickedThroughEditAreStored()
+        {
+            // the row clicked last before OK (here the only one) is the one still in its edit
+            knoten node = Node("127.0.0.28", "INSERT INTO tbl_Processes (NodeID, Active, ProcessName, ProcCActive, KillPRC) VALUES (@p0, 1, 'notepad.exe', 0, 0)");
+            Forbid(node, "notepad.exe");
+            Assert.Equal(new object[] { "notepad.exe" }, TestDatabase.Query(TestDatabase.Use(),
+                "SELECT ProcessName FROM tbl_Processes WHERE NodeID = @p0 AND ProcCActive = 1 AND KillPRC = 1", node.NodeID));
         }
 
         /// <summary>Ticks a check box cell of the grid as the user's click does.</summary>
