@@ -234,6 +234,11 @@ namespace NodeWatch
             }
             catch
             { }
+            // The scripts' interval and logon changed in the grid: its edit is ended (Mono's binding keeps the first row in its
+            // edit) and the link table is written, as the add does.
+            dgvPowerScripts.EndEdit();
+            dgvPowerScripts.BindingContext[tblNodeToPowerQuery].EndCurrentEdit();
+            daTblNodeToPowerQuery.Update(tblNodeToPowerQuery);
 
             DialogResult = DialogResult.OK;
         }

@@ -564,6 +564,36 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void FormNode_PowerQueryIntervalChangedIsSaved()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xy");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            int qsid = Convert.ToInt32(Sql("INSERT INTO [dbo].[tbl_PowerQuery] ([QueryType], [QueryTitle]) VALUES (1, @n); SELECT CAST(SCOPE_IDENTITY() AS int)", "@n", name));
+            Sql("INSERT INTO [dbo].[tbl_NodeToPowerQuery] ([QSID], [NodeID], [QueryType]) VALUES (@q, @id, 1)", "@q", qsid, "@id", id);
+            try
+            {
+                EditInForm4(name, f =>
+                {
+                    Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabPowerScript");
+                    Application.DoEvents();
+                    // "5 Minuten" picked in the script's interval cell
+                    Type(f, "dgvPowerScripts", 0, "pqIntervall", "5 Minuten");
+                });
+                Assert.Equal(300, (int)Sql("SELECT [Interval] FROM [dbo].[tbl_NodeToPowerQuery] WHERE [NodeID] = @id", "@id", id));
+            }
+            finally
+            {
+                foreach (string table in new[] { "tbl_NodeToPowerQuery", "tbl_IPAddress", "tbl_Nodes" })
+                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                Sql("DELETE FROM [dbo].[tbl_PowerQuery] WHERE [QSID] = @q", "@q", qsid);
+            }
+        }
+
+        [Fact]
         public void FormNode_SnmpCheckEnteredInTheNewRowIsSaved()
         {
             TestDatabase.Use();
