@@ -345,6 +345,11 @@ namespace NodeWatch
                 this.tbl_PortsDataGridView.EndEdit();
                 this.tbl_IPAddressBindingSource.EndEdit();
                 this.tbl_PortsBindingSource.EndEdit();
+                this.tbl_ProcessesDataGridView.EndEdit();
+                this.tbl_ProcessesBindingSource.EndEdit();
+                // A process row without a name is no check (one typed and emptied again, or started by Mono's grid): it is not saved.
+                foreach (DataRow empty in dsNodeWatch.tbl_Processes.Select("ISNULL(ProcessName, '') = ''", "", DataViewRowState.Added))
+                    empty.Delete();
                 // Constraints are switched off for the save so rows can be written table by table
                 // while parent and child rows are still out of step. They are restored only if
                 // UpdateAll succeeds.
@@ -755,7 +760,8 @@ namespace NodeWatch
                        tbl_ServicesBindingSource,
                        tbl_EventLogProtocolBindingSource,
                        tbl_EventLogBindingSource,
-                       tbl_ProcessesBindingSource);
+                       // Mono: a list edited in two grids is ended or cancelled by either; the dialog's process grid has a list of its own.
+                       new BindingSource(tbl_NodesBindingSource, tbl_ProcessesBindingSource.DataMember));
 
             // Only an OK result takes over the credentials chosen in the node dialog.
             if (f.DialogResult == DialogResult.OK)

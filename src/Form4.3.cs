@@ -120,7 +120,8 @@ namespace NodeWatch
             System.Data.DataRow drNew = this.dsNodeWatch.tbl_Nodes.Rows.Find(currentRow["NodeID"]);
 
             FormNode EditNode = new FormNode();
-            EditNode.editNode(this.dsNodeWatch, drNew, this.tbl_IPAddressBindingSource, tbl_PortsBindingSource, tbl_DisksBindingSource, tbl_ServicesBindingSource, tbl_EventLogProtocolBindingSource, tbl_EventLogBindingSource, tbl_ProcessesBindingSource);
+            // Mono: a list edited in two grids is ended or cancelled by either; the dialog's process grid has a list of its own.
+            EditNode.editNode(this.dsNodeWatch, drNew, this.tbl_IPAddressBindingSource, tbl_PortsBindingSource, tbl_DisksBindingSource, tbl_ServicesBindingSource, tbl_EventLogProtocolBindingSource, tbl_EventLogBindingSource, new BindingSource(tbl_NodesBindingSource, tbl_ProcessesBindingSource.DataMember));
             // DialogResult is read once editNode returns. On anything but OK the new node row is
             // removed again.
             if (EditNode.DialogResult == System.Windows.Forms.DialogResult.OK)

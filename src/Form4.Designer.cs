@@ -1649,9 +1649,7 @@ namespace NodeWatch
             // 
             // tbl_ProcessesBindingSource
             // 
-            // Mono: the process grids' new row starts a pending row whenever the list changes (their current cell moves onto it before
-            // they see the change), stored empty or under a replaced node id; without AllowNew, as the other WMI lists, no new row.
-            this.tbl_ProcessesBindingSource.AllowNew = false;
+            this.tbl_ProcessesBindingSource.AllowNew = true;
             this.tbl_ProcessesBindingSource.DataMember = "FK_tbl_Nodes_tbl_Processes";
             this.tbl_ProcessesBindingSource.DataSource = this.tbl_NodesBindingSource;
             // 

@@ -59,6 +59,15 @@ namespace NodeWatch
             tbl_ServicesDataGridView.AllowUserToAddRows = false;
             tbl_EventLogProtocolDataGridView.AllowUserToAddRows = false;
             tbl_ProcessesDataGridView.AllowUserToAddRows = true;
+            tbl_ProcessesDataGridView.EntryRow(tbl_ProcessesBindingSource);
+            // Mono: when the node changes, the process grid moves onto the row of the node before, before it has the new node's rows
+            // (throwing where the new node has fewer processes); it is unbound while the node's process list is made anew.
+            tbl_NodesBindingSource.CurrentChanged += (s, e) => tbl_ProcessesDataGridView.DataSource = null;
+            tbl_ProcessesBindingSource.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
+                    tbl_ProcessesDataGridView.DataSource = tbl_ProcessesBindingSource;
+            };
             // Zellenfarben setzen
             tbl_PortsDataGridView.CellFormatting += evtPortsDataGridView_CellFormatting;
             tbl_NodesDataGridView.CellFormatting += evtNodesDataGridView_CellFormatting;

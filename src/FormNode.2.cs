@@ -202,6 +202,9 @@ namespace NodeWatch
                 grid.EndEdit();
                 ((BindingSource)grid.DataSource).EndEdit();
             }
+            // A process row without a name is no check (one typed and emptied again, or started by Mono's grid): it is not saved.
+            foreach (DataRow empty in dsNodeWatch.tbl_Processes.Select("ISNULL(ProcessName, '') = ''", "", DataViewRowState.Added))
+                empty.Delete();
 
             // An empty node name turns the field red, moves focus to it and keeps the dialog open.
             if (nodename.Text == string.Empty)

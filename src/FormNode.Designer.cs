@@ -133,6 +133,7 @@ namespace NodeWatch {
       tbl_ServicesDataGridView.DataSource = tbl_ServicesBindingSource;
       tbl_EventLogProtocolDataGridView.DataSource = tbl_EventLogProtocolBindingSource;
       tbl_ProcessesDataGridView.DataSource = tbl_ProcessesBindingSource;
+      tbl_ProcessesDataGridView.EntryRow(tbl_ProcessesBindingSource);
       AuthID = int.Parse(authFK.SelectedValue.ToString());
 
       sNMPDataSet.DIM_DeviceType.Clear();

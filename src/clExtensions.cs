@@ -525,5 +525,46 @@ namespace NodeWatch {
             } catch { return 0.0; }
         }
 
+        /// <summary>
+        /// Mono: a bound grid's entry row starts a pending row in the list as soon as it becomes current, and the grid's own moves then
+        /// cancel that row or start a second one, so that a name typed there is lost or lands in another row; and when the list gets
+        /// its first rows while the grid shows only its entry row, the grid moves onto the entry row before it has the list's rows.
+        /// Here the list allows no new rows while the entry row is current, and a row is added to the list when typing begins in it.
+        /// </summary>
+        public static void EntryRow(this DataGridView grid, BindingSource source) {
+            Action<bool> allowNew = value => {
+                source.RaiseListChangedEvents = false;
+                source.AllowNew = value;
+                source.RaiseListChangedEvents = true;
+            };
+            source.PositionChanged += (s, e) => {
+                if (grid.Rows.Count == 1 && source.Count > 0) grid.AllowUserToAddRows = false;
+            };
+            source.ListChanged += (s, e) => {
+                if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset || e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded)
+                    grid.AllowUserToAddRows = true;
+            };
+            grid.CurrentCellChanged += (s, e) => {
+                if (grid.CurrentCell == null || grid.CurrentCell.RowIndex < source.Count || !source.AllowNew) return;
+                allowNew(false);
+                grid.BeginInvoke((Action)(() => allowNew(true)));
+            };
+            grid.CellBeginEdit += (s, e) => {
+                DataView list = source.List as DataView;
+                if (e.RowIndex < source.Count || list == null) return;
+                e.Cancel = true;
+                // a click into the entry row adds no row, typing does
+                if (Control.MouseButtons != MouseButtons.None) return;
+                allowNew(true);
+                grid.AllowUserToAddRows = false;
+                list.AddNew().EndEdit();
+                // Mono's DataView reports the added row twice
+                source.ResetBindings(false);
+                grid.AllowUserToAddRows = true;
+                grid.CurrentCell = grid.Rows[source.Count - 1].Cells[e.ColumnIndex];
+                grid.BeginEdit(true);
+            };
+        }
+
     }
 }

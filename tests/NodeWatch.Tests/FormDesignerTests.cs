@@ -370,6 +370,14 @@ namespace NodeWatch.Tests
             g.EditingControl.Text = text;
         }
 
+        /// <summary>A click into the grid's entry row, then the text typed into the row that is current.</summary>
+        private static void TypeInTheEntryRow(Control form, string grid, string column, string text)
+        {
+            DataGridView g = Find<DataGridView>(form, grid);
+            g.CurrentCell = g.Rows[g.NewRowIndex].Cells[column];
+            Type(form, grid, g.CurrentRow.Index, column, text);
+        }
+
         [Fact]
         public void Form4_NewNodeWithTwoAddressesKeepsEachPortUnderItsAddress()
         {
@@ -539,6 +547,94 @@ namespace NodeWatch.Tests
                 wmiPort.Stop();
                 foreach (string table in new[] { "tbl_Processes", "tbl_IPAddress", "tbl_Nodes" })
                     Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+            }
+        }
+
+        [Fact]
+        public void Form4_ProcessNameTypedIntoTheNewRowIsStoredAndChecked()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xt");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.29')", "@id", id);
+            string started = System.Management.ManagementDateTimeConverter.ToDmtfDateTime(DateTime.Now.AddHours(-1));
+            WmiTests.Host("127.0.0.29", "[Win32_Process]\nName=notepad.exe\nHandle=4751\nCreationDate=" + started +
+                "\n[Win32_Process]\nName=svchost.exe\nHandle=4752\nCreationDate=" + started + "\n");
+            try
+            {
+                Form4 form = new Form4();
+                Assert.Empty(WithDialogs(() =>
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
+                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    Application.DoEvents();
+                    TypeInTheEntryRow(form, "tbl_ProcessesDataGridView", "prcProcessName", "svchost.exe");
+                    TypeInTheEntryRow(form, "tbl_ProcessesDataGridView", "prcProcessName", "note*");
+                    Click(form, "btnBeenden");
+                }, f => false));
+                Assert.Equal(new object[] { "note*", "svchost.exe" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT [ProcessName] FROM [dbo].[tbl_Processes] WHERE [NodeID] = @p0 ORDER BY [ProcessName]", id));
+                // the monitor's check of the node finds both processes by the names typed
+                Assert.Equal(NodeState.OK, WmiTests.Cycle(WmiTests.Load(id)).Check.Process.Status.GetState);
+            }
+            finally
+            {
+                foreach (string table in new[] { "tbl_Processes", "tbl_IPAddress", "tbl_Nodes" })
+                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+            }
+        }
+
+        [Fact]
+        public void Form4_NewNodeAfterWmiRowsWithATypedProcessStoresNoEmptyRowAndTheMonitorLoads()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string stored = Unique("xv"), added = Unique("xn");
+            int id = InsertNode(stored, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            Sql("INSERT INTO [dbo].[tbl_Processes] ([NodeID], [Active], [ProcessName]) VALUES (@id, 1, 'notepad.exe')", "@id", id);
+            try
+            {
+                Form4 form = new Form4();
+                Assert.Empty(WithDialogs(() =>
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    // the node with its WMI rows first, then "Neu"
+                    DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
+                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => stored.Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    Application.DoEvents();
+                    Find<Button>(form, "btnAddNode").PerformClick();
+                    Click(form, "btnBeenden");
+                }, f =>
+                {
+                    if (!(f is FormNode))
+                        return false;
+                    Find<TextBox>(f, "nodename").Text = added;
+                    Type(f, "tbl_IPAddressDataGridView", 0, "ipaddressIPAddress", "127.0.0.30");
+                    Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabWMI");
+                    Application.DoEvents();
+                    TypeInTheEntryRow(f, "tbl_ProcessesDataGridView", "prcProcessName", "sqlservr.exe");
+                    TypeInTheEntryRow(f, "tbl_ProcessesDataGridView", "prcProcessName", "sql*");
+                    Click(f, "btnOK");
+                    return true;
+                }));
+                Assert.Equal(new object[] { "sql*", "sqlservr.exe" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT p.[ProcessName] FROM [dbo].[tbl_Processes] p JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = p.[NodeID] WHERE n.[Nodename] = @p0 ORDER BY p.[ProcessName]", added));
+                Assert.Equal(0, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_Processes] WHERE ISNULL([ProcessName], '') = '' OR [NodeID] NOT IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes])"));
+                // "Überwachung starten" (its background: see Form4_NewNodeWithAPickedProcessIsStoredAndTheMonitorLoads)
+                scSettings.colBackground = System.Drawing.Color.White;
+                Assert.Empty(WithDialogs(() => new Form1(false).Dispose(), f => false));
+            }
+            finally
+            {
+                foreach (string table in new[] { "tbl_Processes", "tbl_IPAddress", "tbl_Nodes" })
+                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @s OR [Nodename] = @a)", "@s", stored, "@a", added);
             }
         }
 

@@ -38,7 +38,12 @@ namespace NodeWatch.Tests
             int id = (int)TestDatabase.Query(cs, "INSERT INTO tbl_Nodes (Nodename, LocationFK, GroupFK, PageFK, Active, NSort, Notification, ProtocolID) VALUES (@p0, 0, 0, 0, 1, 0, 0, @p0); SELECT CAST(SCOPE_IDENTITY() AS int)", name).Single();
             TestDatabase.Exec(cs, "INSERT INTO tbl_IPAddress (NodeID, IPAddress, Active, CheckICMP) VALUES (@p0, @p1, 1, 1)", id, address);
             foreach (string sql in checks) TestDatabase.Exec(cs, sql, id);
+            return Load(id);
+        }
 
+        /// <summary>The stored node loaded into a knoten as clCheckNodes loads it.</summary>
+        internal static knoten Load(int id)
+        {
             NodeWatchDataSet ds = new NodeWatchDataSet();
             new NodeWatchDataSetTableAdapters.DIM_GroupTableAdapter().FillWithStandardGroup(ds.DIM_Group);
             new NodeWatchDataSetTableAdapters.DIM_LocationTableAdapter().FillWithStandardLocation(ds.DIM_Location);
@@ -58,7 +63,7 @@ namespace NodeWatch.Tests
         }
 
         /// <summary>One check run of the node (manual: Form1's "Node prüfen"), as far as its NodeChecked event.</summary>
-        private static knoten.CustomEventArgs Cycle(knoten node, bool manual = false)
+        internal static knoten.CustomEventArgs Cycle(knoten node, bool manual = false)
         {
             knoten.CustomEventArgs checkedArgs = null;
             knoten.del_NodeChecked handler = (n, e) => checkedArgs = e;
