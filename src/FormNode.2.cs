@@ -196,6 +196,15 @@ namespace NodeWatch
             tbl_PortsDataGridView.EndEdit();
             bsIPAddress.EndEdit();
             bsPorts.EndEdit();
+            // The same for the WMI lists: Mono's binding keeps their first row in its edit, so flags ticked there were not saved.
+            foreach (DataGridView grid in new[] { tbl_ProcessesDataGridView, tbl_DisksDataGridView, tbl_ServicesDataGridView, tbl_EventLogProtocolDataGridView })
+            {
+                grid.EndEdit();
+                ((BindingSource)grid.DataSource).EndEdit();
+            }
+            // A process row without a name is no check (one typed and emptied again, or started by Mono's grid): it is not saved.
+            foreach (DataRow empty in dsNodeWatch.tbl_Processes.Select("ISNULL(ProcessName, '') = ''", "", DataViewRowState.Added))
+                empty.Delete();
 
             // An empty node name turns the field red, moves focus to it and keeps the dialog open.
             if (nodename.Text == string.Empty)
@@ -228,6 +237,11 @@ namespace NodeWatch
             }
             catch
             { }
+            // The scripts' interval and logon changed in the grid: its edit is ended (Mono's binding keeps the first row in its
+            // edit) and the link table is written, as the add does.
+            dgvPowerScripts.EndEdit();
+            dgvPowerScripts.BindingContext[tblNodeToPowerQuery].EndCurrentEdit();
+            daTblNodeToPowerQuery.Update(tblNodeToPowerQuery);
 
             DialogResult = DialogResult.OK;
         }
