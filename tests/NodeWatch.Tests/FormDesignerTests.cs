@@ -37,6 +37,20 @@ namespace NodeWatch.Tests
             }
         }
 
+        /// <summary>Removes the test's nodes: their rows in the given tables, their addresses and the nodes.</summary>
+        private static void DeleteNodes(IEnumerable<int> ids, params string[] tables)
+        {
+            foreach (int id in ids)
+                foreach (string table in tables.Concat(new[] { "tbl_IPAddress", "tbl_Nodes" }))
+                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+        }
+
+        /// <summary>Makes the named node Form4's current node, as a click on its name does.</summary>
+        private static void SelectNode(DataGridView nodes, string name)
+        {
+            nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+        }
+
         private static string Unique(string prefix)
         {
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -321,7 +335,7 @@ namespace NodeWatch.Tests
                     form.Show();
                     Application.DoEvents();
                     DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
-                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => stored.Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    SelectNode(nodes, stored);
                     Assert.Equal("127.0.0.9", Find<DataGridView>(form, "tbl_IPAddressDataGridView").Rows[0].Cells["ipaddressIPAddress"].Value);
 
                     // "+" opens the node dialog (FormNode.editNode) for a new row; OK takes it over
@@ -480,16 +494,14 @@ namespace NodeWatch.Tests
                 {
                     // Form4's ports grid shows the node's two ports and no blank row, then the other node is selected
                     Assert.Equal(2, Find<DataGridView>(nodes.FindForm(), "tbl_PortsDataGridView").Rows.Count);
-                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => names[1].Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    SelectNode(nodes, names[1]);
                 });
                 Assert.Equal(new object[] { "22-22", "5985-5986" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
                     "SELECT [StartPort] + '-' + [EndPort] FROM [dbo].[tbl_Ports] WHERE [NodeID] = @p0 ORDER BY [StartPort]", ids[0]));
             }
             finally
             {
-                foreach (int id in ids)
-                    foreach (string table in new[] { "tbl_Ports", "tbl_IPAddress", "tbl_Nodes" })
-                        Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                DeleteNodes(ids, "tbl_Ports");
             }
         }
 
@@ -510,11 +522,11 @@ namespace NodeWatch.Tests
                     form.Show();
                     Application.DoEvents();
                     DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
-                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => names[0].Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    SelectNode(nodes, names[0]);
                     // the first node's second address is changed, then the node with one address is selected
                     Type(form, "tbl_IPAddressDataGridView", 1, "ipaddressIPAddress", "127.0.0.9");
                     nodes.Focus();
-                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => names[1].Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    SelectNode(nodes, names[1]);
                     Click(form, "btnBeenden");
                 }, f => false));
                 Assert.Equal(new object[] { "127.0.0.1", "127.0.0.9" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
@@ -522,9 +534,7 @@ namespace NodeWatch.Tests
             }
             finally
             {
-                foreach (int id in ids)
-                    foreach (string table in new[] { "tbl_IPAddress", "tbl_Nodes" })
-                        Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                DeleteNodes(ids);
             }
         }
 
@@ -554,7 +564,7 @@ namespace NodeWatch.Tests
                     DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
                     foreach (int i in new[] { 0, 1, 0 })
                     {
-                        nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => names[i].Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                        SelectNode(nodes, names[i]);
                         Application.DoEvents();
                         // the check's log and its watch (WAId 1) by name
                         shown.AddRange(Find<DataGridView>(form, "tbl_EventLogProtocolDataGridView").Rows.Cast<DataGridViewRow>()
@@ -567,9 +577,7 @@ namespace NodeWatch.Tests
             }
             finally
             {
-                foreach (int id in ids)
-                    foreach (string table in new[] { "tbl_EventLogProtocol", "tbl_IPAddress", "tbl_Nodes" })
-                        Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                DeleteNodes(ids, "tbl_EventLogProtocol");
             }
         }
 
@@ -642,7 +650,7 @@ namespace NodeWatch.Tests
                     form.Show();
                     Application.DoEvents();
                     DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
-                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    SelectNode(nodes, name);
                     Application.DoEvents();
                     TypeInTheEntryRow(form, "tbl_ProcessesDataGridView", "prcProcessName", "svchost.exe");
                     TypeInTheEntryRow(form, "tbl_ProcessesDataGridView", "prcProcessName", "note*");
@@ -655,8 +663,7 @@ namespace NodeWatch.Tests
             }
             finally
             {
-                foreach (string table in new[] { "tbl_Processes", "tbl_IPAddress", "tbl_Nodes" })
-                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                DeleteNodes(new[] { id }, "tbl_Processes");
             }
         }
 
@@ -679,7 +686,7 @@ namespace NodeWatch.Tests
                     Application.DoEvents();
                     // the node with its WMI rows first, then "Neu"
                     DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
-                    nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => stored.Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
+                    SelectNode(nodes, stored);
                     Application.DoEvents();
                     Find<Button>(form, "btnAddNode").PerformClick();
                     Click(form, "btnBeenden");
@@ -755,8 +762,7 @@ namespace NodeWatch.Tests
             }
             finally
             {
-                foreach (string table in new[] { "tbl_NodeToPowerQuery", "tbl_IPAddress", "tbl_Nodes" })
-                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                DeleteNodes(new[] { id }, "tbl_NodeToPowerQuery");
                 Sql("DELETE FROM [dbo].[tbl_PowerQuery] WHERE [QSID] = @q", "@q", qsid);
             }
         }
@@ -907,8 +913,7 @@ namespace NodeWatch.Tests
             }
             finally
             {
-                foreach (string table in new[] { "tbl_Ports", "tbl_IPAddress", "tbl_Nodes" })
-                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                DeleteNodes(new[] { id }, "tbl_Ports");
                 Sql("DELETE FROM [dbo].[DIM_Portgroup] WHERE [PrtGPId] = @g", "@g", groupId);
             }
         }
@@ -938,8 +943,7 @@ namespace NodeWatch.Tests
             }
             finally
             {
-                foreach (string table in new[] { "tbl_SFTP", "tbl_IPAddress", "tbl_Nodes" })
-                    Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
+                DeleteNodes(new[] { id }, "tbl_SFTP");
             }
         }
 
