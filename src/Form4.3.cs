@@ -189,7 +189,12 @@ namespace NodeWatch
             // A port is only added while an address is selected.
             if (this.tbl_IPAddressBindingSource.Position != -1)
             {
-                ((System.Data.DataRowView)this.tbl_PortsBindingSource.AddNew()).EndEdit(); // Mono: AddNew leaves Current where it was
+                // Mono: AddNew leaves Current where it was; the address's child view sets only IPId, so the port gets the address's node
+                System.Data.DataRowView port = (System.Data.DataRowView)this.tbl_PortsBindingSource.AddNew();
+                port["NodeID"] = ((System.Data.DataRowView)this.tbl_IPAddressBindingSource.Current)["NodeID"];
+                port.EndEdit();
+                // Mono's grids add a row for each ItemAdded, and the DataView reports the new row again as it is committed; reset, they show the list.
+                this.tbl_PortsBindingSource.ResetBindings(false);
             }
         }
 

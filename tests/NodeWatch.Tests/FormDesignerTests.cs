@@ -506,6 +506,37 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form4_PortAddedInForm4IsStoredUnderItsNode()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            string name = Unique("xp");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            try
+            {
+                Form4 form = new Form4();
+                Assert.Empty(WithDialogs(() =>
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    SelectNode(Find<DataGridView>(form, "tbl_NodesDataGridView"), name);
+                    Application.DoEvents();
+                    Click(form, "btnAddPort");
+                    Assert.Equal(1, Find<DataGridView>(form, "tbl_PortsDataGridView").Rows.Count);
+                    Type(form, "tbl_PortsDataGridView", 0, "portsStartPort", "8080");
+                    Click(form, "btnBeenden");
+                }, f => false));
+                Assert.Equal(new object[] { "8080" }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT [StartPort] FROM [dbo].[tbl_Ports] WHERE [NodeID] = @p0", id));
+            }
+            finally
+            {
+                DeleteNodes(new[] { id }, "tbl_Ports");
+            }
+        }
+
+        [Fact]
         public void Form4_ChangeToANodeWithFewerAddressesThanTheCurrentRowKeepsTheSave()
         {
             TestDatabase.Use();
