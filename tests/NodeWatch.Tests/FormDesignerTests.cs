@@ -51,6 +51,15 @@ namespace NodeWatch.Tests
             nodes.CurrentCell = nodes.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["nodesNodename"].Value)).Cells["nodesNodename"];
         }
 
+        /// <summary>Shows Form4 with the named node as its current node.</summary>
+        private static void ShowAtNode(Form4 form, string name)
+        {
+            form.Show();
+            Application.DoEvents();
+            SelectNode(Find<DataGridView>(form, "tbl_NodesDataGridView"), name);
+            Application.DoEvents();
+        }
+
         private static string Unique(string prefix)
         {
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -518,10 +527,7 @@ namespace NodeWatch.Tests
                 Form4 form = new Form4();
                 Assert.Empty(WithDialogs(() =>
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    SelectNode(Find<DataGridView>(form, "tbl_NodesDataGridView"), name);
-                    Application.DoEvents();
+                    ShowAtNode(form, name);
                     Click(form, "btnAddPort");
                     Assert.Equal(1, Find<DataGridView>(form, "tbl_PortsDataGridView").Rows.Count);
                     Type(form, "tbl_PortsDataGridView", 0, "portsStartPort", "8080");
@@ -678,11 +684,7 @@ namespace NodeWatch.Tests
                 Form4 form = new Form4();
                 Assert.Empty(WithDialogs(() =>
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
-                    SelectNode(nodes, name);
-                    Application.DoEvents();
+                    ShowAtNode(form, name);
                     TypeInTheEntryRow(form, "tbl_ProcessesDataGridView", "prcProcessName", "svchost.exe");
                     TypeInTheEntryRow(form, "tbl_ProcessesDataGridView", "prcProcessName", "note*");
                     Click(form, "btnBeenden");
@@ -713,12 +715,8 @@ namespace NodeWatch.Tests
                 Form4 form = new Form4();
                 Assert.Empty(WithDialogs(() =>
                 {
-                    form.Show();
-                    Application.DoEvents();
                     // the node with its WMI rows first, then "Neu"
-                    DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView");
-                    SelectNode(nodes, stored);
-                    Application.DoEvents();
+                    ShowAtNode(form, stored);
                     Find<Button>(form, "btnAddNode").PerformClick();
                     Click(form, "btnBeenden");
                 }, f =>
