@@ -131,6 +131,8 @@ namespace NodeWatch
         internal static bool saveConnectionString(string connectionString, out string message)
         {
             Properties.Settings.Default["NodeWatchConnectionString"] = connectionString;
+            // scSettings' static adapter keeps the connection it made on first use
+            scSettings.daTblSettings.Connection.ConnectionString = connectionString;
             message = "";
             try
             {

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Xunit;
@@ -55,6 +56,40 @@ namespace NodeWatch.Tests
                 Assert.Equal(SQLCheck.OK, form.createDB());
             }
             Assert.Equal(DBOperation.DBVersion, DBOperation.checkDBConnection(connectionString, out message, out state));
+        }
+
+        [Fact]
+        public void OK_to_another_database_makes_scSettings_load_and_save_there()
+        {
+            string first = TestDatabase.Use();
+            string database = NewDatabaseName("NWSecond");
+            string second = TestDatabase.Create(database);
+            TestDatabase.Exec(second, "INSERT INTO [dbo].[tbl_Settings] ([Key], [Value], [DataType]) VALUES ('SNMPCommunityRead', @p0, 'System.String')", "second");
+            string file = DBOperation.CommonApplicationDataPath + "NodeWatchConnection.txt";
+            string stored = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                scSettings.Load();
+                using (FormNWDatabase form = new FormNWDatabase())
+                {
+                    form.Show();
+                    form.Controls.Find("txtDatabase", true)[0].Text = database;
+                    FormDesignerTests.Click(form, "btnOK");
+                }
+                scSettings.Load();
+                Assert.Equal("second", scSettings.SNMPCommunityRead);
+                scSettings.SNMPCommunityRead = "saved";
+                scSettings.Save();
+                string sql = "SELECT [Value] FROM [dbo].[tbl_Settings] WHERE [Key] = 'SNMPCommunityRead'";
+                Assert.Equal(new object[] { "saved" }, TestDatabase.Query(second, sql));
+                Assert.DoesNotContain("saved", TestDatabase.Query(first, sql));
+            }
+            finally
+            {
+                string message;
+                DBOperation.saveConnectionString(first, out message);
+                if (stored == null) File.Delete(file); else File.WriteAllText(file, stored);
+            }
         }
 
         [Fact]
