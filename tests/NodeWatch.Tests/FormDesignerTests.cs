@@ -797,6 +797,53 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form4_PowerQueryScriptOfANewNodeIsStoredWithItsIdAndTheNextNewNodeShowsNoLink()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xz");
+            int qsid = Convert.ToInt32(Sql("INSERT INTO [dbo].[tbl_PowerQuery] ([QueryType], [QueryTitle]) VALUES (1, @n); SELECT CAST(SCOPE_IDENTITY() AS int)", "@n", name));
+            int shown = -1;
+            try
+            {
+                // "Neu": the script added in the dialog's Power Query tab, then OK
+                Assert.Empty(AddInForm4(f =>
+                {
+                    if (!(f is FormNode))
+                        return false;
+                    Find<TextBox>(f, "nodename").Text = name;
+                    Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabPowerScript");
+                    Application.DoEvents();
+                    DataGridView all = Find<DataGridView>(f, "dgvAllPowerScripts");
+                    all.CurrentCell = all.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["apqQueryTitle"].Value)).Cells["apqQueryTitle"];
+                    Click(f, "btnAddPowerQuery");
+                    Click(f, "btnOK");
+                    return true;
+                }));
+                // the next "Neu" shows no link in its dialog
+                Assert.Empty(AddInForm4(f =>
+                {
+                    if (!(f is FormNode))
+                        return false;
+                    shown = Find<DataGridView>(f, "dgvPowerScripts").Rows.Count;
+                    f.Close();
+                    return true;
+                }));
+                Assert.Equal(0, shown);
+                Assert.Equal(new object[] { name }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT n.[Nodename] FROM [dbo].[tbl_NodeToPowerQuery] q LEFT JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = q.[NodeID] WHERE q.[QSID] = @p0", qsid));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_NodeToPowerQuery] WHERE [QSID] = @q", "@q", qsid);
+                Sql("DELETE FROM [dbo].[tbl_PowerQuery] WHERE [QSID] = @q", "@q", qsid);
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+            }
+        }
+
+        [Fact]
         public void FormNode_SnmpCheckEnteredInTheNewRowIsSaved()
         {
             TestDatabase.Use();
