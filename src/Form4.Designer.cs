@@ -930,7 +930,7 @@ namespace NodeWatch
             this.dskentity1.DefaultCellStyle = dataGridViewCellStyle11;
             this.dskentity1.HeaderText = "GE";
             this.dskentity1.MaxInputLength = 2;
-            this.dskentity1.Name = "dskentity1";
+            this.dskentity1.Name = "dskEntity1";
             this.dskentity1.ReadOnly = true;
             this.dskentity1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.dskentity1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -959,7 +959,7 @@ namespace NodeWatch
             this.dskentity2.DefaultCellStyle = dataGridViewCellStyle14;
             this.dskentity2.HeaderText = "GE";
             this.dskentity2.MaxInputLength = 2;
-            this.dskentity2.Name = "dskentity2";
+            this.dskentity2.Name = "dskEntity2";
             this.dskentity2.ReadOnly = true;
             this.dskentity2.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.dskentity2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;

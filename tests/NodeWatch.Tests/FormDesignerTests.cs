@@ -844,6 +844,46 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form4_ClickOnADisksSecondThresholdOpensTheThresholdDialog()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            string name = Unique("xd");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            Sql("INSERT INTO [dbo].[tbl_Disks] ([NodeID], [IPId], [DriveLetter], [Active], [ThresholdPercent1], [Entity1], [ThresholdPercent2], [Entity2]) " +
+                "SELECT [NodeID], [IPId], 'C:', 1, 10, '%', 5, '%' FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
+            object shown = null;
+            try
+            {
+                Form4 form = new Form4();
+                Assert.Empty(WithDialogs(() =>
+                {
+                    ShowAtNode(form, name);
+                    // a click on the disk's "Grenze" 2 cell, as the grid raises it
+                    DataGridView disks = Find<DataGridView>(form, "tbl_DisksDataGridView");
+                    disks.CurrentCell = disks.Rows[0].Cells["dskValue2"];
+                    typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(disks, new object[] { new DataGridViewCellEventArgs(disks.CurrentCell.ColumnIndex, 0) });
+                    shown = disks.Rows[0].Cells["dskValue2"].Value;
+                    Click(form, "btnBeenden");
+                }, f =>
+                {
+                    if (!(f is FormDiskSpaceInput))
+                        return false;
+                    Find<NumericUpDown>(f, "numValue").Value = 3;
+                    Click(f, "btnOK");
+                    return true;
+                }));
+                Assert.Equal(3, Convert.ToInt32(shown));
+            }
+            finally
+            {
+                DeleteNodes(new[] { id }, "tbl_Disks");
+            }
+        }
+
+        [Fact]
         public void FormNode_SnmpCheckEnteredInTheNewRowIsSaved()
         {
             TestDatabase.Use();
