@@ -331,6 +331,8 @@ namespace NodeWatch
         {
             // Mono: AddNew leaves Current where it was, so EndEdit would end another row; the new row's own edit is ended and it is made current.
             ((DataRowView)bsIPAddress.AddNew()).EndEdit();
+            // Mono's grids add a row for each ItemAdded, and the DataView reports the new row again as it is committed; reset, they show the list.
+            bsIPAddress.ResetBindings(false);
             bsIPAddress.MoveLast();
         }
 

@@ -367,6 +367,8 @@ namespace NodeWatch
                     dr["COMMENT"] = row.Cells["dgvValue"].Value.ToString();
                     dr.EndEdit();
                 }
+                // Mono's grids add a row for each ItemAdded, and the DataView reports the new row again as it is committed; reset, they show the list.
+                tbl_SNMP_TemplateBindingSource.ResetBindings(false);
             }
         }
 

@@ -884,6 +884,48 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void FormNode_AddressPlusAndFormSnmp_TemplateAddShowAsManyRowsAsTheirLists()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xr");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            int addresses = 0, templates = 0;
+            try
+            {
+                EditInForm4(name, f =>
+                {
+                    Click(f, "btnAddIPAddress");
+                    addresses = Find<DataGridView>(f, "tbl_IPAddressDataGridView").Rows.Count;
+                });
+                // "Als Vorlage übernehmen" of a value the agent gave, on the empty template list; closed without saving
+                using (FormSNMP form = new FormSNMP())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    SettingsFormsTests.TargetTheAgent(form);
+                    Find<ComboBox>(form, "cbOID").Text = "1.3.6.1.2.1.1.1.0";
+                    Click(form, "btnGet");
+                    Application.DoEvents();
+                    Find<DataGridView>(form, "dgvResult").Rows[0].Selected = true;
+                    Find<TextBox>(form, "txtLabel").Text = "Systembeschreibung";
+                    Find<ComboBox>(form, "cbDeviceType").SelectedIndex = 0;
+                    Find<ComboBox>(form, "cbManufacturer").SelectedIndex = 0;
+                    Click(form, "btnAddTemplate");
+                    templates = Find<DataGridView>(form, "dgvSNMPTemp").Rows.Count;
+                }
+                Assert.Equal(2, addresses);
+                Assert.Equal(1, templates);
+            }
+            finally
+            {
+                DeleteNodes(new[] { id });
+            }
+        }
+
+        [Fact]
         public void FormNode_SnmpCheckEnteredInTheNewRowIsSaved()
         {
             TestDatabase.Use();

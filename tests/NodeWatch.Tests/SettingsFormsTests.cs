@@ -293,7 +293,7 @@ namespace NodeWatch.Tests
         /// scSettings' own adapter, and restores both afterwards.
         /// </summary>
         /// <summary>FormSNMP's query fields set to the test agent (snmpd on 127.0.0.1, v2c, community public).</summary>
-        private static void TargetTheAgent(Form form)
+        internal static void TargetTheAgent(Form form)
         {
             Find<TextBox>(form, "txtTarget").Text = "127.0.0.1";
             Find<NumericUpDown>(form, "numPort").Value = AgentPort;
