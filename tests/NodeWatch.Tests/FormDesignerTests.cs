@@ -797,6 +797,135 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form4_PowerQueryScriptOfANewNodeIsStoredWithItsIdAndTheNextNewNodeShowsNoLink()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xz");
+            int qsid = Convert.ToInt32(Sql("INSERT INTO [dbo].[tbl_PowerQuery] ([QueryType], [QueryTitle]) VALUES (1, @n); SELECT CAST(SCOPE_IDENTITY() AS int)", "@n", name));
+            int shown = -1;
+            try
+            {
+                // "Neu": the script added in the dialog's Power Query tab, then OK
+                Assert.Empty(AddInForm4(f =>
+                {
+                    if (!(f is FormNode))
+                        return false;
+                    Find<TextBox>(f, "nodename").Text = name;
+                    Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabPowerScript");
+                    Application.DoEvents();
+                    DataGridView all = Find<DataGridView>(f, "dgvAllPowerScripts");
+                    all.CurrentCell = all.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["apqQueryTitle"].Value)).Cells["apqQueryTitle"];
+                    Click(f, "btnAddPowerQuery");
+                    Click(f, "btnOK");
+                    return true;
+                }));
+                // the next "Neu" shows no link in its dialog
+                Assert.Empty(AddInForm4(f =>
+                {
+                    if (!(f is FormNode))
+                        return false;
+                    shown = Find<DataGridView>(f, "dgvPowerScripts").Rows.Count;
+                    f.Close();
+                    return true;
+                }));
+                Assert.Equal(0, shown);
+                Assert.Equal(new object[] { name }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
+                    "SELECT n.[Nodename] FROM [dbo].[tbl_NodeToPowerQuery] q LEFT JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = q.[NodeID] WHERE q.[QSID] = @p0", qsid));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_NodeToPowerQuery] WHERE [QSID] = @q", "@q", qsid);
+                Sql("DELETE FROM [dbo].[tbl_PowerQuery] WHERE [QSID] = @q", "@q", qsid);
+                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
+                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+            }
+        }
+
+        [Fact]
+        public void Form4_ClickOnADisksSecondThresholdOpensTheThresholdDialog()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            string name = Unique("xd");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            Sql("INSERT INTO [dbo].[tbl_Disks] ([NodeID], [IPId], [DriveLetter], [Active], [ThresholdPercent1], [Entity1], [ThresholdPercent2], [Entity2]) " +
+                "SELECT [NodeID], [IPId], 'C:', 1, 10, '%', 5, '%' FROM [dbo].[tbl_IPAddress] WHERE [NodeID] = @id", "@id", id);
+            object shown = null;
+            try
+            {
+                Form4 form = new Form4();
+                Assert.Empty(WithDialogs(() =>
+                {
+                    ShowAtNode(form, name);
+                    // a click on the disk's "Grenze" 2 cell, as the grid raises it
+                    DataGridView disks = Find<DataGridView>(form, "tbl_DisksDataGridView");
+                    disks.CurrentCell = disks.Rows[0].Cells["dskValue2"];
+                    typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(disks, new object[] { new DataGridViewCellEventArgs(disks.CurrentCell.ColumnIndex, 0) });
+                    shown = disks.Rows[0].Cells["dskValue2"].Value;
+                    Click(form, "btnBeenden");
+                }, f =>
+                {
+                    if (!(f is FormDiskSpaceInput))
+                        return false;
+                    Find<NumericUpDown>(f, "numValue").Value = 3;
+                    Click(f, "btnOK");
+                    return true;
+                }));
+                Assert.Equal(3, Convert.ToInt32(shown));
+            }
+            finally
+            {
+                DeleteNodes(new[] { id }, "tbl_Disks");
+            }
+        }
+
+        [Fact]
+        public void FormNode_AddressPlusAndFormSnmp_TemplateAddShowAsManyRowsAsTheirLists()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xr");
+            int id = InsertNode(name, "xunit");
+            Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            int addresses = 0, templates = 0;
+            try
+            {
+                EditInForm4(name, f =>
+                {
+                    Click(f, "btnAddIPAddress");
+                    addresses = Find<DataGridView>(f, "tbl_IPAddressDataGridView").Rows.Count;
+                });
+                // "Als Vorlage übernehmen" of a value the agent gave, on the empty template list; closed without saving
+                using (FormSNMP form = new FormSNMP())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    SettingsFormsTests.TargetTheAgent(form);
+                    Find<ComboBox>(form, "cbOID").Text = "1.3.6.1.2.1.1.1.0";
+                    Click(form, "btnGet");
+                    Application.DoEvents();
+                    Find<DataGridView>(form, "dgvResult").Rows[0].Selected = true;
+                    Find<TextBox>(form, "txtLabel").Text = "Systembeschreibung";
+                    Find<ComboBox>(form, "cbDeviceType").SelectedIndex = 0;
+                    Find<ComboBox>(form, "cbManufacturer").SelectedIndex = 0;
+                    Click(form, "btnAddTemplate");
+                    templates = Find<DataGridView>(form, "dgvSNMPTemp").Rows.Count;
+                }
+                Assert.Equal(2, addresses);
+                Assert.Equal(1, templates);
+            }
+            finally
+            {
+                DeleteNodes(new[] { id });
+            }
+        }
+
+        [Fact]
         public void FormNode_SnmpCheckEnteredInTheNewRowIsSaved()
         {
             TestDatabase.Use();
