@@ -132,7 +132,7 @@ namespace NodeWatch
         {
             Properties.Settings.Default["NodeWatchConnectionString"] = connectionString;
             // scSettings' static adapter keeps the connection it made on first use
-            scSettings.daTblSettings.Connection.ConnectionString = connectionString;
+            scSettings.daTblSettings.Connection = new SqlConnection(connectionString);
             message = "";
             try
             {
