@@ -157,10 +157,9 @@ namespace NodeWatch
                     Aborted = false;
                     Status.ResetState(NodeState.Undefined);
                     // Keeps the previous error state so callers can detect a change. The mail text
-                    // is not reset in this method, so new lines are appended to any text already
-                    // in Notification.mailmessage.
+                    // is reset here, so each run starts with empty text.
                     Notification.LastErrorState = Notification.ErrorState;
-                    
+                    Notification.mailmessage = string.Empty;
                     Notification.CheckTime = DateTime.Now;
 
                     if (blConnectionError)

@@ -168,6 +168,22 @@ CreationDate=" + started + @"
         }
 
         [Fact]
+        public void ProcessCheck_TheSecondRunsMailHoldsOnlyItsOwnLines()
+        {
+            Host("127.0.0.41", "[Win32_Process]\nName=gameclient.exe\nHandle=4741\nCreationDate=" + Dmtf(DateTime.Now.AddHours(-2)) + "\n");
+            knoten node = Node("127.0.0.41",
+                "INSERT INTO tbl_Processes (NodeID, Active, ProcessName, ProcCActive, KillPRC) VALUES (@p0, 1, 'notepad.exe', 0, 0)",
+                "INSERT INTO tbl_Processes (NodeID, Active, ProcessName, ProcCActive, KillPRC) VALUES (@p0, 1, 'game*', 1, 0)");
+            // the forbidden process still runs at the second run: each run's mail names it and the missing one once
+            for (int run = 0; run < 2; run++)
+            {
+                Assert.Equal(NodeState.Error, Cycle(node, run > 0).Check.Process.Status.GetState);
+                string[] lines = node.WMIcheckProcess.Notification.mailmessage.Split(new[] { "<br>" }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal(new[] { "Der Prozess notepad.exe ist nicht gestartet!", "Achtung: Der Prozess game* wurde gestartet" }, lines.Select(l => l.Substring(0, l.LastIndexOf(" - "))));
+            }
+        }
+
+        [Fact]
         public void ProcessCheck_AfterAnEditThatForbidsARunningProcess_TerminatesIt()
         {
             string started = Dmtf(DateTime.Now.AddHours(-2));
