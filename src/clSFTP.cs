@@ -186,13 +186,13 @@ namespace NodeWatch
                                     }
                                     Result = false;
                                     FileStream TestFile = new FileStream(DBOperation.CommonApplicationDataPath + "SFTPTEST.txt", FileMode.Open);
-                                    client.UploadFile(TestFile, ".\\SFTPTEST.txt");
+                                    client.UploadFile(TestFile, tmpFilename);
                                     TestFile.Dispose();
 
                                     // Download Datei zum Vergleich
                                     using (var BackupFilestream = File.Create((DBOperation.CommonApplicationDataPath + "SFTPTEST2.txt")))
                                     {
-                                        client.DownloadFile(".\\SFTPTEST.txt", BackupFilestream);
+                                        client.DownloadFile(tmpFilename, BackupFilestream);
 
                                         client.DeleteFile(tmpFilename);
                                     }

@@ -145,6 +145,31 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void SftpTestTransferEndsOKAndLeavesNoTestFileOnTheServer()
+        {
+            UiThread.Run(() =>
+            {
+                DataRow row = NewSftpCheck(new NodeWatchDataSet(), "Testübertragung", "", "", true);
+                // "Testdatei übertragen" ticked in FormSFTP: its test and the monitor's run upload, fetch and delete the test file
+                using (FormSFTP form = new FormSFTP(row, "127.0.0.1", "xunit-sftp"))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Find<CheckBox>(form, "cbTestTransfer").Checked = true;
+                    Find<Button>(form, "btnTest").PerformClick();
+                    Assert.Equal("Prüfung erfolgreich", Find<Label>(form, "lblTestResult").Text);
+                    Find<Button>(form, "btnOK").PerformClick();
+                }
+                Assert.Equal(NodeState.OK, RunCheck(row).GetState);
+            });
+            using (var client = new Renci.SshNet.SftpClient("127.0.0.1", SftpPort, SftpUser, SftpPassword))
+            {
+                client.Connect();
+                Assert.DoesNotContain(client.ListDirectory("."), f => f.Name.Contains("SFTPTEST"));
+            }
+        }
+
+        [Fact]
         public void SqlTasksReadsAFailedAndASucceededJobIntoItsProtocol()
         {
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(TestDatabase.Use());
