@@ -697,8 +697,10 @@ namespace NodeWatch
                             pingResult[pingResultCount].oktett2 = int.Parse(oktets[1]);
                             pingResult[pingResultCount].oktett3 = int.Parse(oktets[2]);
                             pingResult[pingResultCount].oktett4 = int.Parse(oktets[3]);
-                            // oktett5 is fixed at 255 for every range.
-                            pingResult[pingResultCount].oktett5 = 255;
+                            // "bis IP" ends the range where it shares the start's first three octets; otherwise the range runs to 255.
+                            IPAddress endIPAddress;
+                            byte[] endOktets = IPAddress.TryParse(row["IPAddress_End"].ToString().Trim(), out endIPAddress) ? endIPAddress.GetAddressBytes() : new byte[0];
+                            pingResult[pingResultCount].oktett5 = endOktets.Length == 4 && endOktets[0] == pingResult[pingResultCount].oktett1 && endOktets[1] == pingResult[pingResultCount].oktett2 && endOktets[2] == pingResult[pingResultCount].oktett3 ? endOktets[3] : 255;
                             pingResult[pingResultCount].GPID = (int)(row["GPID"] ?? 0);
                             pingResult[pingResultCount].LCID = (int)(row["LCID"] ?? 0);
                             bla = true;

@@ -106,7 +106,7 @@ namespace NodeWatch.Tests
                 }
                 clNetwork.refreshtblNetworks();
 
-                // The sweep range: 127.0.0.250 up to .255 (the scan ends every range at 255).
+                // The sweep range: 127.0.0.250 up to "bis IP" .252.
                 using (var filterAdapter = new NodeWatchDataSetTableAdapters.tbl_Netscan_FilterTableAdapter())
                 {
                     var filters = new NodeWatchDataSet.tbl_Netscan_FilterDataTable();
@@ -117,7 +117,7 @@ namespace NodeWatch.Tests
                     filter["Caption"] = "Loopback";
                     filter["IPVersion"] = "IPV4";
                     filter["IPAddress_Start"] = "127.0.0.250";
-                    filter["IPAddress_End"] = "127.0.0.255";
+                    filter["IPAddress_End"] = "127.0.0.252";
                     filter["LCID"] = 0;
                     filter["GPID"] = 0;
                     filter["PGID"] = 0;
@@ -143,14 +143,14 @@ namespace NodeWatch.Tests
                 {
                     addressAdapter.Fill(addresses);
                 }
-                for (int last = 250; last <= 255; last++)
+                for (int last = 250; last <= 252; last++)
                 {
                     string ip = "127.0.0." + last;
                     DataRow node = nodes.Rows.Cast<DataRow>().Single(r => r["Nodename"].ToString() == ip);
                     Assert.Equal(locationID.Value, (int)node["LocationFK"]);
                     Assert.Contains(addresses.Rows.Cast<DataRow>(), r => r["IPAddress"].ToString() == ip && (int)r["NodeID"] == (int)node["NodeID"]);
                 }
-                Assert.Equal(6, nodes.Rows.Cast<DataRow>().Count(r => r["Nodename"].ToString().StartsWith("127.0.0.")));
+                Assert.Equal(3, nodes.Rows.Cast<DataRow>().Count(r => r["Nodename"].ToString().StartsWith("127.0.0.")));
             }
             finally
             {
