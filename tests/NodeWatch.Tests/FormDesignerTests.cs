@@ -45,6 +45,12 @@ namespace NodeWatch.Tests
                     Sql("DELETE FROM [dbo].[" + table + "] WHERE [NodeID] = @id", "@id", id);
         }
 
+        /// <summary>Removes the nodes of that name (made through "Neu", so their ids are not known) as DeleteNodes does.</summary>
+        private static void DeleteNodes(string name, params string[] tables)
+        {
+            DeleteNodes(TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString, "SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @p0", name).Select(Convert.ToInt32), tables);
+        }
+
         /// <summary>Makes the named node Form4's current node, as a click on its name does.</summary>
         private static void SelectNode(DataGridView nodes, string name)
         {
@@ -433,9 +439,7 @@ namespace NodeWatch.Tests
             }
             finally
             {
-                Sql("DELETE FROM [dbo].[tbl_Ports] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
-                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
-                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+                DeleteNodes(name, "tbl_Ports");
             }
         }
 
@@ -838,8 +842,7 @@ namespace NodeWatch.Tests
             {
                 Sql("DELETE FROM [dbo].[tbl_NodeToPowerQuery] WHERE [QSID] = @q", "@q", qsid);
                 Sql("DELETE FROM [dbo].[tbl_PowerQuery] WHERE [QSID] = @q", "@q", qsid);
-                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
-                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+                DeleteNodes(name);
             }
         }
 
@@ -1006,8 +1009,7 @@ namespace NodeWatch.Tests
             {
                 Sql("DELETE FROM [dbo].[tbl_SFTP] WHERE [Title] = @n", "@n", name);
                 Sql("DELETE FROM [dbo].[tbl_SNMP] WHERE [AREA] = @n", "@n", name);
-                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
-                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+                DeleteNodes(name);
             }
         }
 
@@ -1046,8 +1048,7 @@ namespace NodeWatch.Tests
             finally
             {
                 later.Dispose();
-                Sql("DELETE FROM [dbo].[tbl_IPAddress] WHERE [NodeID] IN (SELECT [NodeID] FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n)", "@n", name);
-                Sql("DELETE FROM [dbo].[tbl_Nodes] WHERE [Nodename] = @n", "@n", name);
+                DeleteNodes(name);
             }
         }
 
