@@ -164,6 +164,8 @@ namespace NodeWatch
 
             // Mono: AddNew leaves Current where it was, so EndEdit would end another row; the new row's own edit is ended and it is made current.
             ((System.Data.DataRowView)this.tbl_IPAddressBindingSource.AddNew()).EndEdit();
+            // Mono's grid adds a row for each ItemAdded and the view reports the committed row a second time: the source is reset.
+            tbl_IPAddressBindingSource.ResetBindings(false);
             tbl_IPAddressBindingSource.MoveLast();
         }
 

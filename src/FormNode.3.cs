@@ -230,7 +230,9 @@ namespace NodeWatch
                     // Pending grid edits are committed first, so Update writes the complete link
                     // table.
                     dgvPowerScripts.EndEdit();
-                    daTblNodeToPowerQuery.Update(tblNodeToPowerQuery);
+                    // A node not yet saved (temporary id below 0) gets its links written with it at OK.
+                    if (NodeID >= 0)
+                        daTblNodeToPowerQuery.Update(tblNodeToPowerQuery);
                 }
                 else
                 {

@@ -3277,6 +3277,7 @@ namespace NodeWatch
             dgvAllPowerScripts.AllowUserToDeleteRows = false;
             dgvAllPowerScripts.AllowUserToResizeColumns = false;
             dgvAllPowerScripts.AllowUserToResizeRows = false;
+            dgvAllPowerScripts.AutoGenerateColumns = false;
             dgvAllPowerScripts.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dgvAllPowerScripts.Columns.AddRange(new DataGridViewColumn[] { apqQueryType, apqTyp, apqQueryTitle });
             dgvAllPowerScripts.Location = new Point(561, 19);

@@ -335,7 +335,7 @@ namespace NodeWatch {
         foreach (System.Data.DataRow snmp in sNMPDataSet.tbl_SNMP.Select("NodeID = " + NodeID))
           snmp["NodeID"] = drv["NodeID"];
         tbl_SNMPTableAdapter.Update(sNMPDataSet.tbl_SNMP);
-        // The Power Query links that the add and OK wrote under a new node's temporary id get its id too.
+        // The Power Query links that OK wrote under a new node's temporary id get its id too.
         foreach (System.Data.DataRow query in tblNodeToPowerQuery.Select("NodeID = " + NodeID))
           query["NodeID"] = drv["NodeID"];
         daTblNodeToPowerQuery.Update(tblNodeToPowerQuery);

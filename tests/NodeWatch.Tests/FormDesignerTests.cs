@@ -580,6 +580,41 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form4_AddressPlusShowsAsManyRowsAsAddressesAndTheNextNodeShowsItsOwn()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            string[] names = { Unique("xa"), Unique("xa") };
+            int[] ids = names.Select(n => InsertNode(n, "xunit")).ToArray();
+            foreach (int id in ids)
+                Sql("INSERT INTO [dbo].[tbl_IPAddress] ([NodeID], [IPAddress]) VALUES (@id, '127.0.0.1')", "@id", id);
+            int afterPlus = 0, afterChange = 0;
+            try
+            {
+                Form4 form = new Form4();
+                Assert.Empty(WithDialogs(() =>
+                {
+                    ShowAtNode(form, names[0]);
+                    DataGridView nodes = Find<DataGridView>(form, "tbl_NodesDataGridView"), addresses = Find<DataGridView>(form, "tbl_IPAddressDataGridView");
+                    Click(form, "btnAddIPAddress");
+                    afterPlus = addresses.Rows.Count;
+                    // then a click on the other node
+                    nodes.Focus();
+                    SelectNode(nodes, names[1]);
+                    Application.DoEvents();
+                    afterChange = addresses.Rows.Count;
+                    Click(form, "btnBeenden");
+                }, f => false));
+                Assert.Equal(2, afterPlus);
+                Assert.Equal(1, afterChange);
+            }
+            finally
+            {
+                DeleteNodes(ids);
+            }
+        }
+
+        [Fact]
         public void Form4_ShowsEachNodesEventLogCheckWhenMovingBetweenTheNodes()
         {
             TestDatabase.Use();
@@ -843,6 +878,52 @@ namespace NodeWatch.Tests
                 Sql("DELETE FROM [dbo].[tbl_NodeToPowerQuery] WHERE [QSID] = @q", "@q", qsid);
                 Sql("DELETE FROM [dbo].[tbl_PowerQuery] WHERE [QSID] = @q", "@q", qsid);
                 DeleteNodes(name);
+            }
+        }
+
+        [Fact]
+        public void Form4_PowerQueryScriptOfANewNodeClosedWithoutOkLeavesNoLinkAndTheListShowsTypAndTitle()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xc");
+            int qsid = Convert.ToInt32(Sql("INSERT INTO [dbo].[tbl_PowerQuery] ([QueryType], [QueryTitle]) VALUES (1, @n); SELECT CAST(SCOPE_IDENTITY() AS int)", "@n", name));
+            string[] columns = null;
+            int shown = -1;
+            try
+            {
+                // "Neu": the script picked by its title and added, then the dialog closed without OK
+                Assert.Empty(AddInForm4(f =>
+                {
+                    if (!(f is FormNode))
+                        return false;
+                    Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabPowerScript");
+                    Application.DoEvents();
+                    DataGridView all = Find<DataGridView>(f, "dgvAllPowerScripts");
+                    columns = all.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
+                    all.CurrentCell = all.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["apqQueryTitle"].Value)).Cells["apqQueryTitle"];
+                    Click(f, "btnAddPowerQuery");
+                    f.Close();
+                    return true;
+                }));
+                // the next "Neu" shows no link in its dialog
+                Assert.Empty(AddInForm4(f =>
+                {
+                    if (!(f is FormNode))
+                        return false;
+                    shown = Find<DataGridView>(f, "dgvPowerScripts").Rows.Count;
+                    f.Close();
+                    return true;
+                }));
+                Assert.Equal(new[] { "Typ", "Title" }, columns);
+                Assert.Equal(0, shown);
+                Assert.Equal(0, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_NodeToPowerQuery] WHERE [QSID] = @q", "@q", qsid));
+            }
+            finally
+            {
+                Sql("DELETE FROM [dbo].[tbl_NodeToPowerQuery] WHERE [QSID] = @q", "@q", qsid);
+                Sql("DELETE FROM [dbo].[tbl_PowerQuery] WHERE [QSID] = @q", "@q", qsid);
             }
         }
 
