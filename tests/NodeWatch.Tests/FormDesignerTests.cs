@@ -456,6 +456,32 @@ namespace NodeWatch.Tests
             }, answer);
         }
 
+        /// <summary>FormNode's Power Query tab: the script picked by its title in the list of all scripts and added; gives that list.</summary>
+        private static DataGridView AddScript(Form f, string title)
+        {
+            Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabPowerScript");
+            Application.DoEvents();
+            DataGridView all = Find<DataGridView>(f, "dgvAllPowerScripts");
+            all.CurrentCell = all.Rows.Cast<DataGridViewRow>().Single(r => title.Equals(r.Cells["apqQueryTitle"].Value)).Cells["apqQueryTitle"];
+            Click(f, "btnAddPowerQuery");
+            return all;
+        }
+
+        /// <summary>Form4's "Neu": how many Power Query links its dialog shows; the dialog is closed without OK.</summary>
+        private static int LinksShownByTheNextNew()
+        {
+            int shown = -1;
+            Assert.Empty(AddInForm4(f =>
+            {
+                if (!(f is FormNode))
+                    return false;
+                shown = Find<DataGridView>(f, "dgvPowerScripts").Rows.Count;
+                f.Close();
+                return true;
+            }));
+            return shown;
+        }
+
         /// <summary>Form4: a click on the node's edit image opens FormNode, which inDialog fills and OKs; then (after, with the nodes grid) "Schließen".</summary>
         private static void EditInForm4(string name, Action<Form> inDialog, Action<DataGridView> after = null)
         {
@@ -843,7 +869,6 @@ namespace NodeWatch.Tests
             SetDocumentPath();
             string name = Unique("xz");
             int qsid = Convert.ToInt32(Sql("INSERT INTO [dbo].[tbl_PowerQuery] ([QueryType], [QueryTitle]) VALUES (1, @n); SELECT CAST(SCOPE_IDENTITY() AS int)", "@n", name));
-            int shown = -1;
             try
             {
                 // "Neu": the script added in the dialog's Power Query tab, then OK
@@ -852,24 +877,12 @@ namespace NodeWatch.Tests
                     if (!(f is FormNode))
                         return false;
                     Find<TextBox>(f, "nodename").Text = name;
-                    Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabPowerScript");
-                    Application.DoEvents();
-                    DataGridView all = Find<DataGridView>(f, "dgvAllPowerScripts");
-                    all.CurrentCell = all.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["apqQueryTitle"].Value)).Cells["apqQueryTitle"];
-                    Click(f, "btnAddPowerQuery");
+                    AddScript(f, name);
                     Click(f, "btnOK");
                     return true;
                 }));
                 // the next "Neu" shows no link in its dialog
-                Assert.Empty(AddInForm4(f =>
-                {
-                    if (!(f is FormNode))
-                        return false;
-                    shown = Find<DataGridView>(f, "dgvPowerScripts").Rows.Count;
-                    f.Close();
-                    return true;
-                }));
-                Assert.Equal(0, shown);
+                Assert.Equal(0, LinksShownByTheNextNew());
                 Assert.Equal(new object[] { name }, TestDatabase.Query(Properties.Settings.Default.NodeWatchConnectionString,
                     "SELECT n.[Nodename] FROM [dbo].[tbl_NodeToPowerQuery] q LEFT JOIN [dbo].[tbl_Nodes] n ON n.[NodeID] = q.[NodeID] WHERE q.[QSID] = @p0", qsid));
             }
@@ -890,7 +903,6 @@ namespace NodeWatch.Tests
             string name = Unique("xc");
             int qsid = Convert.ToInt32(Sql("INSERT INTO [dbo].[tbl_PowerQuery] ([QueryType], [QueryTitle]) VALUES (1, @n); SELECT CAST(SCOPE_IDENTITY() AS int)", "@n", name));
             string[] columns = null;
-            int shown = -1;
             try
             {
                 // "Neu": the script picked by its title and added, then the dialog closed without OK
@@ -898,26 +910,13 @@ namespace NodeWatch.Tests
                 {
                     if (!(f is FormNode))
                         return false;
-                    Find<TabControl>(f, "tabControl1").SelectedTab = Find<TabPage>(f, "tabPowerScript");
-                    Application.DoEvents();
-                    DataGridView all = Find<DataGridView>(f, "dgvAllPowerScripts");
-                    columns = all.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
-                    all.CurrentCell = all.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells["apqQueryTitle"].Value)).Cells["apqQueryTitle"];
-                    Click(f, "btnAddPowerQuery");
+                    columns = AddScript(f, name).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
                     f.Close();
                     return true;
                 }));
                 // the next "Neu" shows no link in its dialog
-                Assert.Empty(AddInForm4(f =>
-                {
-                    if (!(f is FormNode))
-                        return false;
-                    shown = Find<DataGridView>(f, "dgvPowerScripts").Rows.Count;
-                    f.Close();
-                    return true;
-                }));
+                Assert.Equal(0, LinksShownByTheNextNew());
                 Assert.Equal(new[] { "Typ", "Title" }, columns);
-                Assert.Equal(0, shown);
                 Assert.Equal(0, (int)Sql("SELECT COUNT(*) FROM [dbo].[tbl_NodeToPowerQuery] WHERE [QSID] = @q", "@q", qsid));
             }
             finally
