@@ -292,7 +292,13 @@ namespace NodeWatch
             // Users whose primary group this is do not appear in its member attribute, so they are
             // looked up separately by primaryGroupID.
             DataTable dtTable = getPrimaryGroupMember(primGroupId);
-            dtTable.Merge(UserTab.tblADObject);
+            foreach (DataRow r in dtTable.Rows)
+            {
+                if (UserTab.FindObjectGUID(r["objectGUID"].ToString()) == 0)
+                {
+                    UserTab.AddRow(r["SchemaClassName"].ToString(), r["Name"].ToString(), r["objectGUID"].ToString(), "", de.Properties["Name"].Value.ToString(), "", (DateTime)r["whenCreated"], isSecGroup, "", true);
+                }
+            }
 
             foreach (var rMem in de.Properties[strTag])
             {
@@ -314,7 +320,7 @@ namespace NodeWatch
                             Ebene += 1;
                             getMember(deSubInGroup, Ebene);
 
-                            ssid = new SecurityIdentifier((byte[])de.Properties["objectSid"].Value, 0);
+                            ssid = new SecurityIdentifier((byte[])deSubInGroup.Properties["objectSid"].Value, 0);
                             strSID = ssid.ToString();
                             foreach (string element in strSID.Split('-'))
                                 primGroupId = element;
