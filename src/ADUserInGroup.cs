@@ -38,7 +38,7 @@ namespace NodeWatch
                     deNext = null;
                 }
             }
-            return UserTab.tblADObject.Clone();
+            return UserTab.tblADObject.Copy();
         }
     }
 }
