@@ -972,6 +972,8 @@ namespace NodeWatch
             if (!blBusy)
             {
                 blBusy = true;
+                try
+                {
                 aborted = false;
                 if (LoadSettings)
                 {
@@ -1409,7 +1411,7 @@ namespace NodeWatch
                                                     // Rows are matched by objectGUID. An object that was
                                                     // not taken into the temporary table in the main
                                                     // pass is skipped.
-                                                    DataRow r = tblADEntryTemp.Rows.Find(Guid.Parse(deUser.NativeGuid));
+                                                    DataRow r = tblADEntryTemp.Rows.Find(deUser.NativeGuid);
                                                     if (r != null)
                                                     {
                                                         LastLogon = (DateTime)r["lastLogon"];
@@ -1603,6 +1605,11 @@ namespace NodeWatch
                     {
                         blCheckADUserWatch = false;
                     }
+                    blBusy = false;
+                }
+                }
+                finally
+                {
                     blBusy = false;
                 }
             }
@@ -2178,7 +2185,7 @@ namespace NodeWatch
                     // account counts once, however many rules match.
                     if (((FilterPASSWORD_CANT_CHANGE) && (blPASSWORD_CANT_CHANGE))
                         || ((FilterDONT_EXPIRE_PASSWD) && (blDONT_EXPIRE_PASSWD))
-                        || ((FilterPASSWORD_EXPIRED) && (kpae <= FilterPasswordExpiresDays))
+                        || ((FilterPASSWORD_EXPIRED) && (!blDONT_EXPIRE_PASSWD) && (kpae <= FilterPasswordExpiresDays))
                         || ((FilterPWLastSet) && (intPWLastSetDays > FilterPWLastSetDays))
                         || ((FilterPASSWORD_NOT_REQURED) && (blPASSWORD_NOT_REQURED))
                     )
