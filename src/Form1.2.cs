@@ -345,9 +345,9 @@ namespace NodeWatch
                         if (LastState == ActionWhenReady.Run) { myArguments += " AutoWatch"; }
                         Process Restart = new Process();
                         Restart.StartInfo.UseShellExecute = false;
-                        // The relative path resolves against the current working directory, not
-                        // the folder of the executable.
-                        Restart.StartInfo.FileName = ".\\NodeWatch.exe";
+                        // The path is built from the folder of the executable, not the current
+                        // working directory.
+                        Restart.StartInfo.FileName = Path.Combine(Application.StartupPath, "NodeWatch.exe");
                         Restart.StartInfo.Arguments = myArguments;
                         // This overrides the false set a few lines above, so the process is
                         // started through the shell.
