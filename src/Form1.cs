@@ -426,9 +426,9 @@ namespace NodeWatch
             if (scSettings.AutostartCheck)
             {
                 timerNodeWatch.Enabled = true;
-                // The AD timer only runs when computers or users are watched. The direct tick call
-                // starts the first AD and SQL round at once instead of waiting one interval.
-                timerADWatch.Enabled = scSettings.WatchADComputer || scSettings.WatchADUser;
+                // The AD timer only runs when computers, users, group members or the SQL server are
+                // watched. The direct tick call starts the first AD and SQL round at once instead of waiting one interval.
+                timerADWatch.Enabled = scSettings.WatchADComputer || scSettings.WatchADUser || scSettings.WatchADGroupMember || scSettings.WatchSQLServer;
                 startCheck();
                 if (timerADWatch.Enabled)
                     timerADWatch_Tick(null, null);
@@ -681,7 +681,7 @@ namespace NodeWatch
                 {
                     // The scan runs at most once per cycle. The started flag is set and saved, so
                     // later ticks skip this block until the date check below clears it.
-                    if (DateTime.FromFileTime(scSettings.AutoScanScanTime).TimeOfDay >= DateTime.Now.TimeOfDay)
+                    if (DateTime.FromFileTime(scSettings.AutoScanScanTime).TimeOfDay <= DateTime.Now.TimeOfDay)
                     {
                         scSettings.AutoScanStarted = true;
                         // The time is stored as a file time. Both checks read it back with
