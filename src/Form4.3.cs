@@ -267,6 +267,7 @@ namespace NodeWatch
                 if ((bool)dr.Cells["chkWMI"].Value == false) {
                     // NodeID ersetzen mit zu verschmelzender NodeID
                     foreach (System.Data.DataRow d in dsNodeWatch.tbl_IPAddress.Rows) {
+                        if (d.RowState == System.Data.DataRowState.Deleted) continue;
                         // Every address of the merged node is moved to the target NodeID before
                         // the node row is removed, so no address is left pointing at the removed
                         // node.
