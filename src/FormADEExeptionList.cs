@@ -1776,7 +1776,7 @@ namespace NodeWatch
                     // FormClosed fires before ShowDialog returns. By the time the row is filled
                     // below, frmRememberClosed has already copied rememberDate and description.
                     frm.FormClosed +=new FormClosedEventHandler(frmRememberClosed);
-                    frm.rememberDate = (tblADEEntryDataGridView.Rows[RowIndex].Cells["rememberDate"] == null) ? DateTime.Today : (DateTime)tblADEEntryDataGridView.Rows[RowIndex].Cells["rememberDate"].Value;
+                    frm.rememberDate = (tblADEEntryDataGridView.Rows[RowIndex].Cells["rememberDate"].Value == null || tblADEEntryDataGridView.Rows[RowIndex].Cells["rememberDate"].Value == DBNull.Value) ? DateTime.Today : (DateTime)tblADEEntryDataGridView.Rows[RowIndex].Cells["rememberDate"].Value;
                     vw_DescriptionTableAdapter.Fill(dsNodeWatch.vw_Description);
                     frm.txtDescription.DataSource = dsNodeWatch.vw_Description;
                     frm.txtDescription.DisplayMember = "Description";
