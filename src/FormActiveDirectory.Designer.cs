@@ -259,25 +259,36 @@ namespace NodeWatch
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
+            int nUserDays, nComputerDays, nAccountExpiresDays, nPWExpiresDays, nPWLastSetDays;
+            if (!int.TryParse(txtTageUser.Text, out nUserDays)
+                || !int.TryParse(txtTageComputer.Text, out nComputerDays)
+                || !int.TryParse(txtAccountExpires.Text, out nAccountExpiresDays)
+                || !int.TryParse(txtPWExpiresDays.Text, out nPWExpiresDays)
+                || !int.TryParse(txtPWLastSetDays.Text, out nPWLastSetDays))
+            {
+                MessageBox.Show("Bitte eine gültige Anzahl Tage eingeben.", "Fehler",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DCADE.FilterADComputer = this.cbADComputer.Checked;
             DCADE.FilterADWinServer = this.cbADServer.Checked;
             DCADE.FilterADWinClient = this.cbADClient.Checked;
             DCADE.FilterADNonWin = this.cbADNonWin.Checked;
             DCADE.FilterADUser = this.cbADUser.Checked;
             DCADE.FilterADUnusedUser = this.cbADUnusedUser.Checked;
-            DCADE.FilterUserUnusedDays = int.Parse(txtTageUser.Text);
+            DCADE.FilterUserUnusedDays = nUserDays;
             DCADE.FilterADUnusedComputer = this.cbADUnusedComputer.Checked;
-            DCADE.FilterComputerUnusedDays = int.Parse(txtTageComputer.Text);
+            DCADE.FilterComputerUnusedDays = nComputerDays;
             DCADE.FilterACCOUNT_LOCKED = this.cbUserAccountLocked.Checked;
             DCADE.FilterPASSWORD_CANT_CHANGE = this.cbCantChangePW.Checked;
             DCADE.FilterDONT_EXPIRE_PASSWD = this.cbPWDontExpire.Checked;
             DCADE.FilterACCOUNT_EXPIRED = this.cbAccountExpired.Checked;
-            DCADE.FilterAccountExpiresDays = int.Parse(txtAccountExpires.Text);
+            DCADE.FilterAccountExpiresDays = nAccountExpiresDays;
             DCADE.FilterPASSWORD_EXPIRED = this.cbPasswordExpired.Checked;
-            DCADE.FilterPasswordExpiresDays = int.Parse(txtPWExpiresDays.Text);
+            DCADE.FilterPasswordExpiresDays = nPWExpiresDays;
             DCADE.FilterPASSWORD_NOT_REQURED = this.cbPasswordNotRequired.Checked;
             DCADE.FilterPWLastSet = this.cbPWLastSet.Checked;
-            DCADE.FilterPWLastSetDays = int.Parse(txtPWLastSetDays.Text);
+            DCADE.FilterPWLastSetDays = nPWLastSetDays;
             DCADE.FilterACCOUNT_DISABLED = this.cbAccountDisabled.Checked;
             DCADE.FilterCompACCOUNT_DISABLED = this.cbCompAccountDisabled.Checked;
             DCADE.blStartFromWatchForm = false;

@@ -138,7 +138,7 @@ namespace NodeWatch
         {
             int days;
             // Non-numeric text is ignored here and the last valid value stays; btnRefresh_Click
-            // parses the box again with int.Parse.
+            // reads the box again and refuses non-numeric text with a message.
             if (int.TryParse(txtPWLastSetDays.Text, out days))
             {
                 DCADE.FilterPWLastSetDays = days;
