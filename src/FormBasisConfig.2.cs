@@ -303,7 +303,7 @@ namespace NodeWatch
             cbADSelectAccuracy.Checked = scSettings.ADSelectAccuracy;
             txtErrorProtocol.Text = scSettings.ErrorProtocol.ToString();
             txtErrorSource.Text = scSettings.ErrorSource.ToString();
-            cbAppErrorLog.Enabled = scSettings.AppErrorLog;
+            cbAppErrorLog.Checked = scSettings.AppErrorLog;
             // The connection string comes from the application settings, not from scSettings.
             txtConnectionString.Text = NodeWatch.Properties.Settings.Default.NodeWatchConnectionString.ToString();
             cbLogging.Checked = scSettings.Logging;
