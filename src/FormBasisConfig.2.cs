@@ -356,7 +356,7 @@ namespace NodeWatch
             cbUserAccountLocked.Checked = scSettings.ADUserLocked;
             cbAccountExpired.Checked = scSettings.ADUserExpired;
             numAccountExpires.Value = scSettings.ADUserExpiredDays;
-            cbADUnusedUser.Checked = scSettings.ADComputerOutdated;
+            cbADUnusedUser.Checked = scSettings.ADUserOutdated;
             numTageUser.Value = scSettings.ADUserOutdatedDays;
             cbAccountDisabled.Checked = scSettings.ADUserDisabled;
             cbPWLastSet.Checked = scSettings.ADUserPWDLastSet;

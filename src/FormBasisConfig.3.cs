@@ -121,10 +121,7 @@ namespace NodeWatch
 			scSettings.ADUserLocked = cbUserAccountLocked.Checked;
 			scSettings.ADUserExpired = cbAccountExpired.Checked;
 			scSettings.ADUserExpiredDays = (int)numAccountExpires.Value;
-			// This stores the unused-user checkbox into the computer setting, and line 150 then
-			// overwrites it with the computer checkbox. ADUserOutdatedDays is stored
-			// independently.
-			scSettings.ADComputerOutdated = cbADUnusedUser.Checked;
+			scSettings.ADUserOutdated = cbADUnusedUser.Checked;
 			scSettings.ADUserOutdatedDays = (int)numTageUser.Value;
 			scSettings.ADUserDisabled = cbAccountDisabled.Checked;
 			scSettings.ADUserPWDLastSet = cbPWLastSet.Checked;
