@@ -502,10 +502,10 @@ namespace NodeWatch
         private void btnEditSFTP_Click(object sender, EventArgs e)
         {
             var tableSFTP = nodeWatchDataSet.tbl_SFTP;
-            // The repeater item index is used directly as a row index into tbl_SFTP. This relies
-            // on the repeater showing the rows in table order.
+            // The repeater item index is used as a position among the rows of tbl_SFTP that are
+            // not deleted. This relies on the repeater showing the rows in table order.
             Int32 index = dataRepeater1.CurrentItem.ItemIndex;
-            DataRow row = tableSFTP.Rows[index];
+            DataRow row = tableSFTP.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ElementAt(index);
 
             // --- Editiere den Datensatz und aktualisiere bei OK die dazugehörige Tabelle
             FormSFTP FormSFTP = new FormSFTP(row, FirstActiveIPAdress, nodename.Text);
@@ -525,9 +525,9 @@ namespace NodeWatch
                 // --- Suche das Datarow Objekt und markiere es als entfernt
                 var tableSFTP = nodeWatchDataSet.tbl_SFTP;
                 // Same assumption as editing: the repeater item index must match the row position
-                // in tbl_SFTP.
+                // among the rows of tbl_SFTP that are not deleted.
                 Int32 index = dataRepeater1.CurrentItem.ItemIndex;
-                DataRow row = tableSFTP.Rows[index];
+                DataRow row = tableSFTP.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ElementAt(index);
                 row.EndEdit();
                 // Delete marks the row as deleted in tbl_SFTP. A row added in this session and
                 // never saved is removed outright.
