@@ -3047,7 +3047,7 @@ namespace NodeWatch
             // 
             // OIDMATH
             // 
-            OIDMATH.DataPropertyName = "OID MATH";
+            OIDMATH.DataPropertyName = "OIDMATH";
             OIDMATH.HeaderText = "OIDMATH";
             OIDMATH.MaxInputLength = 100;
             OIDMATH.Name = "OIDMATH";
