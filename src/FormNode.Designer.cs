@@ -55,7 +55,7 @@ namespace NodeWatch {
       nodename.Text = drv["Nodename"].ToString();
       lblActive.setValue(bool.Parse(drv["Active"].ToString()));
 
-      lblIsNew.setValue(bool.Parse((drv["IsNew"] ?? true).ToString()));
+      lblIsNew.setValue(drv["IsNew"] == System.DBNull.Value || bool.Parse(drv["IsNew"].ToString()));
       description.Text = drv["Description"].ToString();
       locationFK.SelectedValue = drv["LocationFK"];
       groupFK.SelectedValue = drv["GroupFK"];
