@@ -361,7 +361,7 @@ namespace NodeWatch
                // On cancel the new row is removed and AcceptChanges clears its pending state so
                // the next save does not carry it.
                tbl_EmergencyBindingSource.RemoveCurrent();
-                nodeWatchDataSet.tbl_Emergency.AcceptChanges();
+                if (currDrV.Row.RowState != DataRowState.Detached) { currDrV.Row.AcceptChanges(); }
             }
         }
     }
