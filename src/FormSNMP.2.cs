@@ -685,8 +685,9 @@ namespace NodeWatch
         private void openFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            // ReadXml adds the file's rows to whatever rows are already in the table. SNAP is
+            // The table is emptied before ReadXml, so it holds only the file's rows. SNAP is
             // rebuilt below from all rows in the table.
+            tblSNMPContainer.Clear();
             tblSNMPContainer.ReadXml(openFileDialog1.FileName);
             getSNMP.SNAP.Clear();
 
