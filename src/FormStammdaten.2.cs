@@ -198,26 +198,33 @@ namespace NodeWatch
         /// </summary>
         private void evt_PortsCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            DataGridViewCell cell = sender as DataGridViewCell;
+            DataGridView grid = sender as DataGridView;
+            DataGridViewCell cell = ((grid != null) && grid.IsCurrentCellInEditMode && (e.RowIndex >= 0) && ((e.ColumnIndex == this.prtStartPort.Index) || (e.ColumnIndex == this.prtEndPort.Index))) ? grid.Rows[e.RowIndex].Cells[e.ColumnIndex] : null;
             int result = 0;
             if (cell != null)
             {
-                if ((cell.Value != null) && int.TryParse(cell.Value.ToString(), out result))
+                if ((e.FormattedValue != null) && int.TryParse(e.FormattedValue.ToString(), out result))
                 {
                     if (result > 0xffff)
                     {
-                        cell.Value = 0xffff;
+                        this.SetPortCellValue(grid, cell, 0xffff);
                     }
                     if (result < 1)
                     {
-                        cell.Value = 1;
+                        this.SetPortCellValue(grid, cell, 1);
                     }
                 }
                 else
                 {
-                    cell.Value = 0x87;
+                    this.SetPortCellValue(grid, cell, 0x87);
                 }
             }
+        }
+
+        private void SetPortCellValue(DataGridView grid, DataGridViewCell cell, int value)
+        {
+            // Mono commits the value it read before CellValidating, so the value is set once the edit has ended.
+            grid.BeginInvoke((Action)(() => cell.Value = value));
         }
         
         private void btnDeletePortGroup_Click(object sender, EventArgs e)
