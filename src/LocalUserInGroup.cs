@@ -10,13 +10,14 @@ namespace NodeWatch
         private static List<string> listGroupName = new List<string>();
 
         /// <summary>
-        /// Lists the members of every group below the entry through the ADSI members call. Global
-        /// and universal groups among them are expanded recursively. Domain local groups are only
-        /// written to the console. listGroupName is static and keeps growing over all calls.
+        /// Lists the members of the entry if it is a group, else of every group below it, through
+        /// the ADSI members call. Global and universal groups among them are expanded recursively.
+        /// Domain local groups are only written to the console. listGroupName is static and keeps
+        /// growing over all calls.
         /// </summary>
         public static List<string> getGroup(DirectoryEntry de, int Ebene = 0)
         {
-            foreach (DirectoryEntry rootEntry in de.Children)
+            foreach (DirectoryEntry rootEntry in (de.SchemaClassName.ToUpper() == "Group".ToUpper() ? (System.Collections.IEnumerable)new[] { de } : de.Children))
                 if (rootEntry.SchemaClassName.ToUpper() == "Group".ToUpper())
                 {
                     string Mitglieder = string.Empty;
