@@ -135,8 +135,6 @@ public class Mailactions : IDisposable
         catch (Exception) { }
         finally
         {
-            if (EWSMail.getRegisteredEvents() > 0)
-                EWSMail.OnNewMailIncomming -= OnNewMail_Incomming;
             if (bActionExecuted)
                 evt_CommandEnd?.Invoke(this);
         }
@@ -257,7 +255,7 @@ public class Mailactions : IDisposable
         string emailMessage = string.Empty;
         Mailtext = "";
 
-        string[] Command = CommandString.Split('?');
+        string[] Command = (CommandString ?? string.Empty).Split('?');
         string param1 = string.Empty;
         string param2 = string.Empty;
         if (Command.Length == 3)
@@ -387,7 +385,7 @@ public class Mailactions : IDisposable
             {
                 objectGUID = guid,
                 sAMAccountName = deUser.Properties["sAMAccountName"].Value.ToString(),
-                Name = deUser.Properties["displayName"].Value.ToString()
+                Name = deUser.Properties["displayName"].Value?.ToString() ?? string.Empty
             };
             dictUser.Add(guid, sCode);
             dictAction.Add(sCode, mai);
