@@ -259,9 +259,8 @@ namespace NodeWatch
 						// Example: "Physical Memory 2" gives 3, "Physical Memory 11" gives 12.
 						// Tags with fewer than two characters make Substring throw.
 						memtag    = int.Parse(WmiObject["Tag"].ToString().Substring(WmiObject["Tag"].ToString().Length-2).TrimStart()) + 1;
-						// This reads Capacity again without the null check above, so a module
-						// without a capacity ends the report.
-						ttlSySMemGB += long.Parse(WmiObject["Capacity"].ToString());
+						// A module without a capacity adds 0 to the total.
+						ttlSySMemGB += volCapacity;
 						// Slot numbers skipped before this module are filled with "(-)" for empty
 						// slots. Example: tags 0 and 2 give "(8)(-)(8)" for two 8 GB modules.
 						for ( ; memno < memtag; memno++)
