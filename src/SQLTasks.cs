@@ -545,9 +545,9 @@ namespace NodeWatch
                                     Console.WriteLine("\n" + myReader[1].ToString() + "\t\t2: " + myReader[2].ToString() + "\t\t3: " + myReader[3].ToString() + "\t\t4: " + myReader[4].ToString() + "");
                                 if (myReader[3].ToString() == "1") { iActive++; iActive++; }
                                 if (myReader[4].ToString() == "0") { iError++; intErrorCount++; }
-                                // iError is not reset between jobs, so once one job fails, every
-                                // later job on this instance is reported as "Fehler".
-                                int iResult; if (iError != 0) { iResult = 0; } else { iResult = 1; };
+                                // iError counts the failures on this instance. The result of each
+                                // job depends only on that job's own run_status.
+                                int iResult; if (myReader[4].ToString() == "0") { iResult = 0; } else { iResult = 1; };
                                 if (iResult != 0) { intOKCount++; };
 
                                 //-- Protokoll erweitern:
