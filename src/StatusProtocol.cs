@@ -383,6 +383,7 @@ namespace NodeWatch
             // scope until the filter changes.
             tbl_Prtcl2ScopeBindingSource.Filter = "TestScope=" + Scope;
             tbl_Prtcl2ScopeBindingSource.MoveLast();
+            LastScopeRow = null;
             if (tbl_Prtcl2ScopeBindingSource.Count > 0)
             {
                 LastScopeRow = tbl_Prtcl2ScopeBindingSource.Current as DataRowView;
@@ -531,7 +532,7 @@ namespace NodeWatch
             }
 
             // verschiebt den OP State, bei Delay, Error, Manu
-            if ((State > ProtocolStatus.OK) && (State != (int)drv3["Status"]))
+            if ((State > ProtocolStatus.OK) && (State > (int)drv3["Status"]))
             {
                 ///wenn Status auf Error dann Object und Scope ErrorStatus setzen
                 drv3 = tbl_Prtcl3ObjectBindingSource.Current as DataRowView;
@@ -540,9 +541,12 @@ namespace NodeWatch
                 drv3.EndEdit();
 
                 drv2 = tbl_Prtcl2ScopeBindingSource.Current as DataRowView;
-                drv2.BeginEdit();
-                drv2["Status"] = State;
-                drv2.EndEdit();
+                if (State > (int)drv2["Status"])
+                {
+                    drv2.BeginEdit();
+                    drv2["Status"] = State;
+                    drv2.EndEdit();
+                }
             }
 
             // The subject goes under the current object. Values are cut to 30 characters and the
@@ -718,15 +722,15 @@ namespace NodeWatch
                         try
                         {
 							// Constraints are turned off so that the tables can be written in
-							// parent-to-child order. Write errors are swallowed, and the
-							// AcceptChanges calls below discard the pending rows either way.
+							// parent-to-child order. A write error skips the AcceptChanges
+							// calls below, so the pending rows are kept for the next save.
 							this.dsProtocol.EnforceConstraints = false;
                             this.tbl_Prtcl1TableAdapter1.Update(this.dsProtocol.tbl_Prtcl1);
                             this.tbl_Prtcl2ScopeTableAdapter2.Update(this.dsProtocol.tbl_Prtcl2Scope);
                             this.tbl_Prtcl3ObjectTableAdapter3.Update(this.dsProtocol.tbl_Prtcl3Object);
                             this.tbl_Prtcl4SubjectTableAdapter4.Update(this.dsProtocol.tbl_Prtcl4Subject);
                         }
-							catch (Exception) { }
+							catch (Exception) { throw; }
 							finally { this.dsProtocol.EnforceConstraints = true; }
                     }
                     dsProtocol.tbl_Prtcl1.AcceptChanges();
