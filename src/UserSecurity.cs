@@ -32,7 +32,7 @@ namespace NodeWatch
                 usr.CommitChanges();
             }
             // Runs even when binding failed; usr may then be null.
-            usr.Dispose();
+            if (usr != null) usr.Dispose();
             usr = null;
         }
 
@@ -48,7 +48,7 @@ namespace NodeWatch
                 //ADS_UF_ACCOUNTDISABLE;
                 usr.CommitChanges();
             }
-            usr.Dispose();
+            if (usr != null) usr.Dispose();
             usr = null;
         }
 
@@ -65,7 +65,7 @@ namespace NodeWatch
                 //ADS_UF_DONT_EXPIRE_PASSWORD
                 usr.CommitChanges();
             }
-            usr.Dispose();
+            if (usr != null) usr.Dispose();
             usr = null;
         }
 
@@ -80,7 +80,7 @@ namespace NodeWatch
                 //ADS_UF_DONT_EXPIRE_PASSWORD
                 usr.CommitChanges();
             }
-            usr.Dispose();
+            if (usr != null) usr.Dispose();
             usr = null;
         }
 
@@ -93,7 +93,7 @@ namespace NodeWatch
                 usr.Properties["lockoutTime"].Value = 0;
                 usr.CommitChanges();
             }
-            usr.Dispose();
+            if (usr != null) usr.Dispose();
             usr = null;
         }
 
@@ -104,7 +104,7 @@ namespace NodeWatch
             {
                 SetUserCantChangePW(usr, true);
             }
-            usr.Dispose();
+            if (usr != null) usr.Dispose();
             usr = null;
         }
 
@@ -115,7 +115,7 @@ namespace NodeWatch
             {
                 SetUserCantChangePW(usr, false);
             }
-            usr.Dispose();
+            if (usr != null) usr.Dispose();
             usr = null;
         }
 
@@ -130,7 +130,7 @@ namespace NodeWatch
                 usr.Properties["pwdLastSet"].Value = 0;
                 usr.CommitChanges();
             }
-            usr.Dispose();
+            if (usr != null) usr.Dispose();
             usr = null;
         }
 
@@ -146,7 +146,7 @@ namespace NodeWatch
                     usr.Properties["pwdLastSet"].Value = -1;
                     usr.CommitChanges();
                 }
-                usr.Dispose();
+                if (usr != null) usr.Dispose();
                 usr = null;
             }
             catch (Exception e) { Console.WriteLine("Fehler: " + e.Message); }
@@ -164,7 +164,7 @@ namespace NodeWatch
                 usr.Properties["accountExpires"].Value = ExpirationTime.ToFileTime().ToString();
                 usr.CommitChanges();
             }
-            usr.Dispose();
+            if (usr != null) usr.Dispose();
             usr = null;
         }
 
@@ -177,7 +177,7 @@ namespace NodeWatch
                 usr.Properties["accountExpires"].Value = 0;
                 usr.CommitChanges();
             }
-            usr.Dispose();
+            if (usr != null) usr.Dispose();
             usr = null;
         }
 
@@ -207,7 +207,7 @@ namespace NodeWatch
             }
             finally
             {
-                usr.Dispose();
+                if (usr != null) usr.Dispose();
             }
 
 
