@@ -262,7 +262,7 @@ namespace NodeWatch
                 }
 
                 if (showText)
-                    gra.DrawString(getNodeText(nType.Switch), textFont, Brushes.Black,
+                    gra.DrawString(getNodeText(nType.Standard), textFont, Brushes.Black,
                         new Point(intTextX, startY));
             }
             else if (Index == 1) //Switch
