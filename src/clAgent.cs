@@ -170,7 +170,16 @@ namespace NodeWatch
             // Trap Listener is setup on port 162 of the IP address assigned to your PC
             EndPoint ep = new IPEndPoint(System.Net.IPAddress.Any, 162);
             // Bind the socket
-            socket.Bind(ep);
+            try
+            {
+                socket.Bind(ep);
+            }
+            catch (SocketException ex)
+            {
+                Console.WriteLine("Exception {0}", ex.Message);
+                socket.Close();
+                return;
+            }
             // Disable timeout processing. Just block until packet is received
             socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 0);
             bool run = true;
