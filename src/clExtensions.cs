@@ -180,12 +180,16 @@ namespace NodeWatch {
                 var ipParts = ip.Split(':');
                 var OmitOnFront = 0;
                 if ((ip.StartsWith(":")) || (ip.EndsWith(":"))) OmitOnFront = 1;
+                if ((ip.StartsWith(":")) && (ip.EndsWith(":"))) OmitOnFront = 2;
                 var cntParts = ipParts.GetUpperBound(0) + 1;
+                var gapDone = false;
                 foreach (string s in ipParts) {
                     if (s == string.Empty) {
+                        if (gapDone) continue;
+                        gapDone = true;
                         // An empty part stands for the "::" gap, so it is filled with as many
-                        // "0000" groups as are needed to reach eight. Line 155 then adds one more
-                        // group for the empty part itself.
+                        // "0000" groups as are needed to reach eight. The append below then adds one
+                        // more group for the empty part itself.
                         for (int i = 1; i <= 8 - cntParts + OmitOnFront; i++) {
                             if (vollIP.Length > 0) vollIP += ":";
                             vollIP += "0000";
@@ -260,10 +264,10 @@ namespace NodeWatch {
                     returnVal += charValue.ToString();
                 }
                 
-                // The chars are turned back into bytes with the system code page and decoded as
+                // The chars are turned back into bytes one to one with Latin-1 and decoded as
                 // UTF-8. This way, multi-byte UTF-8 sequences given as separate hex bytes become
                 // single characters.
-                var toBytes = System.Text.Encoding.Default.GetBytes(returnVal);
+                var toBytes = System.Text.Encoding.GetEncoding("iso-8859-1").GetBytes(returnVal);
                 returnVal = Encoding.UTF8.GetString(toBytes);
             } catch (Exception) {
                 returnVal = hexValues;
@@ -396,13 +400,13 @@ namespace NodeWatch {
         /// </summary>
         public static string GetPath(this string str) {
             var numIndex = Math.Max(str.LastIndexOf('/'), str.LastIndexOf('\\'));
-            if (numIndex < 0) numIndex = 0;
+            if (numIndex < 0) return "";
             return str.Substring(0, numIndex + 1);
         }
 
         public static string GetFilename(this string str) {
             var numIndex = Math.Max(str.LastIndexOf('/'), str.LastIndexOf('\\'));
-            if (numIndex < 0) numIndex = 0;
+            if (numIndex < 0) return str;
             if (numIndex != str.Length) {
                 return str.Substring(numIndex + 1);
             }
@@ -434,7 +438,7 @@ namespace NodeWatch {
             string NewValue = "";
             var src = str.ToUpper();
             var varArray = new string[] { variable.ToUpper() };
-            var lines = src.Split(varArray, StringSplitOptions.RemoveEmptyEntries);
+            var lines = src.Split(varArray, StringSplitOptions.None);
             int endOfLastLine = 0;
             foreach (string line in lines) {
                 NewValue += str.Substring(endOfLastLine, line.Length);      // Den Text bis zu den zu ersetzenden Zeichen
@@ -466,7 +470,7 @@ namespace NodeWatch {
         /// Pads with leading zeros to FillCount characters, so 7 with FillCount 2 gives "07".
         /// </summary>
         public static string ToIntString0(this int val, int FillCount = 0) {
-            return ("000000000000000" + val.ToString()).Right(FillCount);
+            return FillCount > 0 ? ("000000000000000" + val.ToString()).Right(FillCount) : val.ToString();
         }
 
         /// <summary>
@@ -507,7 +511,7 @@ namespace NodeWatch {
         public static int ToInt(this string str, int Default = 0) {
             var number = Default;
             try {
-                Int32.TryParse(str, out number);
+                if (!Int32.TryParse(str, out number)) number = Default;
                 return number;
             } catch { return number; }
         }
