@@ -85,6 +85,7 @@ namespace NodeWatch
                 case CimType.Reference: itemType = typeof(object); break;
                 case CimType.SInt16: itemType = typeof(Int16); break;
                 case CimType.SInt32: itemType = typeof(Int32); break;
+                case CimType.SInt64: itemType = typeof(Int64); break;
                 case CimType.SInt8: itemType = typeof(SByte); break;
                 case CimType.String: itemType = typeof(string); break;
                 case CimType.UInt16: itemType = typeof(UInt16); break;
