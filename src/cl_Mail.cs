@@ -298,7 +298,11 @@ namespace NodeWatch
                     OnNewMailIncomming?.Invoke(this, args);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                _Errormessage = ex.Message;
+                Error = true;
+            }
             
         }
         public event EventHandler<MailEventArgs> OnNewMailIncomming;
@@ -510,8 +514,10 @@ namespace NodeWatch
         {
             if (disposing && !_disposed)
             {
+                blSubscriptionActive = false;
                 if (connection != null)
                 {
+                    connection.OnDisconnect -= OnDisconnect;
                     if (connection.IsOpen)
                     {
                         connection.Close();
