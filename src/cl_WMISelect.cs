@@ -564,6 +564,9 @@ namespace NodeWatch
                     lvItem = new ListViewItem("false", __index);
                     lvItem.SubItems.Add("LogonUI.exe");
                     lvItem.SubItems.Add("Aktiver Sperrbildschirm");
+                    foreach (DataGridViewRow row in tbl_ProcessesDataGridView.Rows)
+                        if (row.Index < tbl_ProcessesDataGridView.Rows.Count - Rows && row.Cells["prcProcessName"].Value.ToString().ToUpper() == lvItem.SubItems[1].Text.ToUpper())
+                            lvItem.Checked = true;
                     SelectNewPFServices.lvSelectObject.Items.Add(lvItem);
 
 
@@ -572,6 +575,9 @@ namespace NodeWatch
                     lvItem = new ListViewItem("false", __index) ;
                     lvItem.SubItems.Add("scrnsave.scr");
                     lvItem.SubItems.Add("Aktiver Bildschirmschoner");
+                    foreach (DataGridViewRow row in tbl_ProcessesDataGridView.Rows)
+                        if (row.Index < tbl_ProcessesDataGridView.Rows.Count - Rows && row.Cells["prcProcessName"].Value.ToString().ToUpper() == lvItem.SubItems[1].Text.ToUpper())
+                            lvItem.Checked = true;
                     SelectNewPFServices.lvSelectObject.Items.Add(lvItem);
 
  
@@ -871,6 +877,8 @@ namespace NodeWatch
 
             dsNodeWatch = dataSetNodeWatch;
             ELPId = eLPId;
+            NodeID = int.Parse(dsNodeWatch.tbl_EventLogProtocol.Rows.Find(ELPId)[1].ToString());
+            IPId = 0;
             AuthID = authID;
 
             getAuth();
