@@ -1386,7 +1386,7 @@ namespace NodeWatch
                     // This is the week of the month, counted from day 1. Days 1–7 give 1, 8–14
                     // give 2, and day 15 gives (15+6)/7 = 3.
                     int ia = ((DateTime.Now.Day + 6) / 7);
-                    int idat = DateTime.Now.AddMonths(1).AddDays(-(1 + DateTime.Now.Day)).Day;
+                    int idat = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
 
                     int ik = (idat - DateTime.Now.Day);
                     var intLastRestDay = ik;
@@ -1857,7 +1857,6 @@ namespace NodeWatch
             worker.ReportProgress(1);
             chkNode();
             worker.ReportProgress(100);
-            bgWork = false;
         }
 
         /* ##########################################################################
