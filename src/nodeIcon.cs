@@ -2001,7 +2001,7 @@ namespace NodeWatch
                 }
                 if (DestinationNodeIcon.ContainerVisibleCount == 0)
                 {
-                    DestinationNodeIcon.ContainerPanelBackColor = this.NodeGroupState.GetColor();
+                    DestinationNodeIcon.ContainerPanelBackColor = DestinationNodeIcon.NodeGroupState.GetColor();
                 }
                 DestinationNodeIcon.label3.Text = "Nodes: " + DestinationNodeIcon.AddedNodeCount.ToString();
                 rowObject.LastNodeLinkRow = null;
@@ -2114,7 +2114,7 @@ namespace NodeWatch
                         }
                         if (DestinationNodeIcon.ContainerVisibleCount == 0)
                         {
-                            DestinationNodeIcon.ContainerPanelBackColor = NodeGroupState.GetColor();
+                            DestinationNodeIcon.ContainerPanelBackColor = DestinationNodeIcon.NodeGroupState.GetColor();
                         }
                         DestinationNodeIcon.label3.Text = "Nodes: " + DestinationNodeIcon.AddedNodeCount.ToString();
                         DestinationNodeIcon.ParentIcon.LastNodeLinkRow = null;
@@ -2147,7 +2147,7 @@ namespace NodeWatch
                         }
                         if (DestinationNodeIcon.ContainerVisibleCount == 0)
                         {
-                            DestinationNodeIcon.ContainerPanelBackColor = NodeGroupState.GetColor();
+                            DestinationNodeIcon.ContainerPanelBackColor = DestinationNodeIcon.NodeGroupState.GetColor();
                         }
                         DestinationNodeIcon.label3.Text = "Nodes: " + DestinationNodeIcon.AddedNodeCount.ToString();
                         DestinationNodeIcon.ParentIcon.LastNodeLinkRow = null;
@@ -2169,7 +2169,9 @@ namespace NodeWatch
             if (blRemove == true)
             {
                 this.RemoveNode(SourceNodeIcon.location.Area, BasisIcon.tblControls);
+                DataRow[] mergedRows = this.BasisIcon.tblControls.Select("LocationFK=" + SourceNodeIcon.location.LocationID + " and GroupFK=" + SourceNodeIcon.location.GroupID + " and PageFK=" + SourceNodeIcon.location.PageID + " and nodeType=3");
                 if (DestinationNodeIcon != BasisIcon) { SourceNodeIcon = DestinationNodeIcon; }
+                if (mergedRows.Length > 0) { SourceNodeIcon = (nodeIcon)mergedRows[0]["Object"]; }
             }
             this.RemoveLocation(RemoveLocationID, RemoveGroupID, RemovePageID);
 
@@ -2439,7 +2441,7 @@ namespace NodeWatch
             this.Name = this.lblCaption.Text = e.NodeName;
             if (!e.Active)
             {
-                if (this.ParentIcon.nodeType == 1)
+                if (this.ParentIcon.nodeType == 0)
                 {
                     RemoveNode(e.NodeID.ToString(), this.ParentIcon.tblControls);
                     this.ParentIcon.redrawControls(this.ParentIcon, this.ParentIcon.panel1, 0, 0, false);
@@ -2512,8 +2514,9 @@ namespace NodeWatch
                         // A container is the destination when the new placement has a page.
                         // Otherwise AddContainerObject returned the basis, and the group header is
                         // used.
-                        if (cIcon != ParentIcon) { gIcon = cIcon; }
-                        this.changeNodePos((nodeIcon)this.ParentIcon.LastNodeLinkRow["Object"], gIcon);
+                        if (cIcon != this.BasisIcon) { gIcon = cIcon; }
+                        else if (this.ParentIcon.nodeType == 3) { this.changeNodePos(this, this.BasisIcon); }
+                        this.changeNodePos(this, gIcon);
                         this.ParentIcon.LastNodeLinkRow = null;
                         if (this.ParentIcon.nodeType != 3) { this.ParentIcon.redrawControls(this.ParentIcon, this.ParentIcon.panel1, 0, 0, false); }
                         if (this.ParentIcon.nodeType == 3 && !cIcon.nodeMaximized) { this.ParentIcon.sortMinimizedNodeContainer(this.ParentIcon); }
@@ -2820,7 +2823,7 @@ namespace NodeWatch
             nLocation.setLocation(LocationID, this.BasisIcon.location.LocationName, this.BasisIcon.location.LSORT, GroupID, this.BasisIcon.location.GroupName, this.BasisIcon.location.GSORT, ContainerID, this.BasisIcon.location.PageName, nIcon.nodeType == 3 ? nIcon.location.PSORT : SortOrder + 4, SortOrder + 4, nType);
             nLocation.setArea(nType);
             nodeIcon nIconNew;
-            if (nIcon.tblControls.Rows.Find(nLocation.Area) == null)
+            if (nIcon.tblControls.Rows.Find(NodeID.ToString()) == null)
             {
                 nIconNew = new nodeIcon(nIcon.panel1, nLocation, nType, oldContainerType, nIcon, this.BasisIcon, $"Node{NodeID.ToString()}", NodeName, NodeID, this.dsNodeWatch);
             }
