@@ -119,7 +119,16 @@ namespace NodeWatch
             // Trap Listener is setup on port 162 of the IP address assigned to your PC
             EndPoint ep = new IPEndPoint(IPAddress.Any, 162);
             // Bind the socket
-            socket.Bind(ep);
+            try
+            {
+                socket.Bind(ep);
+            }
+            catch (SocketException ex)
+            {
+                Console.WriteLine("Exception {0}", ex.Message);
+                socket.Close();
+                return;
+            }
             // Disable timeout processing. Just block until packet is received
             socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 0);
             bool run = true;
@@ -152,7 +161,7 @@ namespace NodeWatch
                     if (inlen > 0)
                     {
                         // get IP address of sender
-                        tre.IPAddress = peer.Address.ToString();
+                        tre.IPAddress = ((IPEndPoint)inep).Address.ToString();
                         // The address is put straight into the filter text; an address containing
                         // a quote would break the expression.
                         DataRow[] drNode = tblIPAdresses.Select("IPAddress='" + tre.IPAddress + "'");
