@@ -70,10 +70,10 @@ namespace NodeWatch
             p1 = new Pen(Color.DarkGray, 2);
             oGraphics.DrawEllipse(p1, c);
 
-            // Net inflate of 2 - 4 - 2 + 4 = 0 makes the clip ellipse the client rectangle; it is
-            // built before the box is squared, so a non-square box is clipped to an oval.
+            // Net inflate of 2 - 4 - 2 + 4 = 0 brings c back to the client rectangle; the clip
+            // ellipse takes its origin and the final square size, so it stays circular.
             c.Inflate(4, 4);
-            oPath.AddEllipse(c);
+            oPath.AddEllipse(new Rectangle(c.X, c.Y, size, size));
 
             pb.Region = new Region(oPath);
             pb.Width = size;
@@ -160,9 +160,9 @@ namespace NodeWatch
                 Cycle.aktVal = actValue;
             }
 
-            // Only triggers layout; whether the new value is shown depends on a repaint happening
-            // afterwards.
+            // Triggers layout and invalidates the label so the new value is repainted.
             lbl.PerformLayout();
+            lbl.Invalidate();
         }
 
         private static void evt_Cycle_Paint(object sender, PaintEventArgs e)
