@@ -135,6 +135,7 @@ namespace NodeWatch
             column.ReadOnly = false;
             column.Unique = false;
             tblList.Columns.Add(column);
+            column.SetOrdinal(2);
 
             //Datentypeil
             object[] dataRow;
