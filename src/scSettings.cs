@@ -205,7 +205,7 @@ namespace NodeWatch
 		public static string EWSURL = "https://mail.vendor.example/EWS/Exchange.asmx";
 		public static bool EWSTLS12 = true;
 		public static bool EWSTLS13 = false;
-		public static bool EWSIgnoreCertError = true;
+		public static bool EWSIgnoreCertError = false;
 		public static bool EWSSubscription = true;
 		public static bool SMTPandPOP3TestOK = false;
 
