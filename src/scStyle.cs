@@ -130,10 +130,10 @@ namespace NodeWatch
 
             // The new font keeps the unit, GDI charset and vertical flag of the original, so only
             // the bold bit changes.
-            using (Font boldFont = new Font(originalFont.Name, originalFont.Size,
+            Font boldFont = new Font(originalFont.Name, originalFont.Size,
                                             originalFont.Style | FontStyle.Bold,
                                             originalFont.Unit, originalFont.GdiCharSet,
-                                            originalFont.GdiVerticalFont))
+                                            originalFont.GdiVerticalFont);
 
                 dgvc.DefaultCellStyle.Font = boldFont;
         }
@@ -149,10 +149,10 @@ namespace NodeWatch
             else
                 originalFont = dgvc.InheritedStyle.Font;
 
-            using (Font boldFont = new Font(originalFont.Name, originalFont.Size,
+            Font boldFont = new Font(originalFont.Name, originalFont.Size,
                                             originalFont.Style | FontStyle.Bold,
                                             originalFont.Unit, originalFont.GdiCharSet,
-                                            originalFont.GdiVerticalFont))
+                                            originalFont.GdiVerticalFont);
 
                 dgvc.DefaultCellStyle.Font = boldFont;
         }
@@ -168,10 +168,10 @@ namespace NodeWatch
             else
                 originalFont = dgvc.InheritedStyle.Font;
 
-            using (Font boldFont = new Font(originalFont.Name, originalFont.Size,
+            Font boldFont = new Font(originalFont.Name, originalFont.Size,
                                             originalFont.Style | FontStyle.Bold,
                                             originalFont.Unit, originalFont.GdiCharSet,
-                                            originalFont.GdiVerticalFont))
+                                            originalFont.GdiVerticalFont);
 
                 dgvc.DefaultCellStyle.Font = boldFont;
         }
@@ -187,10 +187,10 @@ namespace NodeWatch
             else
                 originalFont = dgvc.InheritedStyle.Font;
 
-            using (Font boldFont = new Font(originalFont.Name, originalFont.Size,
+            Font boldFont = new Font(originalFont.Name, originalFont.Size,
                                             originalFont.Style | FontStyle.Bold,
                                             originalFont.Unit, originalFont.GdiCharSet,
-                                            originalFont.GdiVerticalFont))
+                                            originalFont.GdiVerticalFont);
 
                 dgvc.DefaultCellStyle.Font = boldFont;
         }
