@@ -32,7 +32,9 @@ namespace NodeWatch
         public static bool CheckValue(System.Data.DataTable tbl, String ColumnName, TextBox txt)
         {
             // GetUpperBound(0) is -1 for no rows, so count >= 0 means at least one match.
-            int count = tbl.Select(ColumnName + " like '" + (txt.Text ?? "").Replace("'", "''") + "'").GetUpperBound(0);
+            int count;
+            try { count = tbl.Select(ColumnName + " like '" + (txt.Text ?? "").Replace("'", "''") + "'").GetUpperBound(0); }
+            catch (InvalidExpressionException) { count = -1; }
             if ( count >= 0)
             {
                 txt.BackColor = System.Drawing.SystemColors.Info;
