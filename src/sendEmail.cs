@@ -181,6 +181,8 @@ namespace NodeWatch
                     timerMailQueue.Enabled = true;
                 }
 
+                lock (tblNotification)
+                {
                 DataRow tmpRow;
                 tmpRow = tblNotification.NewRow();
                 tmpRow["NID"] = NotificationID;
@@ -193,6 +195,7 @@ namespace NodeWatch
 
                 // Marks the row as Unchanged so the queue holds no pending changes.
                 tblNotification.AcceptChanges();
+                }
             }
         }
 
@@ -261,6 +264,7 @@ namespace NodeWatch
             // Stopping the timer here means the next AddMessage starts a fresh delay window, so
             // messages are batched once per window rather than on a fixed schedule.
             timerMailQueue.Enabled = false;
+            lock (tblNotification)
             if (scSettings.NotificationActive)
             {
                 foreach (DataRow drNotAdr in dsNodeWatch.tbl_Notification.Rows)
@@ -475,15 +479,12 @@ namespace NodeWatch
                         smtp.UseDefaultCredentials = true;
                     }
 
+                    smtp.Send(Email);
                     return true;
                 }
                 catch (Exception)
                 {
                     return false;
-                }
-                finally
-                {
-                    smtp.Send(Email);
                 }
             }
         }
