@@ -266,10 +266,9 @@ namespace NodeWatch
 
             int width1;
             int width2;
-            // If maxValue is 0, value1 becomes Infinity or NaN, and Math.Round(...).ToString()
-            // then fails in int.Parse. A value above maxValue gives width1 greater than size.Width
-            // and a negative width2.
-            float value1 = ((float)_value / (float)maxValue);
+            // If maxValue is 0, value1 is taken as 0 so the bar shows no value part. A value above
+            // maxValue gives width1 greater than size.Width and a negative width2.
+            float value1 = maxValue != 0 ? ((float)_value / (float)maxValue) : 0f;
             int f = 0;
 
             // f is the one-pixel border overlap. With a border, the two labels share one edge
