@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace NodeWatch
-{
-    public partial class FormProtocol : Form
-    {
-    }
-}
