@@ -1,6 +1,6 @@
 // InitializeComponent of FormBasisConfig ("Grundeinstellungen"), missing from the first commit.
 // The form's fields are declared in FormBasisConfig.cs; InitializeComponentPart3, Part4 and Part5
-// (FormBasisConfig.6.cs, .7.cs, .Designer_part5.cs) set up most controls but create none of them.
+// (FormBasisConfig.InitializeComponentPart3.cs, Part4.cs, Part5.cs) set up most controls but create none of them.
 // This part creates every declared control and component, begins their initialisation, lays out
 // what the other parts leave out (tab "Allgemein", the directory and SQL options, the colour
 // labels), wires the handlers no part wires and then runs Part3, Part4 and Part5, which ends the

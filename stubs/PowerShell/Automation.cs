@@ -25,6 +25,6 @@ namespace System.Management.Automation
     }
 }
 
-// Namespaces named by using directives (FormBasisConfig.4.cs, Form1.2.cs); nothing in them is called.
+// Namespaces named by using directives (FormBasisConfig.Appearance.cs, Form1.Events.cs); nothing in them is called.
 namespace System.Management.Automation.Internal { internal static class NamespaceMarker { } }
 namespace System.Management.Automation.Remoting { internal static class NamespaceMarker { } }
