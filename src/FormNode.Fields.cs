@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace NodeWatch
 {
     /// <summary>
-    /// The members of FormNode that InitializeComponent (FormNode.4.cs) creates, and the few values
+    /// The members of FormNode that InitializeComponent (FormNode.InitializeComponent.cs) creates, and the few values
     /// the form's code keeps between its handlers.
     /// </summary>
     public partial class FormNode

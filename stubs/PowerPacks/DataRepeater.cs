@@ -1,6 +1,6 @@
 // Stand-in for the DataRepeater control of Visual Basic PowerPacks (assembly
 // Microsoft.VisualBasic.PowerPacks), which no registry serves and Mono lacks. Written for this
-// project from its callers (FormNode.4.cs / FormNode.3.cs / FormNode.Designer.cs: the SFTP list;
+// project from its callers (FormNode.InitializeComponent.cs / FormNode.DocumentsAndSFTP.cs / FormNode.Designer.cs: the SFTP list;
 // FormBasisConfig.ScanFilters.cs). A scrollable panel that shows one DataRepeaterItem per row of its
 // DataSource (a BindingSource or DataTable), one below the other. Each item is a copy of
 // ItemTemplate: its child controls are copied with their properties and their event handlers, and
