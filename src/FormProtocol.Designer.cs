@@ -338,7 +338,7 @@ namespace NodeWatch
             this.tbl_AddressTableAdapter.ClearBeforeFill = true;
             this.tbl_ContactTableAdapter.ClearBeforeFill = true;
             // 
-            // binding sources: the protocol levels are filtered separately (FormProtocol.2.cs);
+            // binding sources: the protocol levels are filtered separately (FormProtocol.Filter.cs);
             // the contract sources bind to their tables, which initEmergency sets again.
             // 
             this.tbl_Prtcl1BindingSource.DataMember = "tbl_Prtcl1";
