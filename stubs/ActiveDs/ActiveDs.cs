@@ -1,6 +1,6 @@
 // Stand-in for the COM interop assembly of ActiveDs (Interop.ActiveDs, namespace ActiveDs), written
 // for this project from its callers (DCADEntries.cs, UserSecurity.cs, LocalUserInGroup.cs,
-// FormADObjectInfo.2.cs). COM is not available here: the interfaces carry only the members the
+// FormADObjectInfo.Init.cs). COM is not available here: the interfaces carry only the members the
 // callers use, and the plain class LargeInteger implements IADsLargeInteger so that tests can build
 // AD-shaped dates.
 // Enum values are those of the ADSI headers (iads.h).
