@@ -1161,7 +1161,7 @@ namespace NodeWatch
                         countCAccountDisabled = 0;
                         countCAccountUnused = 0;
                         datFilter = DateTime.Now.ToUniversalTime();
-                        bool frun = false;
+                        bool reminderSent = false;
                         using (SearchResultCollection results = searcher.FindAll())
                         {
                             int DemoCheckUser = scSettings.ActiveDirectorySearcherPageSizeTest;
@@ -1314,7 +1314,7 @@ namespace NodeWatch
                                                             // least one mail went out.
                                                             if (DateTime.FromFileTime(scSettings.UserMessageLastSendt).Date < DateTime.Today.Date)
                                                             {
-                                                                frun = true;
+                                                                reminderSent = true;
                                                                 string bodyhtml = "";
                                                                 string Bodysubject = "";
                                                                 string pw = "";
@@ -1369,7 +1369,7 @@ namespace NodeWatch
                             }
                         }
 
-                        if (frun)
+                        if (reminderSent)
                         {
                             scSettings.UserMessageLastSendt = DateTime.Today.ToFileTime();
                             scSettings.Save();
@@ -2006,10 +2006,10 @@ namespace NodeWatch
             {
                 this.blADComputer = true;
                 this.primaryGroupID = deUser.Properties["primaryGroupID"].Value == null ? 0 : int.Parse(deUser.Properties["primaryGroupID"].Value.ToString());
-                string darwis = deUser.Properties["operatingSystem"].Value == null ? "" : deUser.Properties["operatingSystem"].Value.ToString();
-                if (darwis.ToUpper().IndexOf("WINDOWS") >= 0)
+                string operatingSystem = deUser.Properties["operatingSystem"].Value == null ? "" : deUser.Properties["operatingSystem"].Value.ToString();
+                if (operatingSystem.ToUpper().IndexOf("WINDOWS") >= 0)
                 {
-                    if (darwis.ToUpper().IndexOf("SERVER") >= 0)
+                    if (operatingSystem.ToUpper().IndexOf("SERVER") >= 0)
                     {
                         this.blADWinServer = true;
                     }
@@ -2705,7 +2705,7 @@ namespace NodeWatch
         {//objectSID unterschiedlich da RID nicht zum Suchen verwendet wird
             tblGroupMemberOf.Clear();
             dictADMemberOf.Clear();
-            string lastLogonDC = string.Empty;
+            string primaryGroupSID = string.Empty;
             string SIDString = string.Empty;
             string SIDDomainString = string.Empty;
 
@@ -2716,12 +2716,12 @@ namespace NodeWatch
             // The domain prefix plus the primary group RID gives the primary group SID. For
             // example, prefix + 513 gives "S-1-5-21-1-2-3-513". This group comes first in the
             // list.
-            lastLogonDC = SIDString + primaryGroupID;
+            primaryGroupSID = SIDString + primaryGroupID;
             string tempMemberO= string.Empty;
-            using (DirectoryEntry visitor = new DirectoryEntry("LDAP://<SID=" + lastLogonDC + ">"))
+            using (DirectoryEntry dePrimaryGroup = new DirectoryEntry("LDAP://<SID=" + primaryGroupSID + ">"))
             {
                 DataRow row = tblADGroups.NewRow();
-                if (dictADGroups.TryGetValue((string)visitor.Properties["distinguishedName"].Value, out row))
+                if (dictADGroups.TryGetValue((string)dePrimaryGroup.Properties["distinguishedName"].Value, out row))
                 {
                     tblGroupMemberOf.Rows.Add(row.ItemArray);
                     dictADMemberOf.Add(row["objectGUID"].ToString(), row);
@@ -2760,9 +2760,9 @@ namespace NodeWatch
         }
         public void getMember(string nativeGUID, bool IndirectGroups = true)
         {
-            using (DirectoryEntry uservISIT = new DirectoryEntry("LDAP://<GUID=" + nativeGUID + ">"))
+            using (DirectoryEntry deObject = new DirectoryEntry("LDAP://<GUID=" + nativeGUID + ">"))
             {
-                foreach (string dgn in uservISIT.Properties["MemberOf"])
+                foreach (string dgn in deObject.Properties["MemberOf"])
                 {
                     DataRow row = tblADGroups.NewRow();
                     dictADGroups.TryGetValue(dgn, out row);
@@ -2786,13 +2786,13 @@ namespace NodeWatch
 
         public string[] completeSIDfromID(string SIDString, string objectSID)
         {
-            string lastLogonDC = string.Empty;
+            string domainSIDPrefix = string.Empty;
             string SIDDomainString = string.Empty;
             foreach (string groupstring in objectSID.Split(new char[] { '-' }))
-            { lastLogonDC += SIDDomainString; SIDDomainString = groupstring + "-"; }
+            { domainSIDPrefix += SIDDomainString; SIDDomainString = groupstring + "-"; }
             // This reverses the "#" shortening by putting back the domain prefix taken from
             // objectSID.
-            return SIDString.Replace("#", lastLogonDC).Split(new char[] { ',' });
+            return SIDString.Replace("#", domainSIDPrefix).Split(new char[] { ',' });
         }
         #endregion
     }

@@ -1063,10 +1063,10 @@ namespace NodeWatch
 
                     // The fetched messages only go to the console; the test result is already set
                     // above. An exception here or below still clears valEWSTestOK in the catch.
-                    Microsoft.Exchange.WebServices.Data.EmailMessage[] tttt = email.getEmails(true);
-                    if (tttt != null)
+                    Microsoft.Exchange.WebServices.Data.EmailMessage[] emails = email.getEmails(true);
+                    if (emails != null)
                     {
-                        foreach (var emailmessage in tttt)
+                        foreach (var emailmessage in emails)
                         {
                             Console.WriteLine(emailmessage.DateTimeCreated.ToShortDateString() + "\t\t" + emailmessage.Subject);
                         }
