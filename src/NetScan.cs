@@ -1173,7 +1173,7 @@ namespace NodeWatch
                                     i++;
                                     // Only records whose address has no colon are kept, so IPv6
                                     // addresses never reach the DNS table.
-                                    if (!manager["IPAddress"].ToString().ToString().Contains(":"))
+                                    if (!manager["IPAddress"].ToString().Contains(":"))
                                     {
                                         // The values follow the column order set in
                                         // createDNSTable. The null lets DNSID auto-increment.

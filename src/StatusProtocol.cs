@@ -187,7 +187,7 @@ namespace NodeWatch
                             // A logfile with no matching events gives OK, and any match gives
                             // Warning. Value1 holds the count as text, e.g. 3 matching events give
                             // Warning and "3".
-                            dtrw["Status"] = Convert.ToInt32(eventpanelCount == 0 ? ProtocolStatus.OK : ProtocolStatus.Warning);
+                            dtrw["Status"] = eventpanelCount == 0 ? ProtocolStatus.OK : ProtocolStatus.Warning;
                             dtrw["Value1"] = eventpanelCount.ToString();
                             dtrw["Value2"] = "";
                             dtrw["Value3"] = "";
@@ -270,7 +270,7 @@ namespace NodeWatch
                 drv1.BeginEdit();
                 drv1["NodePrtID"] = Computername.Substring(0, Computername.Length > 16 ? 16 : Computername.Length);
                 drv1["DateTime"] = DateTime.Now;
-                drv1["Status"] = 0;
+                drv1["Status"] = ProtocolStatus.Undefined;
                 drv1.EndEdit();
                 LogProtocolName = Computername.Substring(0, Computername.Length > 16 ? 16 : Computername.Length);
                 LogDate = DateTime.Now;
@@ -300,7 +300,7 @@ namespace NodeWatch
                 drv1.BeginEdit();
                 drv1["NodePrtID"] = Computername.Substring(0, Computername.Length > 16 ? 16 : Computername.Length);
                 drv1["DateTime"] = DateTime.Now;
-                drv1["Status"] = 0;
+                drv1["Status"] = ProtocolStatus.Undefined;
                 drv1.EndEdit();
             }
             moveToNew(tbl_Prtcl1BindingSource, tbl_Prtcl2ScopeBindingSource, "FK_tbl_Prtcl1_tbl_Prtcl2Scope");
@@ -479,7 +479,7 @@ namespace NodeWatch
                 DataRow[] dr = this.dsProtocol.tbl_Prtcl3Object.Select("OBJKEY = '" + ObjectKey.ToString().Left(100).Replace("'", "''") + "' ");
                 LastObjectRow = null;
                 if (dr.Length == 0) blObjectStateChanged = true;
-                else if ((int)drv2["TestScope"] == 4)
+                else if ((int)drv2["TestScope"] == Protocol.EventLog)
                 { 
                     LastObjectRow = dr[0];
                 } 

@@ -391,7 +391,7 @@ namespace NodeWatch {
             if (ObjectID != string.Empty) ObjID = ObjectID.Split('.');
             int Laenge = ObjID.GetUpperBound(0);
             if (Laenge + 1 > 3)
-                Value = ObjID[Laenge - 3].ToString() + Separator + ObjID[Laenge - 2].ToString() + Separator + ObjID[Laenge - 1].ToString() + Separator + ObjID[Laenge].ToString() + Separator;
+                Value = ObjID[Laenge - 3] + Separator + ObjID[Laenge - 2] + Separator + ObjID[Laenge - 1] + Separator + ObjID[Laenge] + Separator;
             return Value;
         }
 

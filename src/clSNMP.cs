@@ -713,8 +713,8 @@ namespace NodeWatch
 
                             if (NodeProtocol != null)
                             {
-                                NodeProtocol.add_Object(row["OID"].ToString(), "SNMP Verbindungsfehler", 4);
-                                NodeProtocol.add_Subject(row["OID"].ToString(), "SNMP Verbindungsfehler", 4, ConnectionErrorText + "\n" + "SNMP Verbindungsfehler\n " + "Prüfen Sie IP-Adresse, Port, Community-Namen und ggf. Benutzername , Passwort, Verschlüsselungsparameter und versuchen Sie es erneut!", ConnectionErrorText, "", "", "", "", "");
+                                NodeProtocol.add_Object(row["OID"].ToString(), "SNMP Verbindungsfehler", ProtocolStatus.ConnectionError);
+                                NodeProtocol.add_Subject(row["OID"].ToString(), "SNMP Verbindungsfehler", ProtocolStatus.ConnectionError, ConnectionErrorText + "\n" + "SNMP Verbindungsfehler\n " + "Prüfen Sie IP-Adresse, Port, Community-Namen und ggf. Benutzername , Passwort, Verschlüsselungsparameter und versuchen Sie es erneut!", ConnectionErrorText, "", "", "", "", "");
                             }
                             blSubject = true;
                             break;
@@ -745,8 +745,8 @@ namespace NodeWatch
                             {
                                 if (NodeProtocol != null)
                                 {
-                                    NodeProtocol.add_Object(row["OID"].ToString(), "Benutzerabbruch", 0);
-                                    NodeProtocol.add_Subject(row["OID"].ToString(), "Benutzerabbruch", 0, ConnectionErrorText + "\n" + "Der aktuelle Lauf wurde aufgrund Benutzerabbruch beendet!", ConnectionErrorText, "","","","","");
+                                    NodeProtocol.add_Object(row["OID"].ToString(), "Benutzerabbruch", ProtocolStatus.Undefined);
+                                    NodeProtocol.add_Subject(row["OID"].ToString(), "Benutzerabbruch", ProtocolStatus.Undefined, ConnectionErrorText + "\n" + "Der aktuelle Lauf wurde aufgrund Benutzerabbruch beendet!", ConnectionErrorText, "","","","","");
                                 }
 
                                 blSubject = true;

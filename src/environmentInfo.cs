@@ -46,8 +46,8 @@ namespace NodeWatch
                 }
             }
 
-            MachineName = System.Environment.MachineName.ToString();
-            UserName = System.Environment.UserName.ToString();
+            MachineName = System.Environment.MachineName;
+            UserName = System.Environment.UserName;
             UserDomain = System.Environment.GetEnvironmentVariable("USERDOMAIN") ?? "";
             // USERDOMAIN equal to COMPUTERNAME means a local account, so the machine name serves
             // as the domain. Otherwise the DNS domain is used.

@@ -145,7 +145,7 @@ namespace NodeWatch
                     // incoming packet source
                     IPEndPoint peer = new IPEndPoint(IPAddress.Any, 0);
                     // remote EndPoint encapsulation
-                    EndPoint inep = (EndPoint)peer;
+                    EndPoint inep = peer;
                     // This will block until a packet arrives
                     try
                     {

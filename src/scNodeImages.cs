@@ -513,8 +513,7 @@ namespace NodeWatch
         /// </summary>
         public static String getStatustext(int Status)
         {
-            string buffer = (tblStatus.Rows.Find(Status)["Status"] ?? "").ToString();
-            return buffer;
+            return (tblStatus.Rows.Find(Status)["Status"] ?? "").ToString();
         }
 
         public static DataTable getProtocolID
