@@ -135,7 +135,7 @@ namespace NodeWatch
                                             originalFont.Unit, originalFont.GdiCharSet,
                                             originalFont.GdiVerticalFont);
 
-                dgvc.DefaultCellStyle.Font = boldFont;
+            dgvc.DefaultCellStyle.Font = boldFont;
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace NodeWatch
                                             originalFont.Unit, originalFont.GdiCharSet,
                                             originalFont.GdiVerticalFont);
 
-                dgvc.DefaultCellStyle.Font = boldFont;
+            dgvc.DefaultCellStyle.Font = boldFont;
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace NodeWatch
                                             originalFont.Unit, originalFont.GdiCharSet,
                                             originalFont.GdiVerticalFont);
 
-                dgvc.DefaultCellStyle.Font = boldFont;
+            dgvc.DefaultCellStyle.Font = boldFont;
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace NodeWatch
                                             originalFont.Unit, originalFont.GdiCharSet,
                                             originalFont.GdiVerticalFont);
 
-                dgvc.DefaultCellStyle.Font = boldFont;
+            dgvc.DefaultCellStyle.Font = boldFont;
         }
 
 
