@@ -285,6 +285,13 @@ namespace NodeWatch.Tests
                     {
                         form.Show();
                         Application.DoEvents();
+                        // the "Tage" field emptied: the refresh shows an error, then it runs with the days typed again
+                        List<string> boxes = AnswerBoxes(t => DialogResult.OK);
+                        TextBox days = Find<TextBox>(form, "txtTageUser");
+                        days.Text = "";
+                        Find<Button>(form, "btnRefresh").PerformClick();
+                        Assert.Equal("Fehler: Bitte eine gültige Anzahl Tage eingeben.", boxes.Single());
+                        days.Text = "180";
                         Find<CheckBox>(form, "cbAccountDisabled").Checked = true;   // the rule "Konto deaktiviert"
                         Find<Button>(form, "btnRefresh").PerformClick();
                         Application.DoEvents();
@@ -337,6 +344,7 @@ namespace NodeWatch.Tests
                         Find<Button>(form, "btnExcelExport").PerformClick();
                         timer.Dispose();
                         Assert.Null(message);
+                        Assert.Single(boxes);
                         string written = File.ReadAllText(file);
                         Assert.Equal(expected.ToString(), written);
                         Assert.Contains("CN=Carol Clausen,CN=Users,DC=nodewatch,DC=test", written);
@@ -432,7 +440,31 @@ namespace NodeWatch.Tests
                 }
             });
         }
-    
+
+        [Fact]
+        public void AdListPasswordRuleLeavesOutAnAccountWhosePasswordNeverExpires()
+        {
+            TestDatabase.Use();
+            UiThread.Run(() =>
+            {
+                // samba-tool's setexpiry --noexpiry sets "Kennwort läuft nie ab" (the state the other tests leave alice in)
+                TestDomain.Tool("user", "setexpiry", "alice", "--noexpiry");
+                using (FormActiveDirectory form = new FormActiveDirectory())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Find<CheckBox>(form, "cbPasswordExpired").Checked = true;   // the rule "Kennwort läuft ab in" 7 Tagen
+                    Find<Button>(form, "btnRefresh").PerformClick();
+                    Application.DoEvents();
+                    Dictionary<string, DataRowView> rows = RowsByAccount(Find<DataGridView>(form, "tbl_ADExclDNDataGridView"));
+                    Assert.True((bool)rows["alice"]["PWDontExpire"]);
+                    Assert.False((bool)rows["alice"]["passwordAlert"]);
+                    int alerts = rows.Values.Count(r => (string)r["Category"] == "Person" && !(bool)r["AccountDisabled"] && (bool)r["passwordAlert"]);
+                    Assert.Equal(alerts.ToString(), Tile(form, ADException.UserPasswordExpired).Controls.OfType<Label>().Single(l => l.Name.StartsWith("lblCount")).Text);
+                    form.Close();
+                }
+            });
+        }
 
         // ---- against the test domain ----
 
@@ -483,6 +515,34 @@ namespace NodeWatch.Tests
                         Assert.Equal("Alice Adler:True,Bob Berg:False", members());
                     }
                     finally { TestDomain.Tool("group", "addmembers", "Staff", "bob"); }
+                    form.Close();
+                }
+                Assert.Empty(boxes);
+            });
+        }
+
+        [Fact]
+        public void AdGroupsCheckOfDomainUsersListsTheUsersWhosePrimaryGroupItIs()
+        {
+            TestDatabase.Use();
+            UiThread.Run(() =>
+            {
+                List<string> boxes = AnswerBoxes(t => DialogResult.OK);
+                using (FormADGroups form = new FormADGroups(null))
+                {
+                    form.Show();
+                    // every user's primary group: its members are not in its member attribute
+                    UiThread.Find<TextBox>(form, "txtSearch").Text = "Domain U";
+                    UiThread.Find<Button>(form, "btnSearch").PerformClick();
+                    ListBox found = UiThread.Find<ListBox>(form, "lbFound");
+                    found.SelectedItem = found.Items.Cast<KeyValuePair<string, string>>().Single(i => i.Value == "Domain Users");
+                    UiThread.Find<Button>(form, "btnAddGroup").PerformClick();
+                    UiThread.Find<Button>(form, "btnCheck").PerformClick();
+                    DataGridView groups = UiThread.Find<DataGridView>(form, "dgvGroups"), users = UiThread.Find<DataGridView>(form, "dgvUsers");
+                    groups.CurrentCell = groups.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["DisplayName"] == "Domain Users").Cells[0];
+                    List<string> members = users.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colUserName"].Value + ":" + r.Cells["colIsActive"].Value).ToList();
+                    Assert.Contains("Alice Adler:True", members);
+                    Assert.Contains("Bob Berg:True", members);
                     form.Close();
                 }
                 Assert.Empty(boxes);

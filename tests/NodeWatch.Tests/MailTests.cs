@@ -179,7 +179,13 @@ namespace NodeWatch.Tests
                     string disable = System.Text.RegularExpressions.Regex.Match(notice.HtmlBody, "subject=([^\"&]+\\?D)&").Groups[1].Value;
                     Assert.NotEqual("", disable);
 
-                    // the reply with the subject of the link "Konto deaktivieren" arrives in the POP3 box
+                    // the reply with the subject of the link "Konto deaktivieren" arrives in the POP3 box,
+                    // after a mail without a subject
+                    MimeMessage noSubject = new MimeMessage();
+                    noSubject.From.Add(MailboxAddress.Parse("admin@nodewatch.test"));
+                    noSubject.To.Add(MailboxAddress.Parse("nwtest@nodewatch.test"));
+                    noSubject.Body = new TextPart("plain") { Text = "Hallo" };
+                    noSubject.Headers.Remove(HeaderId.Subject);   // MimeKit gives a new message an empty one
                     MimeMessage command = new MimeMessage();
                     command.From.Add(MailboxAddress.Parse("admin@nodewatch.test"));
                     command.To.Add(MailboxAddress.Parse("nwtest@nodewatch.test"));
@@ -189,6 +195,7 @@ namespace NodeWatch.Tests
                     {
                         imap.Connect("127.0.0.1", Port("NW_IMAP_PORT"), SecureSocketOptions.None);
                         imap.Authenticate("nwtest", "nwtest");
+                        imap.Inbox.Append(new MailKit.AppendRequest(noSubject));
                         imap.Inbox.Append(new MailKit.AppendRequest(command));
                         imap.Disconnect(true);
                     }
@@ -210,7 +217,7 @@ namespace NodeWatch.Tests
                     if (guid != null) Exec("DELETE FROM tbl_ADObjectToWatch WHERE objectGUID = @p0", guid);
                 }
             });
-            // the command mail was deleted from the mailbox
+            // both mails were deleted from the mailbox
             using (Pop3Client pop3 = new Pop3Client())
             {
                 pop3.Connect("127.0.0.1", Port("NW_POP3_PORT"), SecureSocketOptions.None);
@@ -218,6 +225,25 @@ namespace NodeWatch.Tests
                 Assert.Equal(0, pop3.Count);
                 pop3.Disconnect(true);
             }
+        }
+
+        [Fact]
+        public void SendMail_ToAPortWhereNothingListens_ReturnsFalse()
+        {
+            SendMail mail = new SendMail
+            {
+                Absender = From,
+                Empfänger = new List<string> { "technik@nodewatch.test" },
+                Betreff = "NodeWatch: Störung",
+                Nachricht = "Ping fehlgeschlagen",
+                Servername = "127.0.0.1",
+                Port = Loopback.ClosedPort().ToString(),
+                Username = "",
+                Passwort = "",
+                UseDefaultCredentials = false
+            };
+            try { Assert.False(mail.Send()); }
+            finally { mail.Dispose(); }
         }
 
         [Fact]
