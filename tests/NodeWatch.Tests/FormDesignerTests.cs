@@ -332,6 +332,47 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void FormStammdaten_PortTypedOutOfRangeIsClampedAndACategoryPatternIsChecked()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            List<string> unexpected = WithDialogs(() =>
+            {
+                using (FormStammdaten form = new FormStammdaten())
+                {
+                    form.Show();
+                    TabControl tabs = Find<TabControl>(form, "tabControl1");
+                    tabs.SelectedIndex = 3;
+                    Application.DoEvents();
+                    int group = Find<DataGridView>(form, "dgvPortGroup").Rows.Count;
+                    Click(form, "btnAddPortGroup");
+                    SelectPortGroup(form, group);
+                    DataGridView ports = Find<DataGridView>(form, "dgvPorts");
+                    DataRowView port = (DataRowView)ports.Rows[0].DataBoundItem;
+                    // a port above 65535 typed into "Port von", text into "Port bis"; each cell is left
+                    Type(form, "dgvPorts", 0, "prtStartPort", "99999");
+                    Type(form, "dgvPorts", 0, "prtEndPort", "abc");
+                    ports.CurrentCell = ports.Rows[0].Cells["prtStartPort"];
+                    Application.DoEvents();
+                    Assert.Equal(new object[] { "65535", "135" }, new[] { port["StartPort"], port["EndPort"] });
+
+                    // a category added, then one with a "*" inside typed and the field left
+                    tabs.SelectedIndex = 8;
+                    Application.DoEvents();
+                    TextBox category = Find<TextBox>(form, "txtSNMPCategory");
+                    category.Focus();
+                    category.Text = Unique("Kategorie ");
+                    Click(form, "btnAddCategory");
+                    category.Text = "a*b";
+                    Find<DataGridView>(form, "dgvCategory").Focus();
+                    Application.DoEvents();
+                    Assert.Equal(System.Drawing.Color.LightSkyBlue, category.BackColor);   // no such category
+                }
+            }, f => false);
+            Assert.Empty(unexpected);
+        }
+
+        [Fact]
         public void Form4_ShowsStoredNodesAndSavesANodeAddedThroughTheNodeDialog()
         {
             TestDatabase.Use();
@@ -506,6 +547,27 @@ namespace NodeWatch.Tests
                 return true;
             });
             Assert.Empty(unexpected);
+        }
+
+        [Fact]
+        public void Form4_NodeWithoutANewMarkOpensInTheNodeDialog()
+        {
+            TestDatabase.Use();
+            EnsureLocation();
+            SetDocumentPath();
+            string name = Unique("xi");
+            int id = InsertNode(name, "xunit");
+            Sql("UPDATE [dbo].[tbl_Nodes] SET [IsNew] = NULL WHERE [NodeID] = @id", "@id", id);
+            try
+            {
+                string shown = null;
+                EditInForm4(name, f => shown = Find<TextBox>(f, "nodename").Text + " " + Find<Label>(f, "lblIsNew").Text);
+                Assert.Equal(name + " X", shown);   // shown as new
+            }
+            finally
+            {
+                DeleteNodes(new[] { id });
+            }
         }
 
         [Fact]
