@@ -156,6 +156,15 @@ namespace NodeWatch.Tests
             }, node);
         }
 
+        [Fact]
+        public void Form1_AutostartWithOnlyTheSqlServerWatched_RunsTheAdAndSqlTimer()
+        {
+            int node = AddNode("MonSql", 1, "127.0.0.1", 0);
+            scSettings.WatchSQLServer = true;
+            RunOneCycle(form =>
+                Assert.True(((Timer)typeof(Form1).GetField("timerADWatch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Enabled), node);
+        }
+
         /// <summary>A user's click on the control (its Click and MouseClick handlers).</summary>
         private static void Click(Control control)
         {
