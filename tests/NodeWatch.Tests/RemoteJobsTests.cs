@@ -177,10 +177,10 @@ namespace NodeWatch.Tests
             builder.InitialCatalog = "msdb";
             string msdb = builder.ConnectionString;
 
-            // two jobs of the monitored server with their last run yesterday: one failed, one succeeded
+            // two jobs of the monitored server with their last run yesterday: one failed, one succeeded; the failed one's job_id sorts first
             string id = Guid.NewGuid().ToString("N").Substring(0, 8);
             string failedJob = "xunit Sicherung " + id, succeededJob = "xunit Bereinigung " + id;
-            Guid failed = Guid.NewGuid(), succeeded = Guid.NewGuid();
+            Guid failed = new Guid("00000000-0000-0000-0000-000000000001"), succeeded = new Guid("00000000-0000-0000-0000-000000000002");
             int runDate = int.Parse(DateTime.Today.AddDays(-1).ToString("yyyyMMdd")), nextDate = int.Parse(DateTime.Today.AddDays(1).ToString("yyyyMMdd"));
             foreach (object[] job in new[] { new object[] { failed, failedJob, 0, "Datenbank sichern" }, new object[] { succeeded, succeededJob, 1, "Protokolle löschen" } })
             {
@@ -215,10 +215,12 @@ namespace NodeWatch.Tests
                         Assert.True((bool)stored["Active"]);
                         Assert.Equal(authId, stored["AuthFK"]);
 
-                        // "Verbindung prüfen": SQLTasks.check logs on with the stored SQL logon
+                        // "Verbindung prüfen": SQLTasks.check logs on with the stored SQL logon and lists each job with its own result
                         instances.Position = instances.Find("Servername", server);
                         Find<Button>(form, "btnTest").PerformClick();
                         Assert.Equal(server + ": Auftragsverlauf gelesen.", Find<Label>(form, "lblState").Text);
+                        Assert.Equal(new object[] { "Fehler", "Erfolgreich" }, new[] { failedJob, succeededJob }
+                            .Select(job => SQLTasks.getProtocol.ProtocolInfo.Select().Single(r => ((string)r["valShortDescription"]).Contains(job))["valObject"]));
 
                         // "Auftragsverlauf": SQLTasks reads all active instances and Form2 shows its protocol
                         Find<Button>(form, "btnHistory").PerformClick();
