@@ -206,6 +206,41 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Form1_EditOfANodeOnTheBasis_SetInactive_RemovesItsTileAndTheNextTakesItsPlace()
+        {
+            int id = AddNode("MonInaktiv", 1, "127.0.0.1", 0);
+            int next = AddNode("MonAktiv", 2, "127.0.0.1", 0);
+            FormDesignerTests.SetDocumentPath();
+            using (Form1 form = new Form1(false))
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                        if (open is FormNode && open.Visible && Find<Label>(open, "lblActive").Text == "X")
+                        {
+                            Click(Find<Label>(open, "lblActive"));   // "Aktiv" off
+                            FormDesignerTests.Click(open, "btnOK");
+                        }
+                        else if (open != form && open.Modal) open.DialogResult = DialogResult.OK;
+                };
+                answer.Start();
+                form.Show();
+                Application.DoEvents();
+                Point place = form.Controls.Find("Node" + id, true).Single().Location;
+                // EDIT of the node's tile, as Form1's menu calls it
+                nodeIcon basis = (nodeIcon)typeof(Form1).GetField("basisPanelx", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                basis.getNodes().Single(n => n.NodeID == id).editNode();
+                Application.DoEvents();
+                Assert.Empty(form.Controls.Find("Node" + id, true));
+                Assert.Equal(place, form.Controls.Find("Node" + next, true).Single().Location);
+                form.Close();
+                Application.DoEvents();
+            }
+            Assert.Equal(new object[] { false }, TestDatabase.Query(ConnectionString, "SELECT Active FROM tbl_Nodes WHERE NodeID = @p0", id));
+        }
+
+        [Fact]
         public void Form1_Scan_WithScanNetOn_AddsTheAddressesOfTheRangeThatAnswer()
         {
             bool ad = scSettings.ScanAD, dns = scSettings.ScanDNS, net = scSettings.ScanNET, autoDns = scSettings.AutoDNS;
