@@ -124,8 +124,12 @@ namespace NodeWatch.Tests
                 Assert.StartsWith("127.0.0.1 TCP ", objects.Rows[0].Cells["objOBJKEY"].Value.ToString());
                 Assert.Contains("geschlossen", Find<RichTextBox>(form, "ProtocolTextBox").Text);
 
-                // only the ping check selected in the check-type list
+                // the check-type list in the order of its sort values
                 DataGridView filter = Find<DataGridView>(form, "dgvFilter");
+                Assert.Equal(new[] { "Ping", "Portscan", "SNMP", "Disk", "Service", "Process", "EventLog", "SQL-Task", "PowerQuery", "SFTP/SSH" },
+                             filter.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["fiScopeText"].Value).ToArray());
+
+                // only the ping check selected in the check-type list
                 filter.ClearSelection();
                 filter.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["fiScopeID"].Value == Protocol.ICMP).Selected = true;
                 Application.DoEvents();
@@ -145,13 +149,16 @@ namespace NodeWatch.Tests
                 }
             });
         }
-        [Fact]
-        public void SystemInfo_ShowsTheValuesOfTheNodesWindowsHost()
+
+        /// <summary>
+        /// The WMI host file of a Windows PC at the address with the given Win32_PhysicalMemory
+        /// sections, booted 2 days, 2 hours and 15 minutes before its local time.
+        /// </summary>
+        private static void WindowsHost(string address, string memory)
         {
-            TestDatabase.Use();
             string boot = ManagementDateTimeConverter.ToDmtfDateTime(new DateTime(2026, 12, 1, 8, 30, 0));
             string now = ManagementDateTimeConverter.ToDmtfDateTime(new DateTime(2026, 12, 3, 10, 45, 0));
-            WmiTests.Host("127.0.0.25", @"
+            WmiTests.Host(address, @"
 [Win32_ComputerSystem]
 UserName=FIRMA\meier
 [Win32_ComputerSystemProduct]
@@ -163,12 +170,7 @@ Name=ProDesk 600 G6
 Name=Intel(R) Core(TM) i5-10500 CPU @ 3.10GHz
 [Win32_PhysicalMemoryArray]
 MemoryDevices:uint16=2
-[Win32_PhysicalMemory]
-Capacity:uint64=8589934592
-Tag=Physical Memory 0
-[Win32_PhysicalMemory]
-Capacity:uint64=8589934592
-Tag=Physical Memory 1
+" + memory + @"
 [Win32_BIOS]
 Caption=S07 Ver. 02.10.00
 [Win32_OperatingSystem]
@@ -200,6 +202,19 @@ IPAddress:string[]=127.0.0.25,fe80::1
 Name=_Total
 PercentUserTime:uint64=12
 ");
+        }
+
+        [Fact]
+        public void SystemInfo_ShowsTheValuesOfTheNodesWindowsHost()
+        {
+            TestDatabase.Use();
+            WindowsHost("127.0.0.25", @"
+[Win32_PhysicalMemory]
+Capacity:uint64=8589934592
+Tag=Physical Memory 0
+[Win32_PhysicalMemory]
+Capacity:uint64=8589934592
+Tag=Physical Memory 1");
             NodeWatchDataSet dataSet = new NodeWatchDataSet();
             string name = "PRTW" + Guid.NewGuid().ToString("N").Substring(0, 8);
             StatusProtocol protocol = new StatusProtocol();
@@ -224,6 +239,32 @@ PercentUserTime:uint64=12
                 DateTime until = DateTime.Now.AddSeconds(20);
                 while (Find<TextBox>(form, "txtCPUpercent").Text != "12 %" && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                 Assert.Equal("12 %", Find<TextBox>(form, "txtCPUpercent").Text);
+            });
+        }
+
+        [Fact]
+        public void SystemInfo_WithAModuleWithoutCapacityAndUnder1GB_ShowsTheLaterSections()
+        {
+            TestDatabase.Use();
+            // 512 MB in the first slot and a module that reports no capacity in the second.
+            WindowsHost("127.0.0.26", @"
+[Win32_PhysicalMemory]
+Capacity:uint64=536870912
+Tag=Physical Memory 0
+[Win32_PhysicalMemory]
+Tag=Physical Memory 1");
+            NodeWatchDataSet dataSet = new NodeWatchDataSet();
+            string name = "PRTM" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            StatusProtocol protocol = new StatusProtocol();
+            protocol.add_Workstation(name);
+            WithForm(new FormProtocol(protocol, dataSet, NewNode(dataSet, 1, name), name, new ConnectionOptions(), "127.0.0.26"), form =>
+            {
+                TabControl tabs = Find<TabControl>(form, "tabControl");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "Systeminformation");
+                Application.DoEvents();
+                Assert.Equal("0 GB", Find<TextBox>(form, "txtRAM").Text);
+                Assert.Equal("Microsoft Windows 10 Pro (64-Bit) -  (19045)", Find<TextBox>(form, "txtOS").Text);
+                Assert.Equal(new[] { "C:" }, Find<DataGridView>(form, "dgvDisks").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value).ToArray());
             });
         }
     }

@@ -40,13 +40,7 @@ namespace NodeWatch.Tests
             WriteCheck(protocol, Protocol.SNMP, ProtocolStatus.Error, "42");
 
             // As FormProtocol.loadProtocol does for one node: its protocol rows, then their scopes, objects and subjects.
-            ProtocolDataSet ds = new ProtocolDataSet();
-            ds.EnforceConstraints = false;
-            new tbl_Prtcl1TableAdapter().Fill(ds.tbl_Prtcl1);
-            int pid = (int)ds.tbl_Prtcl1.Rows.Cast<DataRow>().Single(r => r["NodePrtID"].ToString() == name)["PID"];
-            new tbl_Prtcl2ScopeTableAdapter().FillByPID(ds.tbl_Prtcl2Scope, pid);
-            new tbl_Prtcl3ObjectTableAdapter().FillByPID(ds.tbl_Prtcl3Object, pid);
-            new tbl_Prtcl4SubjectTableAdapter().FillByPID(ds.tbl_Prtcl4Subject, pid);
+            ProtocolDataSet ds = Load(name);
 
             // FormProtocol.refresh_Filter and the CurrentChanged handlers, with one check type selected:
             // each scope row shows the object and subject of its own run.
@@ -75,6 +69,61 @@ namespace NodeWatch.Tests
             // Another check type finds nothing.
             scopes.Filter = "TestScope in('" + Protocol.ICMP + "')";
             Assert.Equal(0, scopes.Count);
+        }
+
+        /// <summary>The protocol of the name with its scopes, objects and subjects, as FormProtocol.loadProtocol loads it.</summary>
+        private static ProtocolDataSet Load(string name)
+        {
+            ProtocolDataSet ds = new ProtocolDataSet();
+            ds.EnforceConstraints = false;
+            new tbl_Prtcl1TableAdapter().Fill(ds.tbl_Prtcl1);
+            int pid = (int)ds.tbl_Prtcl1.Rows.Cast<DataRow>().Single(r => r["NodePrtID"].ToString() == name)["PID"];
+            new tbl_Prtcl2ScopeTableAdapter().FillByPID(ds.tbl_Prtcl2Scope, pid);
+            new tbl_Prtcl3ObjectTableAdapter().FillByPID(ds.tbl_Prtcl3Object, pid);
+            new tbl_Prtcl4SubjectTableAdapter().FillByPID(ds.tbl_Prtcl4Subject, pid);
+            return ds;
+        }
+
+        [Fact]
+        public void A_warning_after_an_error_leaves_the_object_and_the_scope_at_error()
+        {
+            string name = "PT" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            StatusProtocol protocol = new StatusProtocol();
+            protocol.add_Workstation(name);
+            protocol.add_Scope(Protocol.Disk, ProtocolStatus.OK, DateTime.Now, 0, 0);
+            protocol.add_Object("127.0.0.1", "Laufwerke", ProtocolStatus.OK);
+            protocol.add_Subject("C:", "C:", ProtocolStatus.Error, "Laufwerk C: fast voll", "C:", "1 GB");
+            protocol.add_Subject("D:", "D:", ProtocolStatus.Warning, "Laufwerk D: wird voll", "D:", "9 GB");
+            // a second object with only a warning
+            protocol.add_Object("127.0.0.2", "Laufwerke", ProtocolStatus.OK);
+            protocol.add_Subject("E:", "E:", ProtocolStatus.Warning, "Laufwerk E: wird voll", "E:", "9 GB");
+            protocol.save();
+
+            ProtocolDataSet ds = Load(name);
+            Assert.Equal(ProtocolStatus.Error, (int)Assert.Single(ds.tbl_Prtcl2Scope.Rows.Cast<DataRow>())["Status"]);
+            Assert.Equal(new[] { ProtocolStatus.Error, ProtocolStatus.Warning },
+                         ds.tbl_Prtcl3Object.Rows.Cast<DataRow>().OrderBy(r => r["OBJKEY"]).Select(r => (int)r["Status"]));
+            Assert.Equal(new[] { ProtocolStatus.Error, ProtocolStatus.Warning, ProtocolStatus.Warning },
+                         ds.tbl_Prtcl4Subject.Rows.Cast<DataRow>().OrderBy(r => r["SUBKEY"]).Select(r => (int)r["Status"]));
+        }
+
+        [Fact]
+        public void The_first_check_of_another_scope_leaves_the_earlier_scopes_row_alone()
+        {
+            string name = "PT" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            StatusProtocol protocol = new StatusProtocol();
+            protocol.add_Workstation(name);
+            // Two equal SNMP checks make one row, then the first Port check follows a second later.
+            WriteCheck(protocol, Protocol.SNMP, ProtocolStatus.OK, "21");
+            WriteCheck(protocol, Protocol.SNMP, ProtocolStatus.OK, "21");
+            System.Threading.Thread.Sleep(1500);
+            WriteCheck(protocol, Protocol.Port, ProtocolStatus.OK, "21");
+
+            ProtocolDataSet ds = Load(name);
+            DataRow snmp = Assert.Single(ds.tbl_Prtcl2Scope.Rows.Cast<DataRow>(), r => (int)r["TestScope"] == Protocol.SNMP);
+            DataRow port = Assert.Single(ds.tbl_Prtcl2Scope.Rows.Cast<DataRow>(), r => (int)r["TestScope"] == Protocol.Port);
+            Assert.True((DateTime)snmp["LastCheckTime"] < (DateTime)port["DateTime"]);
+            Assert.Equal(0, (int)snmp["Duration"]);
         }
 
         [Fact]

@@ -83,6 +83,48 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void FormBasisConfig_OK_SavesTheUnusedUserBox_AndKeepsTheAppErrorLog()
+        {
+            bool userOutdated = scSettings.ADUserOutdated, computerOutdated = scSettings.ADComputerOutdated, appErrorLog = scSettings.AppErrorLog;
+            try
+            {
+                WithDatabase("NWBasisAD", connectionString =>
+                {
+                    scSettings.ADUserOutdated = scSettings.ADComputerOutdated = false;
+                    scSettings.AppErrorLog = true;
+                    using (FormBasisConfig form = new FormBasisConfig())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Assert.False(Find<CheckBox>(form, "cbADUnusedUser").Checked);
+                        Find<CheckBox>(form, "cbADUnusedUser").Checked = true;
+                        Find<Button>(form, "btnOK").PerformClick();
+                    }
+                    Assert.True(scSettings.ADUserOutdated);
+                    Assert.False(scSettings.ADComputerOutdated);
+                    Assert.True(scSettings.AppErrorLog);
+
+                    // The next opening reads the stored values.
+                    scSettings.ADUserOutdated = scSettings.AppErrorLog = false;
+                    using (FormBasisConfig form = new FormBasisConfig())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Assert.True(Find<CheckBox>(form, "cbADUnusedUser").Checked);
+                        Assert.False(Find<CheckBox>(form, "cbADUnusedComputer").Checked);
+                        Assert.True(Find<CheckBox>(form, "cbAppErrorLog").Checked);
+                    }
+                });
+            }
+            finally
+            {
+                scSettings.ADUserOutdated = userOutdated;
+                scSettings.ADComputerOutdated = computerOutdated;
+                scSettings.AppErrorLog = appErrorLog;
+            }
+        }
+
+        [Fact]
         public void FormBasisConfig_TabsPaintAfterTheDocumentPathIsChanged()
         {
             WithDatabase("NWBasisDoc", connectionString =>
@@ -174,6 +216,51 @@ namespace NodeWatch.Tests
                 Assert.Equal("NodeWatch SNMP Testagent", template["COMMENT"]);
                 Assert.Equal(0, (int)template["DTIDFK"]);
             });
+        }
+
+        [Fact]
+        public void FormSNMP_ImportOfExportedValues_ShowsOnlyTheFilesValues()
+        {
+            WithDatabase("NWSnmpImport", connectionString =>
+            {
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nw-snmp-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".xml");
+                using (FormSNMP form = new FormSNMP())
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    // The file dialogs get the file's path typed into their name box and confirmed.
+                    timer.Tick += delegate
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.AcceptButton != null);
+                        if (dialog == null) return;
+                        Controls(dialog).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    };
+                    timer.Start();
+                    form.Show();
+                    Application.DoEvents();
+                    TargetTheAgent(form);
+                    DataGridView result = Find<DataGridView>(form, "dgvResult");
+                    Find<ComboBox>(form, "cbOID").Text = SysName;
+                    Find<Button>(form, "btnGet").PerformClick();
+                    Find<Button>(form, "btnExportValues").PerformClick();
+
+                    Find<ComboBox>(form, "cbOID").Text = SysDescr;
+                    Find<Button>(form, "btnGet").PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { SysDescr }, result.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dgvOID"].Value.ToString()));
+
+                    Find<Button>(form, "btnImportValues").PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { SysName }, result.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dgvOID"].Value.ToString()));
+                    Assert.Equal("nodewatch-test", result.Rows[0].Cells["dgvValue"].Value.ToString());
+                }
+                System.IO.File.Delete(file);
+            });
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
         [Fact]
