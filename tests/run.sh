@@ -58,9 +58,11 @@ runs=("-class NodeWatch.Tests.MonitorTests" "-class NodeWatch.Tests.StartTests" 
 [ $# -gt 0 ] && runs=("$*")
 rc=0
 i=0
+# A home of this run's own: Mono's file dialogs keep their last folder and files in ~/.mono and ~/.recently-used.
+mkdir -p "$DATA/home"
 for args in "${runs[@]}"; do
   i=$((i + 1))
-  xvfb-run -a mono "$XUNIT" "$OUT/NodeWatch.Tests.dll" -noshadow -parallel none -xml "$OUT/results$i.xml" $args || rc=1
+  HOME="$DATA/home" xvfb-run -a mono "$XUNIT" "$OUT/NodeWatch.Tests.dll" -noshadow -parallel none -xml "$OUT/results$i.xml" $args || rc=1
 done
 set -e
 python3 - "$OUT"/results[0-9]*.xml <<'PY'
