@@ -1591,8 +1591,8 @@ namespace NodeWatch
                 }
                 finally
                 {
-                    // The one-shot request flags are cleared and the busy flag released even on
-                    // failure, so the next refresh can start.
+                    // The one-shot request flags are cleared even on failure; the finally below
+                    // releases the busy flag, so the next refresh can start.
                     if (blCheckADUserComputer)
                     {
                         blCheckADUserComputer = false;
@@ -1605,7 +1605,6 @@ namespace NodeWatch
                     {
                         blCheckADUserWatch = false;
                     }
-                    blBusy = false;
                 }
                 }
                 finally

@@ -501,11 +501,10 @@ namespace NodeWatch
         }
         private void btnEditSFTP_Click(object sender, EventArgs e)
         {
-            var tableSFTP = nodeWatchDataSet.tbl_SFTP;
-            // The repeater item index is used as a position among the rows of tbl_SFTP that are
-            // not deleted. This relies on the repeater showing the rows in table order.
+            // The repeater item index is a position in tbl_SFTPBindingSource, the list the
+            // repeater shows; deleted rows are not in it.
             Int32 index = dataRepeater1.CurrentItem.ItemIndex;
-            DataRow row = tableSFTP.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ElementAt(index);
+            DataRow row = ((DataRowView)tbl_SFTPBindingSource[index]).Row;
 
             // --- Editiere den Datensatz und aktualisiere bei OK die dazugehörige Tabelle
             FormSFTP FormSFTP = new FormSFTP(row, FirstActiveIPAdress, nodename.Text);
@@ -523,11 +522,9 @@ namespace NodeWatch
             if (MessageBox.Show("Soll der Eintrag wirklich gelöscht werden?", "Eintrag löschen", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // --- Suche das Datarow Objekt und markiere es als entfernt
-                var tableSFTP = nodeWatchDataSet.tbl_SFTP;
-                // Same assumption as editing: the repeater item index must match the row position
-                // among the rows of tbl_SFTP that are not deleted.
+                // As in editing, the repeater item index is a position in tbl_SFTPBindingSource.
                 Int32 index = dataRepeater1.CurrentItem.ItemIndex;
-                DataRow row = tableSFTP.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ElementAt(index);
+                DataRow row = ((DataRowView)tbl_SFTPBindingSource[index]).Row;
                 row.EndEdit();
                 // Delete marks the row as deleted in tbl_SFTP. A row added in this session and
                 // never saved is removed outright.

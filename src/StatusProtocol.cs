@@ -730,7 +730,6 @@ namespace NodeWatch
                             this.tbl_Prtcl3ObjectTableAdapter3.Update(this.dsProtocol.tbl_Prtcl3Object);
                             this.tbl_Prtcl4SubjectTableAdapter4.Update(this.dsProtocol.tbl_Prtcl4Subject);
                         }
-							catch (Exception) { throw; }
 							finally { this.dsProtocol.EnforceConstraints = true; }
                     }
                     dsProtocol.tbl_Prtcl1.AcceptChanges();

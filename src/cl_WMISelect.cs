@@ -560,13 +560,19 @@ namespace NodeWatch
                     ListViewItem lvItem;
 
                     // These fixed entries let the user watch for a lock screen or a screensaver
-                    // even when neither is running now.
+                    // even when neither is running now. Each is ticked when its process is stored
+                    // already, whatever the case of the stored name.
+                    bool isStored(string name)
+                    {
+                        foreach (DataGridViewRow row in tbl_ProcessesDataGridView.Rows)
+                            if (row.Index < tbl_ProcessesDataGridView.Rows.Count - Rows && row.Cells["prcProcessName"].Value.ToString().ToUpper() == name.ToUpper())
+                                return true;
+                        return false;
+                    }
                     lvItem = new ListViewItem("false", __index);
                     lvItem.SubItems.Add("LogonUI.exe");
                     lvItem.SubItems.Add("Aktiver Sperrbildschirm");
-                    foreach (DataGridViewRow row in tbl_ProcessesDataGridView.Rows)
-                        if (row.Index < tbl_ProcessesDataGridView.Rows.Count - Rows && row.Cells["prcProcessName"].Value.ToString().ToUpper() == lvItem.SubItems[1].Text.ToUpper())
-                            lvItem.Checked = true;
+                    lvItem.Checked = isStored(lvItem.SubItems[1].Text);
                     SelectNewPFServices.lvSelectObject.Items.Add(lvItem);
 
 
@@ -575,9 +581,7 @@ namespace NodeWatch
                     lvItem = new ListViewItem("false", __index) ;
                     lvItem.SubItems.Add("scrnsave.scr");
                     lvItem.SubItems.Add("Aktiver Bildschirmschoner");
-                    foreach (DataGridViewRow row in tbl_ProcessesDataGridView.Rows)
-                        if (row.Index < tbl_ProcessesDataGridView.Rows.Count - Rows && row.Cells["prcProcessName"].Value.ToString().ToUpper() == lvItem.SubItems[1].Text.ToUpper())
-                            lvItem.Checked = true;
+                    lvItem.Checked = isStored(lvItem.SubItems[1].Text);
                     SelectNewPFServices.lvSelectObject.Items.Add(lvItem);
 
  
