@@ -108,8 +108,8 @@ namespace NodeWatch
                         X509Chain chain,
                         SslPolicyErrors sslPolicyErrors)
                     {
-                        // Ignore errors
-                        return true;
+                        // Errors are ignored only for the requests to the mail server itself.
+                        return sslPolicyErrors == SslPolicyErrors.None || (sender is HttpWebRequest request && request.RequestUri.Host == service.Url.Host);
                     };
                 }
                 ItemView view = new ItemView(1);
@@ -157,8 +157,8 @@ namespace NodeWatch
                         X509Chain chain,
                         SslPolicyErrors sslPolicyErrors)
                     {
-                        // Ignore errors
-                        return true;
+                        // Errors are ignored only for the requests to the mail server itself.
+                        return sslPolicyErrors == SslPolicyErrors.None || (sender is HttpWebRequest request && request.RequestUri.Host == service.Url.Host);
                     };
                 }
                 ItemView view = new ItemView(10);
@@ -206,8 +206,8 @@ namespace NodeWatch
                     X509Chain chain,
                     SslPolicyErrors sslPolicyErrors)
                 {
-                    // Ignore errors
-                    return true;
+                    // Errors are ignored only for the requests to the mail server itself.
+                    return sslPolicyErrors == SslPolicyErrors.None || (sender is HttpWebRequest request && request.RequestUri.Host == service.Url.Host);
                 };
             }
 
@@ -282,8 +282,8 @@ namespace NodeWatch
                         X509Chain chain,
                         SslPolicyErrors sslPolicyErrors)
                     {
-                        // Ignore errors
-                        return true;
+                        // Errors are ignored only for the requests to the mail server itself.
+                        return sslPolicyErrors == SslPolicyErrors.None || (sender is HttpWebRequest request && request.RequestUri.Host == service.Url.Host);
                     };
                 }
                 foreach (var notification in e.Events)
