@@ -12,7 +12,7 @@ namespace NodeWatch
         /// </summary>
         public static void CheckInit()
         {
-            // Any exception from a setter, the domain lookup or Save is discarded, and the
+            // Any exception from a setter or Save is discarded, and the
             // settings then stay only in memory for this session.
             try
             {
@@ -202,12 +202,11 @@ namespace NodeWatch
 
                 if (Properties.Settings.Default.ADInitialPassword == null)
                 {
-                    // The initial password is the domain name with its first letter upper case and
-                    // the rest lower case, followed by "01!!"; for a domain "contoso" this gives
-                    // "Contoso01!!". If the domain is shorter than one character, Substring
-                    // throws, the empty catch swallows it, and Save below is skipped, so none of
-                    // the defaults set in this call are persisted.
-                    Properties.Settings.Default.ADInitialPassword = (environmentInfo.Domain.Substring(0, 1).ToUpper() + environmentInfo.Domain.Substring(1).ToLower() + "01!!");
+                    // The initial password is generated from 12 random bytes, followed by "01!!",
+                    // so it can't be guessed from the domain name.
+                    byte[] random = new byte[12];
+                    using (var rng = System.Security.Cryptography.RandomNumberGenerator.Create()) { rng.GetBytes(random); }
+                    Properties.Settings.Default.ADInitialPassword = Convert.ToBase64String(random) + "01!!";
                 }
             
                 if (Properties.Settings.Default.ADObjectRefreshTimeSpan == 0)
