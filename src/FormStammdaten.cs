@@ -486,7 +486,7 @@ namespace NodeWatch
                     if (int.Parse(dgvLocation.Rows[dgvLocation.SelectedCells[0].RowIndex].Cells[0].Value.ToString()) < 0)
                     {
                         this.Validate();
-                        tbl_NetworksBindingSource.EndEdit();
+                        dIM_LocationBindingSource.EndEdit();
                         dIM_LocationTableAdapter.Update(nodeWatchDataSet.DIM_Location);
                         // After the update the location has a new key, so the network filter is
                         // built again from the current LCId.
