@@ -885,8 +885,9 @@ namespace NodeWatch
                                 for (int x = 0; x < parseTab.Columns.Count; x++)
                                 {
                                     // Columns whose start and width do not fit on this line are
-                                    // left DBNull in the row rather than cut.
-                                    if (s.Length >= iITab[x] + iSTab[x])
+                                    // left DBNull in the row rather than cut. The last column's width
+                                    // is the previous line's, so only its start has to fit.
+                                    if (s.Length >= iITab[x] + (iSTab.Length - 1 == x ? 0 : iSTab[x]))
                                     {
                                         Boolean wasDT = false;
                                         // The last column has no right neighbour, so its width is
@@ -1365,7 +1366,8 @@ namespace NodeWatch
 
                         foreach (DataColumn col in UserSettingsMetaDataTab.Columns)
                         {
-                            if (col.ColumnName != metaTitleColumnName)
+                            // colGroupCount is added once below, not by its SUM aggregate here.
+                            if (col.ColumnName != metaTitleColumnName && col.ColumnName != "colGroupCount")
                             {
                                 if (UserSettingsDataTypeRow[col.ColumnName].ToString() != "Text")
                                 {

@@ -147,6 +147,43 @@ namespace NodeWatch.Tests
         }
 
         [Fact]
+        public void Ausfuehren_with_Gruppieren_sums_the_rows_of_a_name_and_counts_each_row_once_also_where_the_last_column_is_shorter()
+        {
+            TestDatabase.Use();
+            string title = "Gruppen " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // The last column, Name, is left-aligned: pwsh cuts the lines of "A" shorter than the first one.
+            const string grouped = "ECHO \"NODEWATCH-START:\"\r\n@(@(1, 'Langer Name'), @(2, 'A'), @(4, 'A')) | ForEach-Object { [pscustomobject]@{ Zahl = $_[0]; Name = $_[1] } } | Format-Table\r\nECHO \"NODEWATCH-END:\"";
+            UiThread.Run(() =>
+            {
+                using (FormPowerQuery form = new FormPowerQuery())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Click(form, "btnNew");
+                    Find<TextBox>(form, "txtTitle").Text = title;
+                    Find<TextBox>(form, "txtScript").Text = grouped;
+                    Find<CheckBox>(form, "cbGroupBy").Checked = true;
+                    Click(form, "btnAnalyse");
+                    Find<ComboBox>(form, "cbResultColumn").SelectedItem = "Zahl";
+                    Find<ComboBox>(form, "cbDefaultState").SelectedValue = ProtocolStatus.OK;
+                    Click(form, "btnSave");
+                }
+                int qsid = (int)Query("SELECT [QSID] FROM [dbo].[tbl_PowerQuery] WHERE [QueryTitle] = @p0", title).Single();
+                using (FormPowerQuery form = new FormPowerQuery())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    SelectQuery(form, qsid);
+                    Click(form, "btnRun");
+                    DataTable result = (DataTable)Find<DataGridView>(form, "dgvResult").DataSource;
+                    Assert.Equal(new[] { "A", "Langer Name" }, result.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
+                    Assert.Equal(new[] { 6, 1 }, result.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Zahl"])));
+                    Assert.Equal(new[] { 2, 1 }, result.Rows.Cast<DataRow>().Select(r => (int)r["colGroupCount"]));
+                }
+            });
+        }
+
+        [Fact]
         public void A_script_error_comes_back_as_Abort_with_the_error_text()
         {
             TestDatabase.Use();
