@@ -492,6 +492,8 @@ namespace NodeWatch
                     // index, ends the whole check as Abort. Drives already processed keep their
                     // protocol entries.
                     Status.SetState(NodeState.Abort);
+                    // Busy is reset first, so a failed write to the event log below does not block later checks.
+                    Busy = false;
 
                     if (scSettings.AppErrorLog)
                     {
@@ -518,7 +520,6 @@ namespace NodeWatch
                     }
 
                     Aborted = true;
-                    Busy = false;
 
                     return Status;
                 }

@@ -241,6 +241,8 @@ namespace NodeWatch
                             // IndexOf returns the first match, so a log name added twice uses the
                             // slot of its first entry.
                             i = LogProtocolName.IndexOf ( ProtocolName );
+                            // Each log keeps its own highest record number.
+                            recind = 0;
                             if(stopCheck) { break; }
                             now = DateTime.UtcNow;
                             // Recomputed for each log so the 24-hour window starts from the moment
@@ -268,9 +270,8 @@ namespace NodeWatch
                                 }
                                 else if ( ! NodeProtocol.WriteLog ) // wenn nicht in Datenbank geschrieben wird, dann aus Variable die alten daten lesen.
                                 {
-                                    // Without a database, the in-memory number is used, raised to
-                                    // recind if recind is higher. recind is not reset between
-                                    // logs, so it can still hold the previous log's value.
+                                    // Without a database, the in-memory number of this log is used,
+                                    // raised to recind if recind is higher.
                                     lastrecind = LogRecordNumber[i];
                                     if(lastrecind < recind)
                                     {

@@ -340,6 +340,8 @@ namespace NodeWatch
             catch (Exception eError)
             {
                 Status.SetState(NodeState.Abort);
+                // Busy is reset first, so a failed write to the event log below does not block later checks.
+                Busy = false;
 
                 // Logging to the Windows event log happens only when scSettings.AppErrorLog is
                 // set. CreateEventSource needs administrative rights when the source does not
@@ -374,9 +376,7 @@ namespace NodeWatch
                 }
 
 
-                // Busy is reset here as well, so a failed run does not block later checks.
                 Aborted = true;
-                Busy = false;
                 return Status;
             }
 

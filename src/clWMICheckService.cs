@@ -310,6 +310,8 @@ namespace NodeWatch
             catch (Exception eError)
             {
                 Status.SetState(NodeState.Abort);
+                // Busy is reset first, so a failed write to the event log below does not block later checks.
+                Busy = false;
                 // Logging to the Windows event log happens only when scSettings.AppErrorLog is
                 // set. CreateEventSource needs administrative rights when the source does not
                 // exist yet.
@@ -331,9 +333,7 @@ namespace NodeWatch
                     NodeProtocol.add_Subject("Service", "Address: " + NodeAddress + " \tService \t\t aufgrund Fehlerbehandung abgebrochen!", ProtocolStatus.Abort, eError.Message, "", "", "", "", "", "");
                 }
 
-                // Busy is reset here as well, so a failed run does not block later checks.
                 Aborted = true;
-                Busy = false;
                 return Status;
             }
             finally

@@ -262,6 +262,12 @@ CreationDate=" + started + @"
             Assert.Equal(NodeState.Warning, result.Check.EventLog.Status.GetState);
             // only the error of the last 24 hours in the System log (record 11)
             Assert.Equal(1, result.EventLogErrorCount);
+
+            // two logs watched, the second with lower record numbers than the first: its errors count too
+            Host("127.0.0.36", entry("System", 50, 1, 1) + entry("System", 51, 1, 1) + entry("Application", 3, 1, 1));
+            node = Node("127.0.0.36", "INSERT INTO tbl_EventLogProtocol (NodeID, Active, ProtocolName, WAId) VALUES (@p0, 1, 'System', 1)",
+                "INSERT INTO tbl_EventLogProtocol (NodeID, Active, ProtocolName, WAId) VALUES (@p0, 1, 'Application', 1)");
+            Assert.Equal(3, Cycle(node).EventLogErrorCount);
         }
     }
 }
