@@ -325,7 +325,10 @@ namespace NodeWatch {
           NodeWatchDataSetTableAdapters.tbl_NodesTableAdapter a = new NodeWatchDataSetTableAdapters.tbl_NodesTableAdapter();
           a.Update(drv);
           a.Dispose();
-        } catch {
+        } catch (System.Exception ex) {
+          // The node is not saved: the caller is told so by the result.
+          System.Windows.Forms.MessageBox.Show(ex.Message, "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+          this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
         // The SFTP checks are saved after the node: a new node has its id only now (it had a temporary one).
         foreach (System.Data.DataRow sftp in nodeWatchDataSet.tbl_SFTP.Select("NodeID = " + NodeID))

@@ -231,12 +231,14 @@ namespace NodeWatch
             tbl_SNMPTableAdapter.Update(sNMPDataSet.tbl_SNMP);
             try
             {
-                // Any failure while writing value rows is swallowed, so the dialog still closes
-                // with OK and the value changes that failed are lost without a message.
+                // A failure while writing value rows is shown, and the dialog stays open.
                 tbl_SNMP_ValueTableAdapter.Update(sNMPDataSet.tbl_SNMP_Value);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // The scripts' interval and logon changed in the grid: its edit is ended (Mono's binding keeps the first row in its
             // edit) and the link table is written, as the add does.
             dgvPowerScripts.EndEdit();
