@@ -300,14 +300,15 @@ namespace NodeWatch
                 if (!Abort && _AddDevice) this.AddNewDevices();
                 this.Progress = 100;
                 this.ScanProgress?.Invoke(this);
-
-                ScanEnd?.Invoke(this);
             }
             catch (Exception e)
             {
+                MessageBox.Show(e.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
+                // Raised after a failed step too, so the caller's scan display ends.
+                ScanEnd?.Invoke(this);
                 Busy = false;
                 // A dispose that was requested while the scan was running is finished here, after
                 // Busy has been cleared.

@@ -556,8 +556,8 @@ namespace NodeWatch
 
 		/// <summary>
 		/// Copies every field into tblSettings with SetValue, then writes all the changes in one
-		/// daTblSettings.Update call. Any exception is swallowed, so a failed save does not reach
-		/// the caller, and the rows stay changed in memory until the next Load clears them.
+		/// daTblSettings.Update call. Any exception is shown in a message box, and the rows stay
+		/// changed in memory until the next Load clears them.
 		/// </summary>
 		public static void Save()
          {
@@ -778,8 +778,9 @@ namespace NodeWatch
 
 
 			 }
-             catch (Exception)
+             catch (Exception ex)
              {
+                 MessageBox.Show("Die Einstellungen konnten nicht gespeichert werden.\n" + ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
              }
 
          }
@@ -804,8 +805,8 @@ namespace NodeWatch
                          // one. For a drive root such as "C:\" this gives "C:\\".
                          scSettings.DocumentPath = fo.SelectedPath + "\\";
                          fo.Dispose();
-                         // The new path is saved at once. Save swallows its own errors, so true is
-                         // returned even if the database write failed.
+                         // The new path is saved at once. Save shows a failed database write; the
+                         // path still holds for this session, so true is returned.
                          scSettings.Save();
                          return true;
                      }

@@ -88,6 +88,7 @@ namespace NodeWatch.Tests
             {
                 string message;
                 DBOperation.saveConnectionString(first, out message);
+                scSettings.Load();
                 if (stored == null) File.Delete(file); else File.WriteAllText(file, stored);
             }
         }

@@ -390,6 +390,7 @@ namespace NodeWatch.Tests
 
         private static void WithDatabase(string prefix, Action<string> test)
         {
+            TestDatabase.Use();
             string saved = Properties.Settings.Default.NodeWatchConnectionString;
             SqlConnection savedSettings = scSettings.daTblSettings.Connection;
             try
@@ -397,12 +398,15 @@ namespace NodeWatch.Tests
                 string connectionString = TestDatabase.Create(prefix + Guid.NewGuid().ToString("N").Substring(0, 12));
                 Properties.Settings.Default["NodeWatchConnectionString"] = connectionString;
                 scSettings.daTblSettings.Connection = new SqlConnection(connectionString);
+                // the settings as stored there, as the program loads them after a change of database
+                scSettings.Load();
                 test(connectionString);
             }
             finally
             {
                 Properties.Settings.Default["NodeWatchConnectionString"] = saved;
                 scSettings.daTblSettings.Connection = savedSettings;
+                scSettings.Load();
             }
         }
     }

@@ -26,6 +26,9 @@ namespace NodeWatch.Tests
                     Assert.Equal(SQLCheck.OK, form.createDB());
                 }
                 connectionString = builder.ConnectionString;
+                // As FormStart does once the database is there: the stored settings are loaded, so
+                // that scSettings.Save updates their rows instead of adding them a second time.
+                scSettings.Load();
             }
             Properties.Settings.Default["NodeWatchConnectionString"] = connectionString;
             return connectionString;
