@@ -822,8 +822,8 @@ namespace NodeWatch
             tbl_DisksTableAdapter.Update(dsNodeWatch.tbl_Disks);
             tbl_ServicesTableAdapter.Update(dsNodeWatch.tbl_Services);
             tbl_ProcessesTableAdapter.Update(dsNodeWatch.tbl_Processes);
-            tbl_EventLogTableAdapter.Update(dsNodeWatch.tbl_EventLog);
             tbl_EventLogProtocolTableAdapter.Update(dsNodeWatch.tbl_EventLogProtocol);
+            tbl_EventLogTableAdapter.Update(dsNodeWatch.tbl_EventLog);
         }
 
         private void evtNodesEnter(object sender, EventArgs e)
