@@ -1853,9 +1853,10 @@ namespace NodeWatch
             catch (Exception err)
             {
                 #region Exception
-                // This HResult gets its message passed through unchanged. The other branches map
-                // SnmpException codes to fixed texts. Every path sets blReturn to false.
-                if (err.HResult == -2147467262)
+                // This HResult and any exception that is no SnmpException get their message passed
+                // through unchanged. The other branches map SnmpException codes to fixed texts.
+                // Every path sets blReturn to false.
+                if (err.HResult == -2147467262 || !(err is SnmpException))
                 {
                     ConnectionError = true;
                     ConnectionErrorText = err.Message;

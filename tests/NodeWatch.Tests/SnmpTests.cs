@@ -177,6 +177,10 @@ namespace NodeWatch.Tests
             Assert.Equal(new[] { "1.1.0", "1.2.0", "1.3.0", "1.4.0" }, snmp.dicSNMPResult.Keys.Select(k => k.Substring("1.3.6.1.4.1.8072.9999.9999.".Length)));
             Assert.Equal(new[] { "42", "75", "OK", "1500" }, snmp.dicSNMPResult.Values.Select(r => r.Value));
             Assert.Equal(new[] { "Integer32", "Gauge32", "OctetString", "Counter32" }, snmp.dicSNMPResult.Values.Select(r => r.TypeName));
+
+            // A range whose end is no number ends the request with its error, as a failed request.
+            Assert.False(snmp.request("1.3.6.1.4.1.8072.9999.9999.1", "1", "x", clSNMP.RequestType.GetRange, SnmpVersion.Ver2));
+            Assert.Equal(Assert.Throws<FormatException>(() => int.Parse("x")).Message, Assert.Single(snmp.dicSNMPResult.Values).Value);
             snmp.closeTarget();
         }
 
