@@ -116,6 +116,30 @@ FreeSpace:uint64=0
             Assert.Equal(new[] { "C:", "D:" }, Subjects(node.getNodeInfo().Check.Disk.tblResult).OrderBy(s => s));
         }
         [Fact]
+        public void DiskCheck_ThatFailedAndCouldNotWriteItsEventLogEntry_RunsAgainNextTime()
+        {
+            Func<string, string> disk = free => "[Win32_LogicalDisk]\nDeviceID=C:\nDriveType:uint32=3\nFileSystem=NTFS\nSize:uint64=107374182400\nFreeSpace" + free + "\n";
+            Host("127.0.0.37", disk("=viel"));
+            knoten node = Node("127.0.0.37", "INSERT INTO tbl_Disks (NodeID, DriveLetter, Exclude, ThresholdPercent1, Entity1, ThresholdPercent2, Entity2, Active) VALUES (@p0, '*', 0, 10, '%', 0, '%', 1)");
+            bool appErrorLog = scSettings.AppErrorLog;
+            try
+            {
+                // The error log is on, and its source can't be created, as without administrative rights.
+                scSettings.AppErrorLog = true;
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:/proc/nodewatch-eventlog");
+                // "viel" is no number: the check fails, and the failed entry into the event log ends the run without a disk result.
+                Assert.Equal(NodeState.Undefined, Cycle(node).Check.Disk.Status.GetState);
+                Host("127.0.0.37", disk(":uint64=5368709120"));
+                Assert.Equal(NodeState.Error, Cycle(node, true).Check.Disk.Status.GetState);   // 5 % free
+            }
+            finally
+            {
+                scSettings.AppErrorLog = appErrorLog;
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+            }
+        }
+
+        [Fact]
         public void ServiceCheck_StartsAStoppedServiceThatItMustStart()
         {
             Host("127.0.0.22", @"
