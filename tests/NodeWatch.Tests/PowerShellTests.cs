@@ -39,25 +39,30 @@ namespace NodeWatch.Tests
             return nodeID;
         }
 
-        /// <summary>A new query entered in FormPowerQuery, analysed with pwsh and saved with its result column and default state OK.</summary>
-        private static int NewQuery(string title)
+        /// <summary>
+        /// A new query entered in FormPowerQuery ("Gruppieren" ticked or not), analysed with pwsh and saved with its result
+        /// column Zahl and default state OK; the analysis finds the script's columns in their order.
+        /// </summary>
+        private static int NewQuery(string title, string script = Script, bool groupBy = false, string[] columns = null)
         {
+            columns = columns ?? new[] { "Name", "Zahl" };
             using (FormPowerQuery form = new FormPowerQuery())
             {
                 form.Show();
                 Application.DoEvents();
                 Click(form, "btnNew");
                 Find<TextBox>(form, "txtTitle").Text = title;
-                Find<TextBox>(form, "txtScript").Text = Script;
+                Find<TextBox>(form, "txtScript").Text = script;
+                Find<CheckBox>(form, "cbGroupBy").Checked = groupBy;
                 Click(form, "btnAnalyse");
                 ComboBox resultColumn = Find<ComboBox>(form, "cbResultColumn");
-                Assert.Equal(new object[] { "", "Name", "Zahl" }, resultColumn.Items.Cast<object>());
+                Assert.Equal(new object[] { "" }.Concat(columns), resultColumn.Items.Cast<object>());
                 resultColumn.SelectedItem = "Zahl";
                 Find<ComboBox>(form, "cbDefaultState").SelectedValue = ProtocolStatus.OK;
                 Click(form, "btnSave");
             }
             int qsid = (int)Query("SELECT [QSID] FROM [dbo].[tbl_PowerQuery] WHERE [QueryTitle] = @p0", title).Single();
-            Assert.Equal(new object[] { "Name", "Zahl", "colGroupCount" }, Query("SELECT [ColName] FROM [dbo].[tbl_PowerQueryColumns] WHERE [QSID] = @p0 ORDER BY [ID]", qsid));
+            Assert.Equal(columns.Concat(new[] { "colGroupCount" }), Query("SELECT [ColName] FROM [dbo].[tbl_PowerQueryColumns] WHERE [QSID] = @p0 ORDER BY [ID]", qsid));
             return qsid;
         }
 
@@ -155,20 +160,7 @@ namespace NodeWatch.Tests
             const string grouped = "ECHO \"NODEWATCH-START:\"\r\n@(@(1, 'Langer Name'), @(2, 'A'), @(4, 'A')) | ForEach-Object { [pscustomobject]@{ Zahl = $_[0]; Name = $_[1] } } | Format-Table\r\nECHO \"NODEWATCH-END:\"";
             UiThread.Run(() =>
             {
-                using (FormPowerQuery form = new FormPowerQuery())
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    Click(form, "btnNew");
-                    Find<TextBox>(form, "txtTitle").Text = title;
-                    Find<TextBox>(form, "txtScript").Text = grouped;
-                    Find<CheckBox>(form, "cbGroupBy").Checked = true;
-                    Click(form, "btnAnalyse");
-                    Find<ComboBox>(form, "cbResultColumn").SelectedItem = "Zahl";
-                    Find<ComboBox>(form, "cbDefaultState").SelectedValue = ProtocolStatus.OK;
-                    Click(form, "btnSave");
-                }
-                int qsid = (int)Query("SELECT [QSID] FROM [dbo].[tbl_PowerQuery] WHERE [QueryTitle] = @p0", title).Single();
+                int qsid = NewQuery(title, grouped, true, new[] { "Zahl", "Name" });
                 using (FormPowerQuery form = new FormPowerQuery())
                 {
                     form.Show();
