@@ -441,7 +441,7 @@ namespace NodeWatch
             }
             catch
             {
-                valPOP3TestOK = true;
+                valPOP3TestOK = false;
             }
             finally
             {
@@ -475,12 +475,12 @@ namespace NodeWatch
                         txtSMTPBenutzername.Text.ToUpper().TrimStart(Array.Empty<char>()).TrimEnd(Array.Empty<char>()) ||
                         scSettings.SMTPPasswort != clEncryption.EncryptString(txtSMTPPasswort.Text, "ENCRYPTION_KEY_PLACEHOLDER"))
                     {
-                        valPOP3TestOK = false;
+                        valSMTPTestOK = false;
                         btnTest.BackColor = SystemColors.Control;
                     }
                     else
                     {
-                        valPOP3TestOK = true;
+                        valSMTPTestOK = true;
                     }
 
                     // Any difference from the snapshot clears the SMTP flag, even when the fields

@@ -296,16 +296,23 @@ namespace NodeWatch.Tests
         {
             int admins = AddRecipient("Admins", "admins@nodewatch.test", "NodeWatch Alarm");
             sendEmail.refreshNotificationTable();
+            scSettings.POP3TestOK = true;
             UiThread.Run(() =>
             {
                 using (FormNotification form = new FormNotification())
                 {
                     form.Show();
                     Application.DoEvents();
+                    // SSL clicked on and off (each resets the port), the port typed again: SMTP fields only
+                    Label ssl = Find<Label>(form, "lblcbSSL");
+                    ssl.LabelClick();
+                    ssl.LabelClick();
+                    Find<NumericUpDown>(form, "txtSMTPPort").Value = Port("NW_SMTP_PORT");
                     Find<Button>(form, "btnOK").PerformClick();   // "Schließen" stores what the form shows
                 }
             });
             Assert.Equal(Port("NW_SMTP_PORT"), scSettings.SMTPPort);
+            Assert.True(scSettings.POP3TestOK, "the SMTP fields changed the POP3 test flag");
             sendEmail.AddMessage(admins, 1, Protocol.ICMP, "Ping zu Adresse nichtda.invalid fehlgeschlagen", false, DateTime.Now);
             sendEmail.startSend();
             Assert.Contains("nichtda.invalid", WaitForMails(1, 10).Single().HtmlBody);
