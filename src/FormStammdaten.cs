@@ -237,11 +237,10 @@ namespace NodeWatch
         /// <summary>
         /// Saves all new or changed data of the data sets to the database using the TableAdapters
         /// </summary>
-        private void saveData()
+        private bool saveData()
         {
             // Any failure from ending edits or from the database updates is shown as a message box
-            // and is not rethrown. Callers such as btnClose_Click therefore go on to close the
-            // form even when the save failed.
+            // and is not rethrown; the result tells btnClose_Click whether the form may close.
             try
             {
                 //End Manual entry to all DataGridViews
@@ -259,10 +258,11 @@ namespace NodeWatch
                 dIM_PortgroupBindingSource.EndEdit();
                 dIM_DeviceTypeBindingSource.EndEdit();
                 dIM_ManufacturerBindingSource.EndEdit();
-                // dIM_PortgroupBindingSource is ended a second time here. dIM_GroupBindingSource
-                // and the remaining sources are ended only once.
-                dIM_PortgroupBindingSource.EndEdit();
+                tbl_PortGroupBindingSource.EndEdit();
                 dIM_SNMPQueryGroupBindingSource.EndEdit();
+                dIM_SNMPTempGroupBindingSource.EndEdit();
+                dIM_PageBindingSource.EndEdit();
+                dIM_SNMPDispCategoryBindingSource.EndEdit();
 
 
                 // Constraints are switched off while both managers write, so rows whose parent or
@@ -274,10 +274,12 @@ namespace NodeWatch
                 tableAdapterManager.UpdateAll(nodeWatchDataSet);
                 tableAdapterManager1.UpdateAll(sNMPDataSet);
                 nodeWatchDataSet.EnforceConstraints = true;
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return false;
             }
         }
         /// <summary>
@@ -368,7 +370,7 @@ namespace NodeWatch
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            saveData();
+            if (!saveData()) return;
             Close();
             // Close already disposes a form shown modelessly. The explicit Dispose also covers a
             // form shown with ShowDialog.
@@ -464,10 +466,8 @@ namespace NodeWatch
             // with a name is selected.
             dgvNetworks.AllowUserToAddRows = false;
             DataGridView dgvTmp = sender as DataGridView;
-            // The ToString() of a non-null result is never null, so this comparison is always
-            // false. A null result from LocationMaxLSort would throw at the ToString() call before
-            // the comparison is reached.
-            MaxLSort = int.Parse((dIM_LocationTableAdapter.LocationMaxLSort().ToString() == null ? "0" : dIM_LocationTableAdapter.LocationMaxLSort().ToString()));
+            // An empty table gives no maximum (null), which counts as 0.
+            MaxLSort = int.Parse((dIM_LocationTableAdapter.LocationMaxLSort() == null ? "0" : dIM_LocationTableAdapter.LocationMaxLSort().ToString()));
             // A new location is placed after every stored one. For example, if the highest stored
             // LSort is 7, the new row gets 8. The value is read from the database, so new rows
             // that have not been saved yet are not counted.
@@ -526,7 +526,7 @@ namespace NodeWatch
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            saveData();
+            if (!saveData()) return;
             Close();
         }
 
@@ -550,9 +550,8 @@ namespace NodeWatch
             BindingSource bsLocation = new BindingSource();
             bsLocation.DataMember = "DIM_Location";
             bsLocation.DataSource = nodeWatchDataSet;
-            // This reads the LCID cell before the null check further down, so a null value throws
-            // here and the check never protects against it.
-            int iLCID = int.Parse(dgvNetworks.Rows[dgvNetworks.SelectedCells[0].RowIndex].Cells["LCID"].Value.ToString());
+            // A null cell (the grid's entry row) counts as 0; the check further down then preselects nothing.
+            int iLCID = int.Parse((dgvNetworks.Rows[dgvNetworks.SelectedCells[0].RowIndex].Cells["LCID"].Value ?? 0).ToString());
             using (FormPopupCombobox formPopup = new FormPopupCombobox(false, 100))
             {
                 formPopup.cbPopup.DataSource = bsLocation;
