@@ -453,10 +453,9 @@ namespace NodeWatch
                             newDataRow["FQDN"] = de.Properties["name"].Value.ToString() + "." + Domain;
                             newDataRow["OS"] = de.Properties["operatingSystem"].Value != null ? de.Properties["operatingSystem"].Value.ToString() : ""; // Betriebssystem
 
-                            // The workstation check runs before the server check. Because GPID is
-                            // changed only while it is still 0, the first device classified under
-                            // a filter whose GPID is 0 sets the GPID for every later device under
-                            // that filter.
+                            // A filter whose GPID is 0 lets each device's OS choose its group, so
+                            // the filter's GPID is taken again for every device.
+                            GPID = int.Parse(row["GPID"].ToString());
                             if (newDataRow["OS"].ToString().Contains("Windows") && !newDataRow["OS"].ToString().Contains("Server"))
                             {
                                 newDataRow["isWorkstation"] = true;
@@ -582,9 +581,7 @@ namespace NodeWatch
                             match = false;
                         }
 
-                        // The filter's Hostname column is tested against the record's IP address,
-                        // not against its host name.
-                        if (match && rowFilter["Hostname"].ToString().Trim() != String.Empty && !row["IPAddress"].ToString().checkFilter(rowFilter["Hostname"].ToString()))
+                        if (match && rowFilter["Hostname"].ToString().Trim() != String.Empty && !row["Hostname"].ToString().checkFilter(rowFilter["Hostname"].ToString()))
                         {
                             match = false;
                         }

@@ -515,9 +515,23 @@ namespace NodeWatch.Tests
                         Assert.Equal("Alice Adler:True,Bob Berg:False", members());
                     }
                     finally { TestDomain.Tool("group", "addmembers", "Staff", "bob"); }
-                    form.Close();
+
+                    // a watched group deleted in the domain: the check says it could not run
+                    string gone = "Weg" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                    TestDomain.Tool("group", "add", gone);
+                    try
+                    {
+                        UiThread.Find<TextBox>(form, "txtSearch").Text = gone;
+                        UiThread.Find<Button>(form, "btnSearch").PerformClick();
+                        found.SelectedItem = found.Items.Cast<KeyValuePair<string, string>>().Single(i => i.Value == gone);
+                        UiThread.Find<Button>(form, "btnAddGroup").PerformClick();
+                        TestDomain.Tool("group", "delete", gone);
+                        UiThread.Find<Button>(form, "btnCheck").PerformClick();
+                        Assert.StartsWith("AD Gruppenmitglieder: Prüfung nicht möglich", Assert.Single(boxes));
+                        form.Close();
+                    }
+                    finally { TestDatabase.Exec(Properties.Settings.Default.NodeWatchConnectionString, "DELETE FROM tbl_ADGroups WHERE DisplayName = @p0", gone); }
                 }
-                Assert.Empty(boxes);
             });
         }
 
@@ -668,6 +682,8 @@ namespace NodeWatch.Tests
                 Assert.Contains("SRV01", nodes);
                 foreach (string address in TestDatabase.Query(db, "SELECT a.IPAddress FROM tbl_IPAddress a JOIN tbl_Nodes n ON n.NodeID = a.NodeID WHERE n.Nodename IN ('WS01', 'SRV01')"))
                     Assert.True(address.EndsWith(".nodewatch.test", StringComparison.OrdinalIgnoreCase) || address.StartsWith("127."), address);
+                // the filter has no group (0): each computer's OS picks it, the workstation (3) first, then the server (1)
+                Assert.Equal(new object[] { 3, 1 }, new[] { "WS01", "SRV01" }.Select(n => TestDatabase.Query(db, "SELECT GroupFK FROM tbl_Nodes WHERE Nodename = @p0", n).Single()));
             });
         }
 

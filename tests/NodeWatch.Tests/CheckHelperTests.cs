@@ -179,6 +179,12 @@ namespace NodeWatch.Tests
                 Assert.True(scan.getDNSStatus);
                 Assert.Equal(new[] { "DNS|srv1|srv1.firma.test|127.0.0.31", "DNS|srv2|srv2.firma.test|127.0.0.32" },
                     scan.tbl_NetworkDevices.Rows.Cast<DataRow>().Select(r => r["ScanSource"] + "|" + r["Hostname"] + "|" + r["FQDN"].ToString().ToLower() + "|" + r["IPV4Address"]).OrderBy(r => r).ToArray());
+
+                // the filter's host name takes the record's host name
+                TestDatabase.Exec(cs, "UPDATE tbl_Netscan_Filter SET Hostname = 'SRV2' WHERE Caption = 'xunit DNS'");
+                scan = new NetScan();
+                scan.StartScan(AD: false, DNS: true, Net: false);
+                Assert.Equal(new object[] { "srv2" }, scan.tbl_NetworkDevices.Rows.Cast<DataRow>().Select(r => r["Hostname"]));
             }
             finally
             {

@@ -2,7 +2,7 @@
 # Provisions a fresh Samba AD domain NODEWATCH.TEST (DC DC1.nodewatch.test) in the folder $1 and starts its
 # LDAP server on 127.0.0.1:389 only; prints samba's PID. Run it inside a network namespace of its own
 # (unshare -n, lo up), as root. Test data: users alice and bob (group Staff), the disabled user carol,
-# computers WS01 and SRV01; anonymous reads are allowed (dsHeuristics, an ACE for ANONYMOUS LOGON).
+# computers WS01 (Windows 11 Pro) and SRV01 (Windows Server 2022, created after WS01); anonymous reads are allowed (dsHeuristics, an ACE for ANONYMOUS LOGON).
 # Administrator's password: Admin-Pass1. Also writes $1/hosts: the domain's names on 127.0.0.1, lines for /etc/hosts.
 set -e
 D=$1
@@ -21,8 +21,13 @@ sed -i 's/^\[global\]$/[global]\n\tldap server require strong auth = no/' "$D/et
   samba-tool user disable carol $H
   samba-tool group add Staff $H
   samba-tool group addmembers Staff alice,bob $H
+  # the computers' operating systems, added by an "editor" to the object that computer edit hands it
+  printf '#!/bin/sh\nsed -i "/^dn: /a operatingSystem: $OS" "$1"\n' > "$D/os-editor" && chmod +x "$D/os-editor"
   samba-tool computer create WS01 $H
+  OS="Windows 11 Pro" samba-tool computer edit WS01 --editor="$D/os-editor" $H
+  sleep 1   # SRV01 is created after WS01: the AD scan reads the computers by whenCreated
   samba-tool computer create SRV01 $H
+  OS="Windows Server 2022" samba-tool computer edit SRV01 --editor="$D/os-editor" $H
   samba-tool forest directory_service dsheuristics 0000002 $H
   for dn in DC=nodewatch,DC=test CN=Configuration,DC=nodewatch,DC=test CN=Schema,CN=Configuration,DC=nodewatch,DC=test; do
     samba-tool dsacl set --objectdn=$dn --sddl='(A;CI;RPLCLORC;;;AN)' $H
