@@ -183,7 +183,7 @@ namespace NodeWatch
                             int intADUsers = 0;                     // aktuelle aus AD ermittelte Benutzer
                             int intADUserUnconfirmed = 0;           // unbestätigte Benutzer
                             // Keyed by objectGUID. A second stored row with the same GUID makes
-                            // Add throw, and the empty catch then ends the whole run.
+                            // Add throw, and the catch then ends the whole run with that error.
                             Dictionary<string, DataRow> dicUsers = new Dictionary<string, DataRow>();
                             foreach (var rdrUsers in rADGroups.GetChildRows("FK_tbl_ADGroups_tbl_ADUsers"))
                             {
@@ -241,7 +241,7 @@ namespace NodeWatch
                         }
                     }
                 }
-                catch { }            // Ergebnis irrelevant, wird ja beim nächsten Check korrigiert.
+                catch { blBusy = false; throw; }   // the caller shows the error (FormADGroups) or the worker takes it
                 finally
                 {
                     // blCheckADGroup is cleared after the first run, whether it succeeded or
