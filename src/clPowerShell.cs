@@ -101,6 +101,7 @@ namespace NodeWatch
         public clState StartCheck(System.Data.DataRow HeaderRow, ref Boolean stopCheck, StatusProtocol NodeProtocol = null)
         {
             clState c = new clState();
+            bool started = false;   // only the call that set Busy clears it
 
 
             try
@@ -110,6 +111,7 @@ namespace NodeWatch
                 {
 
                     Busy = true;
+                    started = true;
                     this.HeaderRow = HeaderRow;   // RunScript and checkResult read the query from the property
                     Aborted = false;
                     Notification.CheckTime = DateTime.Now;
@@ -184,7 +186,7 @@ namespace NodeWatch
                                     NodeProtocol.add_Subject(
                                                      HeaderRow["QSID"].ToString(),
                                                      HeaderRow["QueryTitle"].ToString(),
-                                                     (int)dr["NWResultState"],
+                                                     dr["NWResultState"] as int? ?? (int)c.GetState,   // without a result column no row has a state of its own
                                                      (s1 != "" ? (s1 + ": " + dr[s1].ToString()) : s1 + "  " + s2 != "" ? (s2 + ": " + dr[s2].ToString()) : s2 + "  " + s3 != "" ? (s3 + ": " + dr[s3].ToString()) : s3 + "  " + s4 != "" ? (s4 + ": " + dr[s4].ToString()) : s4 + "  " + s5 != "" ? (s5 + ": " + dr[s5].ToString()) : s5 + "  " + sf != "" ? (sf + ": " + dr[sf].ToString()) : (sf + "Status: " + ((NodeState)((int)dr["NWResultState"])).GetType())),
                                                      (s1 != "" ? dr[s1].ToString() : ""),
                                                      (s2 != "" ? dr[s2].ToString() : ""),
@@ -228,12 +230,16 @@ namespace NodeWatch
                     String ErrorSource = scSettings.ErrorSource;
                     String ErrorLog = scSettings.ErrorProtocol;
 
-                    // Creating an event source needs administrator rights. Without them this
-                    // throws inside the catch block and escapes the method.
-                    if (!EventLog.SourceExists(ErrorSource))
-                        EventLog.CreateEventSource(ErrorSource, ErrorLog);
+                    // Creating an event source needs administrator rights. Without them the entry is
+                    // left out, and the error still reaches the mail and the protocol below.
+                    try
+                    {
+                        if (!EventLog.SourceExists(ErrorSource))
+                            EventLog.CreateEventSource(ErrorSource, ErrorLog);
 
-                    EventLog.WriteEntry(ErrorSource, "PowerQuery - \n" + e.Message, EventLogEntryType.FailureAudit, 36346, (short)1);
+                        EventLog.WriteEntry(ErrorSource, "PowerQuery - \n" + e.Message, EventLogEntryType.FailureAudit, 36346, (short)1);
+                    }
+                    catch { }
                 }
 
 
@@ -256,7 +262,7 @@ namespace NodeWatch
                 Notification.ErrorState = Status.ErrorState;
                 Notification.StateColor = Status.GetColor();
 
-                Busy = false;
+                if (started) Busy = false;
             }
 
         }
@@ -1343,7 +1349,7 @@ namespace NodeWatch
                 // always starts a new group.
                 if (blGroupBy)
                 {
-                    Boolean foundCurrentGrp = true;
+                    Boolean foundCurrentGrp = i > 0;   // the first row starts a group, also without GROUP columns
                     foreach (DataColumn tCol in UserSettingsMetaDataTab.Columns)
                     {
                         if (tCol.ColumnName != metaTitleColumnName)

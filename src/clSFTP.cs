@@ -391,9 +391,13 @@ namespace NodeWatch
                     // Application-Log schreiben.
                     string source = scSettings.ErrorSource;
                     string logName = scSettings.ErrorProtocol;
-                    if (!EventLog.SourceExists(source))
-                    { EventLog.CreateEventSource(source, logName); }
-                    EventLog.WriteEntry(source, "SFTP - \n" + ex.Message, EventLogEntryType.FailureAudit, 36346, 1);
+                    try
+                    {
+                        if (!EventLog.SourceExists(source))
+                        { EventLog.CreateEventSource(source, logName); }
+                        EventLog.WriteEntry(source, "SFTP - \n" + ex.Message, EventLogEntryType.FailureAudit, 36346, 1);
+                    }
+                    catch { }   // without the right to create the source the entry is left out
                 }
                 Notification.mailmessage += "Abbruch - " + ex.Message.ToString() + "<br>";
                 if (NodeProtocol != null)

@@ -502,11 +502,15 @@ namespace NodeWatch
 
                         // Creating an event source needs administrative rights and takes effect
                         // only after it is registered, so it is created only when it is missing.
-                        if (!(EventLog.SourceExists(sSource)))
+                        try
                         {
-                            EventLog.CreateEventSource(sSource, sProtocol);
+                            if (!(EventLog.SourceExists(sSource)))
+                            {
+                                EventLog.CreateEventSource(sSource, sProtocol);
+                            }
+                            EventLog.WriteEntry(sSource, "WMI-Disk - Create Protocol\n" + ex.Message, EventLogEntryType.FailureAudit, 36344, 1);
                         }
-                        EventLog.WriteEntry(sSource, "WMI-Disk - Create Protocol\n" + ex.Message, EventLogEntryType.FailureAudit, 36344, 1);
+                        catch { }   // without the right to create the source the entry is left out
                     }
 
 

@@ -171,6 +171,7 @@ namespace NodeWatch
         {
             ObjectQuery query        = new ObjectQuery();
             ManagementObjectSearcher searcher = new ManagementObjectSearcher();
+            bool started = false;   // only the call that set Busy clears it
 
             try
             {
@@ -183,6 +184,7 @@ namespace NodeWatch
                     }
 
                     Busy                   = true;     // Gibt an ob die Prüfung gerade läuft
+                    started                = true;
                     Aborted                = false;    // Abbruchsmeldung bei Gerätefehler / Verbindungsfehler
                     Status.ResetState(NodeState.Undefined);
                     EvtErrCount            = 0;
@@ -455,13 +457,17 @@ namespace NodeWatch
                 {
                     string evtsource = scSettings.ErrorSource;
                     string evtprotocol = scSettings.ErrorProtocol;
-                    if (!EventLog.SourceExists(evtsource))
+                    try
                     {
-                        System.Diagnostics.EventLog.CreateEventSource(evtsource, evtprotocol);
+                        if (!EventLog.SourceExists(evtsource))
+                        {
+                            System.Diagnostics.EventLog.CreateEventSource(evtsource, evtprotocol);
+                        }
+                        // Writes the failure to the application error log, creating the event source
+                        // on first use.
+                        EventLog.WriteEntry(evtsource, "WMI-EventLog - Create Protocol\n" + ex.Message, EventLogEntryType.FailureAudit, 36347, 1);
                     }
-                    // Writes the failure to the application error log, creating the event source
-                    // on first use.
-                    EventLog.WriteEntry(evtsource, "WMI-EventLog - Create Protocol\n" + ex.Message, EventLogEntryType.FailureAudit, 36347, 1);
+                    catch { }   // without the right to create the source the entry is left out
                 }
                 if (NodeProtocol != null) { 
                     NodeProtocol.add_Subject("EventLog", 
@@ -497,9 +503,8 @@ namespace NodeWatch
                 searcher.Dispose();
                 searcher = null;
                 query = null;
-                // Busy is cleared in every case, including a return made while a check was already
-                // running.
-                Busy = false;
+                // A call made while a check was already running leaves Busy to that check.
+                if (started) Busy = false;
             }
         }
         #endregion

@@ -350,11 +350,15 @@ namespace NodeWatch
                 {
                     string sLog = scSettings.ErrorSource;
                     string sEvent = scSettings.ErrorProtocol;
-                    if (!EventLog.SourceExists(sLog))
+                    try
                     {
-                        EventLog.CreateEventSource(sLog, sEvent);
+                        if (!EventLog.SourceExists(sLog))
+                        {
+                            EventLog.CreateEventSource(sLog, sEvent);
+                        }
+                        EventLog.WriteEntry(sLog, ("WMI-Process - Create Protocol\n" + eError.Message), EventLogEntryType.FailureAudit, 36346, 1);
                     }
-                    EventLog.WriteEntry(sLog, ("WMI-Process - Create Protocol\n" + eError.Message), EventLogEntryType.FailureAudit, 36346, 1);
+                    catch { }   // without the right to create the source the entry is left out
                 }
                 ProtocolAtWork.add("Process", "Connect", Status.GetState, "Error", "Address: " + NodeAddress + " \nProcess \t\t aufgrund Fehlerbehandung abgebrochen!\n", DateTime.Now, "Process not found!", "", "", "", "", eError.Message);
                 Notification.mailmessage += "Abbruch - " + eError.Message.ToString() + "<br>";

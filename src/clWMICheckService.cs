@@ -319,11 +319,15 @@ namespace NodeWatch
                 {
                     string sLog = scSettings.ErrorSource;
                     string sEvent = scSettings.ErrorProtocol;
-                    if (!EventLog.SourceExists(sLog))
+                    try
                     {
-                        EventLog.CreateEventSource(sLog, sEvent);
+                        if (!EventLog.SourceExists(sLog))
+                        {
+                            EventLog.CreateEventSource(sLog, sEvent);
+                        }
+                        EventLog.WriteEntry(sLog, ("WMI-Service - Create Protocol\n" + eError.Message), EventLogEntryType.FailureAudit, 36345, 1);
                     }
-                    EventLog.WriteEntry(sLog, ("WMI-Service - Create Protocol\n" + eError.Message), EventLogEntryType.FailureAudit, 36345, 1);
+                    catch { }   // without the right to create the source the entry is left out
                 }
                 ProtocolAtWork.add("Services", "Connect", Status.GetState, "Error", "Address: " + NodeAddress + " \tService \t\t aufgrund Fehlerbehandung abgebrochen!\n", DateTime.Now, "Service not found!", "", "", "", "", eError.Message);
                 Notification.mailmessage += "Abbruch - " + eError.Message.ToString() + "<br>";

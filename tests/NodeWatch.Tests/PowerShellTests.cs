@@ -172,6 +172,18 @@ namespace NodeWatch.Tests
                     Assert.Equal(new[] { 6, 1 }, result.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Zahl"])));
                     Assert.Equal(new[] { 2, 1 }, result.Rows.Cast<DataRow>().Select(r => (int)r["colGroupCount"]));
                 }
+
+                // Only a number column, so no column to group by: all rows make one group.
+                int numbers = NewQuery(title + " Zahlen", "ECHO \"NODEWATCH-START:\"\r\n@(1, 2, 4) | ForEach-Object { [pscustomobject]@{ Zahl = $_ } } | Format-Table\r\nECHO \"NODEWATCH-END:\"", true, new[] { "Zahl" });
+                using (FormPowerQuery form = new FormPowerQuery())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    SelectQuery(form, numbers);
+                    Click(form, "btnRun");
+                    DataRow sum = ((DataTable)Find<DataGridView>(form, "dgvResult").DataSource).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new[] { 7, 3 }, new[] { Convert.ToInt32(sum["Zahl"]), (int)sum["colGroupCount"] });
+                }
             });
         }
 
@@ -226,6 +238,11 @@ namespace NodeWatch.Tests
                 Assert.Equal(new[] { "Wert1", "Wert2", "Wert3" }, subjects.Select(s => (string)s["Value1"]));
                 Assert.Equal(new[] { "7", "28", "63" }, subjects.Select(s => (string)s["Value6"]));
                 Assert.Equal(new[] { ProtocolStatus.OK, ProtocolStatus.OK, ProtocolStatus.Error }, subjects.Select(s => (int)s["Status"]));
+
+                // Without a result column no rule rates the rows: they are listed with the check's state.
+                query["ResultColumn"] = "";
+                Assert.Equal(NodeState.Undefined, check.StartCheck(query, ref stopCheck, protocol).GetState);
+                Assert.Equal(6, protocol.dsProtocol.tbl_Prtcl4Subject.Rows.Count);
             }
         }
     }

@@ -127,8 +127,8 @@ FreeSpace:uint64=0
                 // The error log is on, and its source can't be created, as without administrative rights.
                 scSettings.AppErrorLog = true;
                 Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:/proc/nodewatch-eventlog");
-                // "viel" is no number: the check fails, and the failed entry into the event log ends the run without a disk result.
-                Assert.Equal(NodeState.Undefined, Cycle(node).Check.Disk.Status.GetState);
+                // "viel" is no number: the check fails, and ends as Abort without its event log entry.
+                Assert.Equal(NodeState.Abort, Cycle(node).Check.Disk.Status.GetState);
                 Host("127.0.0.37", disk(":uint64=5368709120"));
                 Assert.Equal(NodeState.Error, Cycle(node, true).Check.Disk.Status.GetState);   // 5 % free
             }
