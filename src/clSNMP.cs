@@ -203,10 +203,10 @@ namespace NodeWatch
                 }
                 else if (row["COMPARE"].ToString() == scCompare.GreaterThan)
                 {
-                    // GreaterThan, LessThen, Between and Out use int.Parse, so both the value and
-                    // FROM/TO must be whole-number text. Equal, NotEuqal, Contains and ContainsNot
-                    // compare the raw strings.
-                    if (int.Parse(value) > int.Parse(row["FROM"].ToString()))
+                    // GreaterThan, LessThen, Between and Out compare as numbers (decimals too) where
+                    // both sides are numbers, else as text (compareString). Equal, NotEuqal, Contains
+                    // and ContainsNot compare the raw strings.
+                    if (value.compareString(row["FROM"].ToString(), true) == ">")
                     {
                         strMeaning = row["DESC"].ToString();
                         returnValue = (int)row["STATE"];
@@ -216,7 +216,7 @@ namespace NodeWatch
                 }
                 else if (row["COMPARE"].ToString() == scCompare.LessThen)
                 {
-                    if (int.Parse (value) < int.Parse(row["FROM"].ToString()))
+                    if (value.compareString(row["FROM"].ToString(), true) == "<")
                     {
                         strMeaning = row["DESC"].ToString();
                         returnValue = (int)row["STATE"];
@@ -237,7 +237,7 @@ namespace NodeWatch
                 else if (row["COMPARE"].ToString() == scCompare.Between)
                 {
                     // Between includes both ends: with FROM 10 and TO 20, both 10 and 20 match.
-                    if ((int.Parse(value) >= int.Parse(row["FROM"].ToString())) && (int.Parse(value) <= int.Parse(row["TO"].ToString())))
+                    if (value.compareString(row["FROM"].ToString(), true) != "<" && value.compareString(row["TO"].ToString(), true) != ">")
                     {
                         strMeaning = row["DESC"].ToString();
                         returnValue = (int)row["STATE"];
@@ -249,7 +249,7 @@ namespace NodeWatch
                 {
                     // Out matches strictly outside: with FROM 10 and TO 20, 9 and 21 match but 10
                     // does not.
-                    if ((int.Parse(value) < int.Parse(row["FROM"].ToString())) || (int.Parse(value) > int.Parse(row["TO"].ToString())))
+                    if (value.compareString(row["FROM"].ToString(), true) == "<" || value.compareString(row["TO"].ToString(), true) == ">")
                     {
                         strMeaning = row["DESC"].ToString();
                         returnValue = (int)row["STATE"];
@@ -407,9 +407,9 @@ namespace NodeWatch
                                             // Math and OID2 results are paired with the main
                                             // results by position i, so all walks must return the
                                             // same number of entries in the same order.
-                                            itemMath = dicSNMPResultMath.ElementAt(i).Value;
                                             if (blOIDMATH)
                                             {
+                                                itemMath = dicSNMPResultMath.ElementAt(i).Value;
                                                 if (itemMath.TypeVal == 0x02 || itemMath.TypeVal == 0x41 ||
                                                     itemMath.TypeVal == 0x42 || itemMath.TypeVal == 0x43 ||
                                                     itemMath.TypeVal == 0x46)
@@ -492,7 +492,7 @@ namespace NodeWatch
                                             {
                                                 NodeProtocol.add_Object(row["OID"].ToString(), FieldArea, returnValue);
                                             }
-                                            NodeProtocol.add_Subject(resultValue.OID, FieldArea, returnValue, string.Format(resultValue.OID + "\n" + resultValue.Value + "\n" + resultValue.TypeVal + "\n" + resultValue.TypeName + "\t\t" + checkValue((int)row["SNMPID"], resultValue.Value, (int)row["STATE"]) + " | " + row["STATE"] + "\n"), resultValue.OID, resultValue.Value + row["UNIT"].ToString(), strMeaning, resultValue.TypeName, checkValue((int)row["SNMPID"], resultValue.Value, (int)row["STATE"]).ToString(), "");
+                                            NodeProtocol.add_Subject(resultValue.OID, FieldArea, returnValue, resultValue.OID + "\n" + resultValue.Value + "\n" + resultValue.TypeVal + "\n" + resultValue.TypeName + "\t\t" + checkValue((int)row["SNMPID"], resultValue.Value, (int)row["STATE"]) + " | " + row["STATE"] + "\n", resultValue.OID, resultValue.Value + row["UNIT"].ToString(), strMeaning, resultValue.TypeName, checkValue((int)row["SNMPID"], resultValue.Value, (int)row["STATE"]).ToString(), "");
 
                                             blSubject = true;
                                         }
@@ -650,7 +650,7 @@ namespace NodeWatch
 
 
                                             NodeProtocol.add_Subject(resultValue.OID, row["AREA"].ToString(), returnValue,
-                                                    string.Format(resultValue.OID + "\n" +
+                                                    (resultValue.OID + "\n" +
                                                     resultValue.Value + "\n" +
                                                     resultValue.TypeVal + "\n" +
                                                     resultValue.TypeName + "\t\t" +
@@ -1210,6 +1210,7 @@ namespace NodeWatch
             myDGV.Size = new System.Drawing.Size(400, 312);
             myDGV.TabIndex = 9;
             myDGV.GridColor = Color.White;
+            myDGV.ColumnCount = 5;   // Group, Desc, Value, Meaning, Status
 
 
 

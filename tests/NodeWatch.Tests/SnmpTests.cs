@@ -126,6 +126,7 @@ namespace NodeWatch.Tests
         private const string SysName = "1.3.6.1.2.1.1.5.0";
         private const string Temperature = "1.3.6.1.4.1.8072.9999.9999.1.1.0"; // integer 42 (snmpd.conf)
         private const string Text = "1.3.6.1.4.1.8072.9999.9999.1.3.0"; // octet string "OK"
+        private const string Braces = "1.3.6.1.4.1.8072.9999.9999.2.1.0"; // octet string "{Wert}"
 
         /// <summary>A clSNMP set up as knoten and FormSNMP set it up: setTarget, then Agent.</summary>
         private static clSNMP Connect(string community = "public", SnmpVersion version = SnmpVersion.Ver2, AuthenticationDigests auth = AuthenticationDigests.None,
@@ -138,12 +139,13 @@ namespace NodeWatch.Tests
         }
 
         /// <summary>A query row with one threshold rule, handed to clSNMP as knoten does (AddRow, AddValueRow).</summary>
-        private static int AddQuery(NodeWatchDataSet ds, clSNMP snmp, string oid, string area, string compare, string from, int state, string meaning)
+        private static int AddQuery(NodeWatchDataSet ds, clSNMP snmp, string oid, string area, string compare, string from, int state, string meaning, Action<NodeWatchDataSet.tbl_SNMPRow> setup = null)
         {
             NodeWatchDataSet.tbl_SNMPRow row = ds.tbl_SNMP.Newtbl_SNMPRow();
             row.OID = oid;
             row.AREA = area;
             row.STATE = ProtocolStatus.OK;
+            setup?.Invoke(row);
             ds.tbl_SNMP.Addtbl_SNMPRow(row);
             NodeWatchDataSet.tbl_SNMP_ValueRow rule = ds.tbl_SNMP_Value.Newtbl_SNMP_ValueRow();
             rule.SNMPIDFK = row.SNMPID;
@@ -206,7 +208,10 @@ namespace NodeWatch.Tests
 
             // The node's check with the same settings.
             clSNMP check = Connect("falsch");
-            AddQuery(new NodeWatchDataSet(), check, SysName, "Name", scCompare.Equal, "nodewatch-test", ProtocolStatus.OK, "");
+            NodeWatchDataSet ds = new NodeWatchDataSet();
+            // a numeric rule on the timeout's text does not end the check
+            AddQuery(ds, check, Temperature, "Temperatur", scCompare.GreaterThan, "40", ProtocolStatus.Error, "zu warm");
+            AddQuery(ds, check, SysName, "Name", scCompare.Equal, "nodewatch-test", ProtocolStatus.OK, "");
             Assert.Equal(NodeState.ConnectionError, check.StartCheck().GetState);
         }
 
@@ -227,6 +232,10 @@ namespace NodeWatch.Tests
             clSNMP snmp = Connect();
             AddQuery(ds, snmp, Text, "Status", scCompare.Equal, "OK", ProtocolStatus.OK, "in Ordnung");
             int temperature = AddQuery(ds, snmp, Temperature, "Temperatur", scCompare.GreaterThan, "40", ProtocolStatus.Error, "zu warm");
+            // a text with braces, and a range over the counter 1500 with OPERATION but no OIDMATH, then / 100
+            AddQuery(ds, snmp, Braces, "Klammern", scCompare.Equal, "{Wert}", ProtocolStatus.OK, "");
+            int counter = AddQuery(ds, snmp, "1.3.6.1.4.1.8072.9999.9999.1.4", "Zaehler", scCompare.GreaterThan, "14", ProtocolStatus.Warning, "",
+                r => { r.Dynamic = scDynamic.RANGE; r.LFROM = "0"; r.LTO = "0"; r.OPERATION = "/"; r.OPERATION2 = "/"; r.VALUE2 = "100"; });
 
             // As knoten runs the SNMP check of a node.
             StatusProtocol protocol = new StatusProtocol();
@@ -236,6 +245,8 @@ namespace NodeWatch.Tests
 
             // 42 > 40 gives the rule's state and meaning.
             Assert.Equal(ProtocolStatus.Error, snmp.checkValue(temperature, "42", ProtocolStatus.OK));
+            Assert.Equal(ProtocolStatus.Error, snmp.checkValue(temperature, 40.5.ToString(), ProtocolStatus.OK));
+            Assert.Equal(ProtocolStatus.Warning, (int)protocol.dsProtocol.tbl_Prtcl4Subject.Rows.Cast<DataRow>().Single(r => r["SUBKEY"].ToString().StartsWith("1.3.6.1.4.1.8072.9999.9999.1.4."))["Status"]);
             Assert.Equal("zu warm", snmp.strMeaning);
             DataRow subject = protocol.dsProtocol.tbl_Prtcl4Subject.Rows.Cast<DataRow>().Single(r => r["SUBKEY"].ToString() == Temperature);
             Assert.Equal(ProtocolStatus.Error, subject["Status"]);
