@@ -386,8 +386,8 @@ namespace NodeWatch
                 err = int.Parse(dsender.Rows[e.RowIndex].Cells["Error"].Value.ToString());
             }
 
-            // The header row and the first column are skipped, and so is row 0.
-            if ((e.RowIndex > 0) && (e.ColumnIndex > 0))
+            // The header row and the first column are skipped.
+            if ((e.RowIndex >= 0) && (e.ColumnIndex > 0))
             {
                 if (dsender.Rows[e.RowIndex].Cells["nodesActive"].ColumnIndex == e.ColumnIndex)
                 {
@@ -781,8 +781,9 @@ namespace NodeWatch
             else
             {
                 // Single quotes are doubled because the text goes inside a quoted DataView filter
-                // literal. Without this, O'Neil would break the expression.
-                string filterText = txtFilter.Text.Replace("'", "''");
+                // literal. Without this, O'Neil would break the expression. The LIKE wildcards and
+                // brackets are put in brackets, so they stand for themselves.
+                string filterText = System.Text.RegularExpressions.Regex.Replace(txtFilter.Text, @"[\[\]*%]", "[$0]").Replace("'", "''");
                 tbl_NodesBindingSource.Filter = "Description like '%" + filterText + "%' or NodeName like '%" +
                     filterText + "%'";
             }

@@ -394,6 +394,19 @@ namespace NodeWatch.Tests
                     SelectNode(nodes, stored);
                     Assert.Equal("127.0.0.9", Find<DataGridView>(form, "tbl_IPAddressDataGridView").Rows[0].Cells["ipaddressIPAddress"].Value);
 
+                    // the filter: brackets and a star stand for themselves; the node's name leaves it
+                    // alone in the first row, whose "Aktiv" cell is coloured as any other row's
+                    TextBox filter = Find<TextBox>(form, "txtFilter");
+                    filter.Text = stored + "*[";
+                    Assert.Equal(0, nodes.Rows.Count);
+                    filter.Text = stored;
+                    System.Drawing.Color active = System.Drawing.Color.Empty;
+                    nodes.CellFormatting += (s, e) => { if (e.RowIndex == 0 && e.ColumnIndex == nodes.Columns["nodesActive"].Index) active = e.CellStyle.BackColor; };
+                    Assert.Equal(stored, nodes.Rows.Cast<DataGridViewRow>().Single().Cells["nodesNodename"].Value);
+                    nodes.Refresh();
+                    Assert.Equal(System.Drawing.Color.LimeGreen, active);
+                    filter.Text = "";
+
                     // "+" opens the node dialog (FormNode.editNode) for a new row; OK takes it over
                     Find<Button>(form, "btnAddNode").PerformClick();
                     Assert.True(dialogSeen);
