@@ -228,7 +228,7 @@ namespace NodeWatch {
         public static bool checkFilter(this string text, string filter, char trennzeichen = '*') {
             if (filter.Trim() != string.Empty) {
                 if (filter.Trim() == trennzeichen.ToString()) return true;
-                if (filter.ToString().Contains("*")) {
+                if (filter.ToString().Contains(trennzeichen.ToString())) {
                     var filterArray = filter.ToLower().Split(trennzeichen);
                     if (text.ToLower().StartsWith(filterArray[filterArray.GetLowerBound(0)], StringComparison.CurrentCultureIgnoreCase)) return true;
                     if (text.ToLower().EndsWith(filterArray[filterArray.GetUpperBound(0)], StringComparison.CurrentCultureIgnoreCase)) return true;
