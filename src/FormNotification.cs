@@ -26,6 +26,7 @@ namespace NodeWatch
         private bool valSSL = false;
         private bool valSMTPIndividualCredentials = false;
         private bool valSMTPTestOK = false;
+        private bool valSMTPSnapshotTestOK = false;   // the test flag of the values in the snapshot
         private string valPOP3Server = "";
         private string valPostfach = "";
         private int valPOP3Port = 0;
@@ -34,6 +35,7 @@ namespace NodeWatch
         private string valPOP3Password = "";
         private bool usePOPisSMTP = false;
         private bool valPOP3TestOK = false;
+        private bool valPOP3SnapshotTestOK = false;   // the test flag of the values in the snapshot
         private string valServiceUrl = "";
         private bool valTLS12 = false;
         private bool valTLS13 = false;
@@ -219,6 +221,8 @@ namespace NodeWatch
             getSMTPSettings();
             getPOP3Settings();
             getEWSSettings();
+            valSMTPSnapshotTestOK = valSMTPTestOK;
+            valPOP3SnapshotTestOK = valPOP3TestOK;
 
             // Both checks also probe the server port over TCP, so opening the form waits on the
             // network when a server is slow to answer.
@@ -393,9 +397,9 @@ namespace NodeWatch
         }
 
         /// <summary>
-        /// Decides whether the POP3 test flag still holds. If the fields differ from the last
-        /// tested snapshot, the flag is kept only when they equal the saved settings, so returning
-        /// to the saved values restores it. Server, mailbox and user compare case-insensitively
+        /// Decides whether the POP3 test flag still holds. Fields equal to the snapshot (the values
+        /// loaded or last tested) get that snapshot's flag; fields that differ from it keep the
+        /// saved flag only when they equal the saved settings. Server, mailbox and user compare case-insensitively
         /// after trimming; the password compares exactly.
         /// </summary>
         private void ComparePOP3Settings()
@@ -430,12 +434,12 @@ namespace NodeWatch
                         }
                         else
                         {
-                            valPOP3TestOK = true;
+                            valPOP3TestOK = scSettings.POP3TestOK;
                         }
                     }
                     else
                     {
-                        valPOP3TestOK = true;
+                        valPOP3TestOK = valPOP3SnapshotTestOK;
                     }
                 }
             }
@@ -484,12 +488,12 @@ namespace NodeWatch
                     }
 
                     // Any difference from the snapshot clears the SMTP flag, even when the fields
-                    // equal the saved settings. Only a new successful test sets it again.
+                    // equal the saved settings. Back at the snapshot's values, its flag returns.
                     valSMTPTestOK = false;
                 }
                 else
                 {
-                    valSMTPTestOK = true;
+                    valSMTPTestOK = valSMTPSnapshotTestOK;
                 }
 
                 setSNMPChecktext();
@@ -620,6 +624,7 @@ namespace NodeWatch
             }
             finally
             {
+                valSMTPSnapshotTestOK = valSMTPTestOK;
                 setSNMPChecktext();
                 this.Cursor = Cursors.Default;
             }
@@ -1106,6 +1111,7 @@ namespace NodeWatch
             }
             finally
             {
+                valPOP3SnapshotTestOK = valPOP3TestOK;
                 Cursor = Cursors.Default;
                 setPOP3Checktext();
             }

@@ -296,6 +296,7 @@ namespace NodeWatch.Tests
         {
             int admins = AddRecipient("Admins", "admins@nodewatch.test", "NodeWatch Alarm");
             sendEmail.refreshNotificationTable();
+            scSettings.SMTPTestOK = false;
             scSettings.POP3TestOK = true;
             UiThread.Run(() =>
             {
@@ -303,16 +304,16 @@ namespace NodeWatch.Tests
                 {
                     form.Show();
                     Application.DoEvents();
-                    // SSL clicked on and off (each resets the port), the port typed again: SMTP fields only
-                    Label ssl = Find<Label>(form, "lblcbSSL");
-                    ssl.LabelClick();
-                    ssl.LabelClick();
-                    Find<NumericUpDown>(form, "txtSMTPPort").Value = Port("NW_SMTP_PORT");
+                    // "Eigene Anmeldeinformationen" clicked on and off: an SMTP field, back at its stored value
+                    Label credentials = Find<Label>(form, "lblcbUseDefaultCredentials");
+                    credentials.LabelClick();
+                    credentials.LabelClick();
                     Find<Button>(form, "btnOK").PerformClick();   // "Schließen" stores what the form shows
                 }
             });
             Assert.Equal(Port("NW_SMTP_PORT"), scSettings.SMTPPort);
-            Assert.True(scSettings.POP3TestOK, "the SMTP fields changed the POP3 test flag");
+            Assert.False(scSettings.SMTPTestOK, "the untested SMTP settings are marked tested");
+            Assert.True(scSettings.POP3TestOK, "the SMTP field changed the POP3 test flag");
             sendEmail.AddMessage(admins, 1, Protocol.ICMP, "Ping zu Adresse nichtda.invalid fehlgeschlagen", false, DateTime.Now);
             sendEmail.startSend();
             Assert.Contains("nichtda.invalid", WaitForMails(1, 10).Single().HtmlBody);
