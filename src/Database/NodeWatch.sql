@@ -43,6 +43,13 @@ CREATE TABLE [dbo].[DIM_Group] (
 )
 GO
 
+-- The groups that the network scan gives servers (1) and workstations (3); own groups start at 100.
+SET IDENTITY_INSERT [dbo].[DIM_Group] ON
+INSERT INTO [dbo].[DIM_Group] ([GPId], [GroupName], [GSort]) VALUES (1, 'Server', 1)
+INSERT INTO [dbo].[DIM_Group] ([GPId], [GroupName], [GSort]) VALUES (3, 'Arbeitsplatz', 3)
+SET IDENTITY_INSERT [dbo].[DIM_Group] OFF
+GO
+
 CREATE TABLE [dbo].[DIM_Location] (
     [LCId] [int] IDENTITY(1,1) NOT NULL,
     [LocationName] [varchar](100) NULL DEFAULT (''),
