@@ -16,6 +16,16 @@ namespace NodeWatch
         private StreamingSubscriptionConnection connection;
         private StreamingSubscription streamingSubscription;
         private ExchangeService service = new ExchangeService(ExchangeVersion.Exchange2016);
+
+        /// <summary>
+        /// With "Zertifikatsfehler ignorieren", certificate errors are ignored only for the requests
+        /// to the mail server itself; every other connection keeps the normal check.
+        /// </summary>
+        private bool AcceptMailServerCertificate(object sender, SslPolicyErrors sslPolicyErrors)
+        {
+            return sslPolicyErrors == SslPolicyErrors.None || (sender is HttpWebRequest request && request.RequestUri.Host == service.Url.Host);
+        }
+
         public string ServiceURL { get; set; }
         private string _Password;
         private string _Username;
@@ -108,8 +118,7 @@ namespace NodeWatch
                         X509Chain chain,
                         SslPolicyErrors sslPolicyErrors)
                     {
-                        // Errors are ignored only for the requests to the mail server itself.
-                        return sslPolicyErrors == SslPolicyErrors.None || (sender is HttpWebRequest request && request.RequestUri.Host == service.Url.Host);
+                        return AcceptMailServerCertificate(sender, sslPolicyErrors);
                     };
                 }
                 ItemView view = new ItemView(1);
@@ -157,8 +166,7 @@ namespace NodeWatch
                         X509Chain chain,
                         SslPolicyErrors sslPolicyErrors)
                     {
-                        // Errors are ignored only for the requests to the mail server itself.
-                        return sslPolicyErrors == SslPolicyErrors.None || (sender is HttpWebRequest request && request.RequestUri.Host == service.Url.Host);
+                        return AcceptMailServerCertificate(sender, sslPolicyErrors);
                     };
                 }
                 ItemView view = new ItemView(10);
@@ -206,8 +214,7 @@ namespace NodeWatch
                     X509Chain chain,
                     SslPolicyErrors sslPolicyErrors)
                 {
-                    // Errors are ignored only for the requests to the mail server itself.
-                    return sslPolicyErrors == SslPolicyErrors.None || (sender is HttpWebRequest request && request.RequestUri.Host == service.Url.Host);
+                    return AcceptMailServerCertificate(sender, sslPolicyErrors);
                 };
             }
 
@@ -282,8 +289,7 @@ namespace NodeWatch
                         X509Chain chain,
                         SslPolicyErrors sslPolicyErrors)
                     {
-                        // Errors are ignored only for the requests to the mail server itself.
-                        return sslPolicyErrors == SslPolicyErrors.None || (sender is HttpWebRequest request && request.RequestUri.Host == service.Url.Host);
+                        return AcceptMailServerCertificate(sender, sslPolicyErrors);
                     };
                 }
                 foreach (var notification in e.Events)
