@@ -74,6 +74,19 @@ namespace NodeWatch.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Opens FormPowerQuery, clicks the query into view and "Ausführen"; returns the result grid's table.</summary>
+        private static DataTable Run(int qsid)
+        {
+            using (FormPowerQuery form = new FormPowerQuery())
+            {
+                form.Show();
+                Application.DoEvents();
+                SelectQuery(form, qsid);
+                Click(form, "btnRun");
+                return (DataTable)Find<DataGridView>(form, "dgvResult").DataSource;
+            }
+        }
+
         [Fact]
         public void A_stored_query_run_against_a_node_takes_the_values_pwsh_computed_into_tbl_PowerQueryValues()
         {
@@ -160,30 +173,15 @@ namespace NodeWatch.Tests
             const string grouped = "ECHO \"NODEWATCH-START:\"\r\n@(@(1, 'Langer Name'), @(2, 'A'), @(4, 'A')) | ForEach-Object { [pscustomobject]@{ Zahl = $_[0]; Name = $_[1] } } | Format-Table\r\nECHO \"NODEWATCH-END:\"";
             UiThread.Run(() =>
             {
-                int qsid = NewQuery(title, grouped, true, new[] { "Zahl", "Name" });
-                using (FormPowerQuery form = new FormPowerQuery())
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    SelectQuery(form, qsid);
-                    Click(form, "btnRun");
-                    DataTable result = (DataTable)Find<DataGridView>(form, "dgvResult").DataSource;
-                    Assert.Equal(new[] { "A", "Langer Name" }, result.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
-                    Assert.Equal(new[] { 6, 1 }, result.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Zahl"])));
-                    Assert.Equal(new[] { 2, 1 }, result.Rows.Cast<DataRow>().Select(r => (int)r["colGroupCount"]));
-                }
+                DataTable result = Run(NewQuery(title, grouped, true, new[] { "Zahl", "Name" }));
+                Assert.Equal(new[] { "A", "Langer Name" }, result.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
+                Assert.Equal(new[] { 6, 1 }, result.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Zahl"])));
+                Assert.Equal(new[] { 2, 1 }, result.Rows.Cast<DataRow>().Select(r => (int)r["colGroupCount"]));
 
                 // Only a number column, so no column to group by: all rows make one group.
                 int numbers = NewQuery(title + " Zahlen", "ECHO \"NODEWATCH-START:\"\r\n@(1, 2, 4) | ForEach-Object { [pscustomobject]@{ Zahl = $_ } } | Format-Table\r\nECHO \"NODEWATCH-END:\"", true, new[] { "Zahl" });
-                using (FormPowerQuery form = new FormPowerQuery())
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    SelectQuery(form, numbers);
-                    Click(form, "btnRun");
-                    DataRow sum = ((DataTable)Find<DataGridView>(form, "dgvResult").DataSource).Rows.Cast<DataRow>().Single();
-                    Assert.Equal(new[] { 7, 3 }, new[] { Convert.ToInt32(sum["Zahl"]), (int)sum["colGroupCount"] });
-                }
+                DataRow sum = Run(numbers).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 7, 3 }, new[] { Convert.ToInt32(sum["Zahl"]), (int)sum["colGroupCount"] });
             });
         }
 
